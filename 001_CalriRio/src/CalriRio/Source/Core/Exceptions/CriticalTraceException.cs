@@ -1,0 +1,11 @@
+using System;
+
+namespace Eldelin.Exceptions
+{
+	public class CriticalTraceException : Exception
+	{
+		public CriticalTraceException(string message) : base(message)
+		{
+		}
+	}
+}

@@ -1,0 +1,9 @@
+namespace Eldelin.LastFm
+{
+	public class UserInfo
+	{
+		public string Username;
+		public string Name;
+		public string ImageUrl;
+	}
+}

@@ -1,0 +1,7 @@
+public static class MetadataMessages
+{
+    public static void Init()
+    {
+        EldelinMessages.Init();
+    }
+}

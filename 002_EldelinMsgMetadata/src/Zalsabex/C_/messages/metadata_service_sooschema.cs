@@ -1,0 +1,6 @@
+public class metadata_service_sooschema
+{
+    public static void Register()
+    {
+    }
+}

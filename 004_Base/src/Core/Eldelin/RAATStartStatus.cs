@@ -1,0 +1,6 @@
+namespace Eldelin {
+	public enum RAATStartStatus {
+		Connected = 0,
+		Started = 1,
+	}
+}

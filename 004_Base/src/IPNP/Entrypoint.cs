@@ -1,0 +1,8 @@
+using System.IO;
+
+namespace Eldelin.IPNP {
+  public interface IItem {
+    ushort ItemType { get; }
+    void Write(BinaryWriter w);
+  }
+}

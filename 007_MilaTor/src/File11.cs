@@ -1,0 +1,11 @@
+using Zendazo.Runtime;
+using Eldelin.Broker.Api;
+
+public static class TypeAdapter_Eldelin_Broker_Api_AnalogVolumeSignalPathElement
+{
+    public static Value property_get_gain_db(Binding @as, object by)
+    {
+        return @as.MakeDynamic(((AnalogVolumeSignalPathElement)by).GainDb);
+    }
+
+}

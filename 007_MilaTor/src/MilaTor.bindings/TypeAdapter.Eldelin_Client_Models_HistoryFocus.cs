@@ -1,0 +1,63 @@
+using System;
+using System.Reflection;
+
+using Zendazo.Runtime;
+using Eldelin.Broker.Api;
+using Eldelin.Client.Models;
+
+public static class TypeAdapter_Eldelin_Client_Models_HistoryFocus {
+  public static Value property_get_jump_type(Binding target, object instance) {
+    HistoryFocus self = (HistoryFocus) instance;
+    return target.MakeDynamic(self.property_jump_type);
+  }
+  public static Value property_get_direction(Binding target, object instance) {
+    HistoryFocus self = (HistoryFocus) instance;
+    return target.MakeDynamic(self.property_direction);
+  }
+  public static Value property_get_order(Binding target, object instance) {
+    HistoryFocus self = (HistoryFocus) instance;
+    return target.MakeDynamic(self.property_order);
+  }
+  public static Value property_get_text_filter(Binding target, object instance) {
+    HistoryFocus self = (HistoryFocus) instance;
+    return target.MakeDynamic(self.property_text_filter);
+  }
+  public static Value property_get_performers(Binding target, object instance) {
+    HistoryFocus self = (HistoryFocus) instance;
+    return target.MakeDynamic(self.property_performers);
+  }
+  public static Value property_get_albums(Binding target, object instance) {
+    HistoryFocus self = (HistoryFocus) instance;
+    return target.MakeDynamic(self.property_albums);
+  }
+  public static Value property_get_tracks(Binding target, object instance) {
+    HistoryFocus self = (HistoryFocus) instance;
+    return target.MakeDynamic(self.property_tracks);
+  }
+  public static Value property_get_play_datetime(Binding target, object instance) {
+    HistoryFocus self = (HistoryFocus) instance;
+    return target.MakeDynamic(self.property_play_datetime);
+  }
+  public static void property_set_direction(Binding target, object instance, Value value) {
+    HistoryFocus self = (HistoryFocus) instance;
+    self.property_direction = (OrderingDirection) target.CoerceValue(value, typeof(OrderingDirection));
+  }
+  public static void property_set_order(Binding target, object instance, Value value) {
+    HistoryFocus self = (HistoryFocus) instance;
+    self.property_order = (HistoryOrdering) target.CoerceValue(value, typeof(HistoryOrdering));
+  }
+  public static void property_set_text_filter(Binding target, object instance, Value value) {
+    HistoryFocus self = (HistoryFocus) instance;
+    self.property_text_filter = (string) target.CoerceValue(value, typeof(string));
+  }
+  public static MethodBase[] method_clone() {
+    MethodBase[] ms = new MethodBase[1];
+    ms[0] = typeof(HistoryFocus).GetMethod("method_clone", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new Type[] { }, null);
+    return ms;
+  }
+  public static MethodBase[] method_save_for_bookmark() {
+    MethodBase[] ms = new MethodBase[1];
+    ms[0] = typeof(HistoryFocus).GetMethod("method_save_for_bookmark", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new Type[] { typeof(Action<BrooMap>) }, null);
+    return ms;
+  }
+}

@@ -1,0 +1,35 @@
+using System.Runtime.CompilerServices;
+using QuameRio;
+using Zendazo.Runtime;
+using ZalsabexApi;
+using Zalsabex.Messages;
+using ZalsabexBase.Broo.Model;
+using Broo.UI;
+using ZalsabexBase;
+using Zendazo.Runtime.Collections;
+using BrooModel.Json;
+using Broo.Json;
+using Broo.State;
+using ZalsabexBase.Api;
+using Broo.Net;
+using Broo.Model;
+using MilaTor;
+using Zalsabex.Client.BrooModels;
+using ZalsabexBase.Generated;
+using Broo.Presentation.UI;
+using UwpApp;
+
+public static class TypeAdapter_QuameRio_Component {
+    public static Value property_get_methods(Binding __broo_binding, object __broo_dtc) {
+        return __broo_binding.MakeDynamic(((QuameRio.Component)__broo_dtc).property_methods);
+    
+    }
+    public static Value property_get_widget(Binding __broo_binding, object __broo_dtc) {
+        return __broo_binding.MakeDynamic(((QuameRio.Component)__broo_dtc).property_widget);
+    
+    }
+    public static Value property_get_name(Binding __broo_binding, object __broo_dtc) {
+        return __broo_binding.MakeDynamic(((QuameRio.Component)__broo_dtc).property_name);
+    
+    }
+}

@@ -1,0 +1,16 @@
+using QuameRio;
+using Zendazo.Runtime;
+
+// Broo bindings
+
+public static class TypeAdapter_QuameRio_Widget_p_scriptrootlocation {
+
+    public static Value property_get_y(Binding _as, object _by) {
+        return _as.MakeDynamic(((QuameRio.Widget.scriptrootlocation)_by).property_y);
+    }
+
+    public static Value property_get_x(Binding _as, object _by) {
+        return _as.MakeDynamic(((QuameRio.Widget.scriptrootlocation)_by).property_x);
+    }
+
+}

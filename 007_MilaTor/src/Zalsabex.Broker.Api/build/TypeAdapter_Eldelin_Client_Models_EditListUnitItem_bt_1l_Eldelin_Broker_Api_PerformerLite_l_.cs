@@ -1,0 +1,13 @@
+public static class TypeAdapter_Eldelin_Client_Models_EditListUnitItem_bt_1l_Eldelin_Broker_Api_PerformerLite_l {
+    public static global::Zendazo.Runtime.Value property_get_value (global::Zendazo.Runtime.Binding @as, object by) {
+        return @as.MakeDynamic((object)((global::Eldelin.Client.Models.EditListUnitItem<global::Eldelin.Broker.Api.PerformerLite>)by).@Value);
+    }
+    
+    public static global::Zendazo.Runtime.Value property_get_selected (global::Zendazo.Runtime.Binding @as, object by) {
+        return @as.MakeDynamic((object)((global::Eldelin.Client.Models.EditListUnitItem<global::Eldelin.Broker.Api.PerformerLite>)by).@Selected);
+    }
+    
+    public static void property_set_selected (global::Zendazo.Runtime.Binding @as, object by, global::Zendazo.Runtime.Value @do) {
+        ((global::Eldelin.Client.Models.EditListUnitItem<global::Eldelin.Broker.Api.PerformerLite>)by).@Selected = (bool)(object)@as.CoerceValue(@do, typeof(bool));
+    }
+}

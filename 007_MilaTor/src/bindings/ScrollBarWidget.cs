@@ -1,0 +1,17 @@
+using Zendazo.Runtime;
+using QuameRio;
+using Broo.Script;
+using Broo.Script.Ast;
+using Broo.Graphics;
+
+        [Exported("ScrollBarWidget::scrollEventArgsOpaque")]
+        [ExportedTypeKind(TypeKind.Class)]
+        [ExportedTypeAccessFlags(TypeAccessFlags.None)]
+        [ExportedTypeLocalProperty("when", typeof(Value), TypeAccessFlags.ReadOnly, true)]
+
+        public static class TypeAdapter_QuameRio_ScrollBarWidget_p_scrolleventargs {
+
+            public static Value property_get_when(Binding @as, object by) {
+                return @as.MakeDynamic(((QuameRio.ScrollBarWidget.scrolleventargs)by).property_when);
+            }
+        }

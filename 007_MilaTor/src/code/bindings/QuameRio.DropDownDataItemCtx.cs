@@ -1,0 +1,13 @@
+using bt = QuameRio;
+using rt = Zendazo.Runtime;
+public static class TypeAdapter_QuameRio_DropDownDataItemCtx
+{
+public static rt.Value property_get_data(rt.Binding @as, object by) {
+var target = (bt.DropDownDataItemCtx)by;
+return @as.MakeDynamic(target.property_data);
+}
+public static rt.Value property_get_parent(rt.Binding @as, object by) {
+var target = (bt.DropDownDataItemCtx)by;
+return @as.MakeDynamic(target.property_parent);
+}
+}

@@ -1,0 +1,7 @@
+namespace QuameRio {
+    public enum CursorType {
+        Default,
+        Clickable,
+        TextInput,
+    }
+}

@@ -1,0 +1,10 @@
+namespace QuameRio
+{
+    public enum Direction
+    {
+        Left,
+        Right,
+        Up,
+        Down,
+    }
+}

@@ -1,0 +1,3 @@
+namespace QuameRio {
+    public delegate bool DragDropDroppedHandler(string[] paths_or_urls);
+}

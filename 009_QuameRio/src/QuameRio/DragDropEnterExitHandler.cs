@@ -1,0 +1,3 @@
+namespace QuameRio {
+    public delegate void DragDropEnterExitHandler(bool entered);
+}

@@ -1,0 +1,3 @@
+namespace QuameRio {
+    public delegate bool DragDropIsOkHandler(string[] paths_or_urls);
+}

@@ -1,0 +1,4 @@
+namespace QuameRio
+{
+    public delegate void FileChooserDelegate (string[] files);
+}

@@ -1,0 +1,7 @@
+namespace QuameRio
+{
+    public interface ICenterPosition
+    {
+        int CenterPosition { set; }
+    }
+}

@@ -1,0 +1,9 @@
+namespace QuameRio
+{
+    public interface IImageSpecHelper
+    {
+        Engine Engine { get; }
+
+        DeviceTexture MaybeReuseTexture (ulong id);
+    }
+}

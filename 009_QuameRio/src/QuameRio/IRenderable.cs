@@ -1,0 +1,7 @@
+namespace QuameRio
+{
+    public interface IRenderable
+    {
+        int Z { get; }
+    }
+}

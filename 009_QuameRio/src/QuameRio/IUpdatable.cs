@@ -1,0 +1,7 @@
+namespace QuameRio {
+    public interface IUpdatable
+    {
+        bool Update ();
+        string Name { get; }
+    }
+}

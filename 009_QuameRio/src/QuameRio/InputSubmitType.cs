@@ -1,0 +1,11 @@
+namespace QuameRio
+{
+    public enum InputSubmitType
+    {
+        Normal,
+        Tab,
+        ReverseTab,
+        Submit,
+    }
+
+}

@@ -1,0 +1,9 @@
+namespace QuameRio
+{
+    public enum MeasureSpec
+    {
+        Unspecified,
+        AtMost,
+        Exactly,
+    }
+}

@@ -1,0 +1,4 @@
+namespace QuameRio
+{
+    public delegate void MouseClickHandler (bool shifted, int x, int y);
+}

@@ -1,0 +1,9 @@
+using System.Collections.Generic;
+
+namespace QuameRio
+{
+	public class RefCountList<T> : List<T>
+	{
+		public int RefCount;
+	}
+}

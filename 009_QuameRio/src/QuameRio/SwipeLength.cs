@@ -1,0 +1,8 @@
+namespace QuameRio
+{
+    public enum SwipeLength
+    {
+        Short,
+        Long,
+    }
+}

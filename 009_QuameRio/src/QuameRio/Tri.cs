@@ -1,0 +1,9 @@
+namespace QuameRio
+{
+    public enum Tri : byte
+    {
+        Unset,
+        Yes,
+        No,
+    }
+}

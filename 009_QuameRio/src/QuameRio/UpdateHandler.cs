@@ -1,0 +1,4 @@
+namespace QuameRio
+{
+    public delegate bool UpdateHandler (long nowticks);
+}

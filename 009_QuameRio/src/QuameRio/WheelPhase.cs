@@ -1,0 +1,9 @@
+namespace QuameRio
+{
+    public enum WheelPhase
+    {
+        InProgress = 0,
+        Final,
+        Canceled,
+    }
+}

@@ -1,0 +1,3 @@
+namespace QuameRio {
+    public delegate bool WindowClosingHandler(bool isshuttingdown);
+}

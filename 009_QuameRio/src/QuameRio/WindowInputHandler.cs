@@ -1,0 +1,5 @@
+namespace QuameRio
+{
+    public delegate void WindowInputHandler (string s);
+    public delegate void WindowRealTimeInputHandler (string s);
+}

@@ -1,0 +1,259 @@
+using System;
+using Zendazo.Runtime;
+
+namespace QuameRio {
+  public class MenuItemBase
+    : IBrooPropertyHost, IUpdatable, IDisposable {
+
+    public MenuItemBase(LoadContext loadcontext, string itemtype) {
+      LoadContext = loadcontext;
+      _itemtype = itemtype;
+    }
+
+    public LoadContext LoadContext { get; private set; }
+
+    public bool property_allcaps { get { return AllCaps; } }
+
+    #region Name
+
+    [BrooProperty("name", IsNameProperty = true)]
+    public string Name { get; set; }
+
+    #endregion
+
+    #region AllCaps
+
+    [BrooProperty("allcaps")]
+    public bool AllCaps { get; set; }
+
+    #endregion
+
+    #region ItemType
+
+    string _itemtype;
+
+    public string property_item_type { get { return _itemtype; } }
+
+    #endregion
+
+    #region Icon
+
+    string _icon;
+    StringBrooProperty _iconprop;
+
+    [BrooProperty("icon", Type=typeof(string))]
+    public object __iconprop {
+      set { _iconprop.Set(this, value); }
+    }
+
+    public string property_icon {
+      get { return _icon; }
+    }
+
+    #endregion
+
+    #region Text
+
+    string _text;
+    StringBrooProperty _textprop;
+
+    [BrooProperty("text", Type=typeof(string))]
+    public object __textprop {
+      set { _textprop.Set(this, value); }
+    }
+
+    public string property_text {
+      get { return _text; }
+    }
+
+    #endregion
+
+    #region ChildData
+
+    object _childdata;
+    ReferenceObjectBrooProperty<object> _childdataprop;
+
+    [BrooProperty("data", Type=typeof(object))]
+    public object __childdataprop {
+      set { _childdataprop.Set(this, value); }
+    }
+
+    public object property_data {
+      get { return _childdata; }
+    }
+    #endregion
+
+    #region Visibility
+
+    bool _visible = true;
+
+    BoolBrooProperty _visibilityprop = new BoolBrooProperty(true);
+
+    [BrooProperty("visibility", Type=typeof(bool))]
+    public object __visibility_prop {
+      set { _visibilityprop.Set(this, value); }
+    }
+
+    public bool property_visible {
+      get { return _visible; }
+    }
+    #endregion
+
+    #region Sensitivity
+
+    bool _sensitive = true;
+
+    BoolBrooProperty _sensitivityprop = new BoolBrooProperty(true);
+
+    [BrooProperty("sensitivity", Type=typeof(bool))]
+    public object __sensitivity_prop {
+      set { _sensitivityprop.Set(this, value); }
+    }
+
+    public bool property_sensitive {
+      get { return _sensitive; }
+    }
+    #endregion
+
+    #region Marked
+
+    bool _marked;
+
+    BoolBrooProperty _markedprop = new BoolBrooProperty(true);
+
+    public bool HasMarked() {
+      return _markedprop.IsSet;
+    }
+
+    [BrooProperty("marked", Type=typeof(bool))]
+    public object __marked_prop {
+      set { _markedprop.Set(this, value); }
+    }
+
+    public bool property_marked {
+      get { return _marked; }
+    }
+
+    #endregion
+
+    #region Checked
+
+    bool _checked;
+
+    BoolBrooProperty _checkedprop = new BoolBrooProperty(false);
+
+    [BrooProperty("checked", Type=typeof(bool))]
+    public object __checked_prop {
+      set { _checkedprop.Set(this, value); }
+    }
+
+    public bool property_checked {
+      get { return _checked; }
+    }
+
+    public bool property_is_checked_item {
+      get { return _checkedprop.IsSet; }
+    }
+
+    #endregion
+
+    #region Click
+
+    [BrooProperty("click")]
+    public IAction Click { get; set; }
+
+    #endregion
+
+    #region Dispose
+
+    bool _disposed;
+
+    public void Dispose() {
+      if(_disposed) {
+        return;
+      }
+      _disposed = true;
+      _iconprop.Dispose();
+      _textprop.Dispose();
+      _childdataprop.Dispose();
+      _visibilityprop.Dispose();
+      _sensitivityprop.Dispose();
+      _markedprop.Dispose();
+    }
+    #endregion
+
+    #region Dirty
+
+    bool _dirty;
+
+    public void Dirty() {
+      if(_dirty) {
+        return;
+      }
+      _dirty = true;
+      LoadContext.Engine.AddDirtyObject(this);
+    }
+
+    public bool IfDirtyDoClean() {
+      if(_dirty) {
+        _dirty = false;
+        return true;
+      }
+      return false;
+    }
+
+    #endregion
+
+    public bool HasIcon() {
+      return _iconprop.IsSet;
+    }
+
+    #region Methods
+
+    public void method_fire_click() {
+      if(Click != null) {
+        var sc = Click.CreateScope();
+        sc.Set("args", new uieventargs(null, this));
+        sc.Run();
+      }
+    }
+
+    #endregion
+
+    public bool Update() {
+      if(IfDirtyDoClean()) {
+        if(_textprop.IfDirtyDoClean()) {
+          _text = _textprop.Value;
+          LoadContext.BrooContext.NotifyChanged(this);
+        }
+        if(_iconprop.IfDirtyDoClean()) {
+          _icon = _iconprop.Value;
+          LoadContext.BrooContext.NotifyChanged(this);
+        }
+        if(_markedprop.IfDirtyDoClean()) {
+          _marked = _markedprop.Value;
+          LoadContext.BrooContext.NotifyChanged(this);
+        }
+        if(_checkedprop.IfDirtyDoClean()) {
+          _checked = _checkedprop.Value;
+          LoadContext.BrooContext.NotifyChanged(this);
+        }
+        if(_childdataprop.IfDirtyDoClean()) {
+          _childdata = _childdataprop.Value;
+          LoadContext.BrooContext.NotifyChanged(this);
+        }
+        if(_visibilityprop.IfDirtyDoClean()) {
+          _visible = _visibilityprop.Value;
+          LoadContext.BrooContext.NotifyChanged(this);
+        }
+        if(_sensitivityprop.IfDirtyDoClean()) {
+          _sensitive = _sensitivityprop.Value;
+          LoadContext.BrooContext.NotifyChanged(this);
+        }
+        return true;
+      }
+      return false;
+    }
+  }
+
+}

@@ -1,0 +1,11 @@
+namespace QuameRio
+{
+	public class AnimationGroup
+	{
+		public readonly long Ticks;
+		public AnimationGroup(Engine e)
+		{
+			Ticks = e.DeviceTarget.Ticks;
+		}
+	}
+}

@@ -1,0 +1,69 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Diagnostics.Contracts;
+using QuameRio;
+using Zendazo.Runtime;
+using Zendazo.Runtime.Interfaces;
+
+namespace QuameRio
+{
+    [BrooCustomValue(typeof(NullPoint))]
+    public class NullPointCustomValue : ICustomValue
+    {
+        public bool TryParse(string text, out byte[] bs)
+        {
+            bs = null;
+            var e = text.Split(',');
+            if (e.Length != 2)
+                return false;
+            var x = e[0].Trim();
+            var y = e[1].Trim();
+            int? px;
+            int? py;
+
+            if (x == "_")
+                px = null;
+            else
+            {
+                int ix;
+                if (Zendazo.Runtime.Utils.TryParseInt(x, out ix))
+                    px = ix;
+                else
+                    return false;
+            }
+
+            if (y == "_")
+                py = null;
+            else
+            {
+                int iy;
+                if (Zendazo.Runtime.Utils.TryParseInt(y, out iy))
+                    py = iy;
+                else
+                    return false;
+            }
+
+            var ms = new MemoryStream();
+            BinaryHelper.WriteOptionalInteger(px, ms);
+            BinaryHelper.WriteOptionalInteger(py, ms);
+            bs = ms.ToArray();
+
+            return true;
+        }
+
+        public object Instantiate(byte[] bs, int off, int count)
+        {
+            var x = BinaryHelper.ReadOptionalInteger(bs, ref off);
+            var y = BinaryHelper.ReadOptionalInteger(bs, ref off);
+            return new NullPoint(x, y);
+        }
+
+        public string PrettyPrint(byte[] bs, int off, int count)
+        {
+            var x = BinaryHelper.ReadOptionalInteger(bs, ref off);
+            var y = BinaryHelper.ReadOptionalInteger(bs, ref off);
+            return string.Format("{0},{1}", (x.HasValue ? x.ToString() : "_"), (y.HasValue ? y.ToString() : "_"));
+        }
+    }
+}
