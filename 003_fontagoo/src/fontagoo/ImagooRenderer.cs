@@ -33,15 +33,15 @@ namespace Fontagoo
 
             int w = x2-x1, rows = h;
 
-            byte* buf = bmp.Buffer.Data + x1*4 + y*bmp.Stride;
+            byte* buf = bmp.Buffer.Data + x1*bmp.Channels + y*bmp.Stride;
 
             for (int r = 0; r++ < rows; )
             {
-                uint* px = (uint*)buf;
+                byte* px = buf;
 
                 for (int c = 0; c++ < w; )
                 {
-                    *px++ = color;
+                    for (int b = 0; b < bmp.Channels; ++b) *px++ = (byte)(color >> (8*b));
                 }
 
                 buf += bmp.Stride;
@@ -59,15 +59,15 @@ namespace Fontagoo
 
             int w = x2-x1, rows = h;
 
-            byte* buf = bmp.Buffer.Data + x1*4 + y1*bmp.Stride;
+            byte* buf = bmp.Buffer.Data + x1*bmp.Channels + y1*bmp.Stride;
 
             for (int r = 0; r++ < rows; )
             {
-                uint* px = (uint*)buf;
+                byte* px = buf;
 
                 for (int c = 0; c++ < w; )
                 {
-                    *px++ = color;
+                    for (int b = 0; b < bmp.Channels; ++b) *px++ = (byte)(color >> (8*b));
                 }
 
                 buf += bmp.Stride;

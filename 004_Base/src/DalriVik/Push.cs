@@ -260,7 +260,7 @@ namespace Eldelin {
                     cb(null);
                 }
             },
-            10000, contentType: "application/x-www-form-urlencoded", userAgent: UserAgentStrings.ZalsabexInternal);
+            10000, content_type: "application/x-www-form-urlencoded", useragent: UserAgentStrings.ZalsabexInternal);
         }
 
         public static JDictionary CreateDefaultPushInfo() {

@@ -109,12 +109,12 @@ namespace Eldelin
                     (byte) (DEFAULT_KEEPALIVE >> 24),
                     (byte) (DEFAULT_KEEPALIVE >> 16),
                     (byte) (DEFAULT_KEEPALIVE >> 8),
-                    (byte) (DEFAULT_KEEPALIVE >> 0),
+                    unchecked((byte) (DEFAULT_KEEPALIVE >> 0)),
 
                     (byte) (DEFAULT_KEEPALIVE_TIMEOUT >> 24),
                     (byte) (DEFAULT_KEEPALIVE_TIMEOUT >> 16),
                     (byte) (DEFAULT_KEEPALIVE_TIMEOUT >> 8),
-                    (byte) (DEFAULT_KEEPALIVE_TIMEOUT >> 0),
+                    unchecked((byte) (DEFAULT_KEEPALIVE_TIMEOUT >> 0)),
                 };
 
                 SendMessage(BEGIN_KEEPALIVE, body);

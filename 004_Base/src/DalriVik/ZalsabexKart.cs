@@ -109,7 +109,7 @@ namespace Eldelin {
 
                     if(File.Exists(_dbpath + "2")) {
                         using(var rfs = File.Open(_dbpath + "2", FileMode.Open, FileAccess.Read, FileShare.Read | FileShare.Write | FileShare.Delete)) {
-                            using(var result = await EasyHttp.QueryAsync(EasyHttp.HttpMethod.POST, new EasyHttp.Params
+                            using(var result = await EasyHttp.QueryAsync(EasyHttp.HttpMethod.Post, new EasyHttp.Params
                             {
                                 Url = _karturl,
                                 UrlQueryString = new Dictionary<string, string> { { "zalsabex_auth_token", Debug.Token } },

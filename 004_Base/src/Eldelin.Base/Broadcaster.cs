@@ -44,7 +44,7 @@ namespace Eldelin
         {
             // Fixed /now/, but might become some sort of parameter in the future, 
             // if we ever get another logger... (no subnetting!)
-            _sock = new MulticastSocketHelper(new IPEndPoint(IPAddress.Parse("239.255.255.248"), 9002));
+            _sock = new MulticastSocketHelper(new IPEndPoint(IPAddress.Parse(EldelinCommandLine.Get("logbroadcastaddr") ?? "239.255.255.248"), 9002));
             _sock.Bind();
         }
 

@@ -4,6 +4,7 @@ using System.IO;
 using System.Threading;
 using System.Text;
 using System.Security.Cryptography;
+using Base;
 
 namespace Eldelin
 {
@@ -21,7 +22,7 @@ namespace Eldelin
         public event UpdateNotNeededDelegate UpdateNotNeeded;
         public event ScanFailedDelegate ScanFailed;
 
-        private static readonly string _updater_url = "http://updates.example/update/";
+        private static readonly string _updater_url = EldelinCommandLine.Get("updaterurl") ?? "http://updates.example/update/";
         private static string __urlvars = "";
 
         Updater()

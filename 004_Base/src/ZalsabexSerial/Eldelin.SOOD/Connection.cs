@@ -13,7 +13,7 @@ namespace Eldelin.SOOD
     {
         public delegate void MessageReceivedDelegate(IPAddress ip, Dictionary<string, string> p, Action<Dictionary<string, string>> RespondCallback);
         public event MessageReceivedDelegate MessageReceived;
-        const string SOOD_MULTICAST_IP_ADDRESS = "239.255.90.90";
+        static readonly string SOOD_MULTICAST_IP_ADDRESS = EldelinCommandLine.Get("soodmulticastaddr") ?? "239.255.90.90";
         const int SOOD_PORT = 9003;
 
         public void Init()
@@ -63,7 +63,7 @@ namespace Eldelin.SOOD
                     map["_replyport"] = ep.Port.ToString();
                 }
 
-                byte[] buf = Utils.Build(_PacketType.Query, map);
+                byte[] buf = Utils.Build((byte)_PacketType.Query, map);
 
                 lock (_lock) {
                     foreach (var iface in _interfaces.Values) {
@@ -135,7 +135,7 @@ namespace Eldelin.SOOD
             }
             map["_tid"] = transactionid.ToString();
 
-            Byte[] buf = Utils.Build(_PacketType.Query, map);
+            Byte[] buf = Utils.Build((byte)_PacketType.Query, map);
 
 
             int responses = 0;
@@ -784,7 +784,7 @@ namespace Eldelin.SOOD
             map = new Dictionary<string, string>(map);
             map["_tid"] = tid.ToString();
 
-            byte[] buf = Utils.Build(_PacketType.Response, map);
+            byte[] buf = Utils.Build((byte)_PacketType.Response, map);
             _SendUnicast(sock, buf, endpoint);
         }
 

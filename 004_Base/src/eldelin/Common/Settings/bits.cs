@@ -359,7 +359,7 @@ namespace Eldelin
                     Debug.WriteTrace("[bits] querying bits with {0}", traced.ToString());
                 }
                 
-                p.Url = "https://bits.service.example/1/q/" + _requestbits.ToArray().Join(",");
+                p.Url = (EldelinCommandLine.Get("bitsurl") ?? "https://bits.service.example/1/q/") + _requestbits.ToArray().Join(",");
                 p.Content = EasyHttp.ContentFromJSON(_myinfo);
                 object token;
                 if (_myinfo.TryGetValue("zalsabex_auth_token", out token) && token is string)

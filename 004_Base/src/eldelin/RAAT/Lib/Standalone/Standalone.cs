@@ -5,12 +5,6 @@ using System.Net.Sockets;
 
 namespace Eldelin
 {
-    public enum RAATStartStatus
-    {
-        Connected,
-        Started
-    }
-
     public static class RAATServer
     {
         static int? _port; 

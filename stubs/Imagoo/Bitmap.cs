@@ -1,0 +1,86 @@
+// Stand-in for Imagoo.Bitmap, the Imagoo image library's decoded image (RGB or RGBA rows in a MemoryBuffer).
+// Decoding hands on to StbImageSharp (PNG, JPEG, BMP, TGA, GIF, PSD, HDR); images are decoded at full size.
+using System;
+using System.IO;
+using System.Runtime.InteropServices;
+using StbImageSharp;
+
+namespace Imagoo {
+
+public unsafe class Bitmap : IDisposable {
+	Bitmap (MemoryBuffer buffer, int width, int height, int channels) {
+		Buffer = buffer;
+		Width = OriginalWidth = width;
+		Height = OriginalHeight = height;
+		Channels = channels;
+		Stride = width * channels;
+	}
+
+	public MemoryBuffer Buffer { get; private set; }
+	public int Width { get; private set; }
+	public int Height { get; private set; }
+	public int OriginalWidth { get; private set; }
+	public int OriginalHeight { get; private set; }
+	public int Channels { get; private set; }
+	public int Stride { get; private set; }
+
+	// width and height are the size the caller will Scale to; decoding is always at the image's own size.
+	public static Bitmap FromStream (Stream stream, int width, int height) {
+		var bytes = new MemoryStream ();
+		stream.CopyTo (bytes);
+		var info = ImageInfo.FromStream (new MemoryStream (bytes.GetBuffer (), 0, (int)bytes.Length));
+		if (info == null) throw new Exception ("unknown image format");
+		var alpha = info.Value.ColorComponents == ColorComponents.GreyAlpha || info.Value.ColorComponents == ColorComponents.RedGreenBlueAlpha;
+		var img = ImageResult.FromStream (new MemoryStream (bytes.GetBuffer (), 0, (int)bytes.Length), alpha ? ColorComponents.RedGreenBlueAlpha : ColorComponents.RedGreenBlue);
+		var channels = alpha ? 4 : 3;
+		var buf = new MemoryBuffer (img.Data.Length);
+		Marshal.Copy (img.Data, 0, (IntPtr)buf.Data, img.Data.Length);
+		return new Bitmap (buf, img.Width, img.Height, channels);
+	}
+
+	public void ConvertRGBToRGBA () {
+		if (Channels != 3) return;
+		var buf = new MemoryBuffer (Width * Height * 4);
+		byte* src = Buffer.Data, dst = buf.Data;
+		for (var i = 0; i < Width * Height; ++i, src += 3, dst += 4) {
+			dst[0] = src[0];
+			dst[1] = src[1];
+			dst[2] = src[2];
+			dst[3] = 255;
+		}
+		Buffer.Release ();
+		Buffer = buf;
+		Channels = 4;
+		Stride = Width * 4;
+	}
+
+	// Resamples to exactly width x height, each new pixel the average of the old pixels it covers.
+	public void Scale (int width, int height) {
+		var buf = new MemoryBuffer (width * height * Channels);
+		for (var y = 0; y < height; ++y) {
+			int sy0 = y * Height / height, sy1 = Math.Max (sy0 + 1, (y + 1) * Height / height);
+			for (var x = 0; x < width; ++x) {
+				int sx0 = x * Width / width, sx1 = Math.Max (sx0 + 1, (x + 1) * Width / width);
+				for (var c = 0; c < Channels; ++c) {
+					int sum = 0;
+					for (var sy = sy0; sy < sy1; ++sy)
+						for (var sx = sx0; sx < sx1; ++sx) sum += Buffer.Data[sy * Stride + sx * Channels + c];
+					buf.Data[(y * width + x) * Channels + c] = (byte)(sum / ((sy1 - sy0) * (sx1 - sx0)));
+				}
+			}
+		}
+		Buffer.Release ();
+		Buffer = buf;
+		Width = width;
+		Height = height;
+		Stride = width * Channels;
+	}
+
+	public void Dispose () {
+		if (Buffer == null) return;
+		Buffer.Release ();
+		Buffer = null;
+	}
+}
+
+}
