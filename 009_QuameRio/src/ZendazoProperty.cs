@@ -2,11 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using Zendazo;
-using Zendazo.Fontagoo;
-using Zendazo.Imagoo;
 using Zendazo.Runtime;
-using Zendazo.Values;
-using Zendazo.ValueTypes;
 using LevelDb;
 
 namespace QuameRio

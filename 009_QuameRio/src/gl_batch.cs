@@ -3,7 +3,6 @@ using System.Text;
 using System.Linq;
 using System.Collections.Generic;
 using Tk = QuameRio.RenNodeHelper;
-using U = QuameRio.OpenGL.U;
 using Gl = QuameRio.OpenGL.Gl;
 using S = System.String;
 
@@ -482,7 +481,7 @@ namespace QuameRio
 
     public static class RenNodeHelper
     {
-        public static void NewRectangle(RenNode node,Color color)
+        public static void NewRectangle(this RenNode node,Color color)
         {
             node.Vertexes = new Vertex[4] ;
             node.VertexesFilled = 4 ;
@@ -493,7 +492,7 @@ namespace QuameRio
             node.Vertexes[3].c = c;
         }
 
-        public static void SetRectangleLocation(RenNode node,int x,int y)
+        public static void SetRectangleLocation(this RenNode node,int x,int y)
         {
             var ox = node.Vertexes[0].x;
             var oy = node.Vertexes[0].y;
@@ -507,7 +506,7 @@ namespace QuameRio
             node.Vertexes[3].y = (node.Vertexes[3].y +  (y - oy));
         }
 
-        public static void SetRectangleSize(RenNode node,int w,int h)
+        public static void SetRectangleSize(this RenNode node,int w,int h)
         {
             var ow = (node.Vertexes[2].x - node.Vertexes[0].x);
             var oh = (node.Vertexes[2].y - node.Vertexes[0].y);
@@ -517,7 +516,7 @@ namespace QuameRio
             node.Vertexes[3].y = (node.Vertexes[3].y +  (h - oh));
         }
 
-        public static void SetRectangleTexture(RenNode node,float u1,float v1,float u2,float v2)
+        public static void SetRectangleTexture(this RenNode node,float u1,float v1,float u2,float v2)
         {
             node.Vertexes[0].u = u1;
             node.Vertexes[0].v = v1;
@@ -529,7 +528,7 @@ namespace QuameRio
             node.Vertexes[3].v = v2;
         }
 
-        public static void SetRectangleColor(RenNode node,Color color)
+        public static void SetRectangleColor(this RenNode node,Color color)
         {
             var c = OGLColor.ToOGL(color);
             node.Vertexes[0].c = c;
@@ -575,7 +574,7 @@ namespace QuameRio
             node.Vertexes[3].v = img.V2 ;
         }
 
-        public static void SetTexture(RenNode node,DeviceTexture tx)
+        public static void SetTexture(this RenNode node,DeviceTexture tx)
         {
             node.Texture = tx.Id;
             node.SmoothTexture = tx.Smooth ? Tri.Yes : Tri.No;

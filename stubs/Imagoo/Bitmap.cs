@@ -54,21 +54,9 @@ public unsafe class Bitmap : IDisposable {
 		Stride = Width * 4;
 	}
 
-	// Resamples to exactly width x height, each new pixel the average of the old pixels it covers.
+	// Resamples to exactly width x height (see Utils.Scale).
 	public void Scale (int width, int height) {
-		var buf = new MemoryBuffer (width * height * Channels);
-		for (var y = 0; y < height; ++y) {
-			int sy0 = y * Height / height, sy1 = Math.Max (sy0 + 1, (y + 1) * Height / height);
-			for (var x = 0; x < width; ++x) {
-				int sx0 = x * Width / width, sx1 = Math.Max (sx0 + 1, (x + 1) * Width / width);
-				for (var c = 0; c < Channels; ++c) {
-					int sum = 0;
-					for (var sy = sy0; sy < sy1; ++sy)
-						for (var sx = sx0; sx < sx1; ++sx) sum += Buffer.Data[sy * Stride + sx * Channels + c];
-					buf.Data[(y * width + x) * Channels + c] = (byte)(sum / ((sy1 - sy0) * (sx1 - sx0)));
-				}
-			}
-		}
+		var buf = Utils.Scale (Buffer.Data, Stride, Width, Height, width, height, Channels);
 		Buffer.Release ();
 		Buffer = buf;
 		Width = width;

@@ -2,7 +2,6 @@ using System;
 using Messaging;
 using System.IO;
 using System.Collections.Generic;
-using Messaging.Tao;
 
 namespace Eldelin.Msg.Metadata {
 

@@ -8,6 +8,9 @@ using MemoryBuffer = Imagoo.MemoryBuffer;
 using Bitmap = Imagoo.Bitmap;
 using ByteBufferStream = Base.ByteBufferStream;
 using System.Runtime.InteropServices;
+using GetStreamDelegate = QuameRio.Engine.GetStreamDelegate;
+using TextureNewDelegate = QuameRio.Engine.TextureNewDelegate;
+using TextureLoadedDelegate = QuameRio.Engine.TextureLoadedDelegate;
 
 namespace QuameRio {
 	public class OpenGlTexture: DeviceTexture, IDisposable, IComparable<DeviceTexture> {
@@ -395,7 +398,7 @@ namespace QuameRio {
 								if ((txwidth.HasValue && txwidth.Value < w) ||
 										(txheight.HasValue && txheight.Value < h)) {
 									using (var datambuf = data) {
-										data = Utils.Scale (datambuf.Data, w * channels, w, h, bestw, besth, channels);
+										data = Imagoo.Utils.Scale (datambuf.Data, w * channels, w, h, bestw, besth, channels);
 									}
 									h = besth;
 									w = bestw;

@@ -31,6 +31,22 @@ namespace QuameRio {
             return buf;
         }
 
+        /// <summary>
+        /// Copies up to count vertexes (whole quads) from vbuf[offset..] after the ones already held;
+        /// returns how many it took.
+        /// </summary>
+        public unsafe int AddVertexes (Vertex[] vbuf, int offset, int count) {
+            int held = Quads * 4;
+            int add = Math.Min (count, _maxfillvertexes - held) / 4 * 4;
+            if (add <= 0) return 0;
+            Gl.glBindBufferARB (Gl.GL_ARRAY_BUFFER_ARB, Buffer);
+            fixed (Vertex* p = &vbuf [offset]) {
+                Gl.glBufferSubData (Gl.GL_ARRAY_BUFFER_ARB, new IntPtr (held * Vertex.SizeInBytes), add * Vertex.SizeInBytes, new IntPtr (p));
+            }
+            Quads += add / 4;
+            return add;
+        }
+
         public static void Discard (RenBuffer buf) {
             __cache.Add (buf);
         }

@@ -4,7 +4,7 @@ namespace QuameRio
     {
         TopJustify      = 0x1000,
         MiddleJustify   = 0x800,
-        BottomJustify   = 0x400,
+        BottomJustify   = 0x2000,
         BottomCenter    = 0x200,
         BottomLeft      = 0x100,
         BottomRight     = 0x400,

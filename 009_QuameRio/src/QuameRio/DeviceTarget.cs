@@ -123,7 +123,7 @@ namespace QuameRio {
       if(!_c.SetSecondContext()) {
         HasTextureLoadingThread = false;
         _textureloadingthreadare.Set();
-        ZendazoNativeMethods.DetachThread();
+        BrooNativeMethods.DetachThread();
         return;
       }
       HasTextureLoadingThread = true;

@@ -1,5 +1,5 @@
 namespace QuameRio {
-    public interface IBrooPropertyHost  {
+    public interface IZendazoPropertyHost  {
         string Name { get; }
 
         void Dirty();

@@ -1,6 +1,5 @@
 using System.Globalization;
 using System.Security.Permissions;
-using Zendazo.Runtime.Exceptions;
 using Zendazo.Runtime;
 
 namespace QuameRio

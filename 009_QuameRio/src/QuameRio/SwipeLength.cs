@@ -4,5 +4,7 @@ namespace QuameRio
     {
         Short,
         Long,
+        ShortSwipe = Short,
+        LongSwipe = Long,
     }
 }

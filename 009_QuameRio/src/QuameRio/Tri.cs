@@ -3,6 +3,7 @@ namespace QuameRio
     public enum Tri : byte
     {
         Unset,
+        Default = Unset,
         Yes,
         No,
     }

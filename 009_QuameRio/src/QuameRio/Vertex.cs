@@ -10,6 +10,8 @@ namespace QuameRio
         public uint c;
         public float x;
         public float y;
+
+        public const int SizeInBytes = 20;
     }
 
 }

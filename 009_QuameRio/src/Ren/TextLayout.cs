@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using QuameRio.NativeInterop;
 using Color = System.Drawing.Color;
 using PointF = System.Drawing.PointF;
 using SizeF = System.Drawing.SizeF;

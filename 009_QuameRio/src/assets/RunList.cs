@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Linq;
 
 using Fontagoo;
-using Base = Zendazo.Base;
 
 namespace QuameRio
 {

@@ -155,6 +155,36 @@ namespace QuameRio
 			this.glyph = glyph;
 		}
 
+		/// <summary>
+		/// Renders the glyph into a font texture (once) and sets texture, tx, ty and u1..v2.
+		/// </summary>
+		public unsafe void LoadTexture()
+		{
+			if (texture != null)
+				return;
+			int bw = glyph.BitmapWidth, bh = glyph.BitmapHeight;
+			// one pixel of space around the glyph keeps smooth sampling from bleeding
+			int x, y;
+			var t = _e.FontTextureManager.Allocate(_e, bw + 2, bh + 2, out x, out y);
+			if (bw > 0 && bh > 0)
+			{
+				var buf = new byte[bw * bh * 4];
+				glyph.PrepareRenderToBuffer();
+				fixed (byte* p = buf)
+				{
+					glyph.RenderToBufferRGBA(p, bw * 4, 0xffffffff);
+					((DeviceTexture)t.Texture).Update(x + 1, y + 1, bw, bh, p);
+				}
+			}
+			texture = t;
+			tx = (short)(x + 1);
+			ty = (short)(y + 1);
+			u1 = (float)(x + 1) / t.Width;
+			v1 = (float)(y + 1) / t.Height;
+			u2 = (float)(x + 1 + bw) / t.Width;
+			v2 = (float)(y + 1 + bh) / t.Height;
+		}
+
 		public float FontBaseline
 		{
 			get { return glyphcollection.Baseline; }

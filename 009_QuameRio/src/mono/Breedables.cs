@@ -2,9 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 
-using XnaGeometry;
 using Base;
-using Noto;
 
 using QuameRio;
 
@@ -22,6 +20,11 @@ namespace QuameRio
 		public const int Pressed = 0x20;
 		public const int Insensitive = 0x40;
 		public const int LongPressed = 0x80;
+		public const int MouseHover = Hover;
+		public static class Types
+		{
+			public const int Hovered = Hover;
+		}
 		public static WidgetState Empty;
 		private static WidgetState _hov;
 
@@ -317,6 +320,11 @@ namespace QuameRio
 			}
 		}
 
+		public void Set(int state)
+		{
+			Set(state, true);
+		}
+
 		public void Unset(int state, bool value)
 		{
 			if (value)
@@ -522,8 +530,8 @@ namespace QuameRio
 		}
 	}
 
-	[BrooObject("trigger", Toplevel=true, InstantiationBehavior=InstantiationBehavior.Persistent)]
-	public class Trigger : IBrooPropertyHost, IUpdatable
+	[ZendazoObject("trigger", Toplevel=true, InstantiationBehavior=InstantiationBehavior.Persistent)]
+	public class Trigger : IZendazoPropertyHost, IUpdatable
 	{
 		private LoadContext _loadcontext;
 
@@ -561,16 +569,16 @@ namespace QuameRio
 		private object _cache8;
 		private bool _valueset8;
 
-		private ReferenceObjectBrooProperty<object> _valueprop1;
-		private ReferenceObjectBrooProperty<object> _valueprop2;
-		private ReferenceObjectBrooProperty<object> _valueprop3;
-		private ReferenceObjectBrooProperty<object> _valueprop4;
-		private ReferenceObjectBrooProperty<object> _valueprop5;
-		private ReferenceObjectBrooProperty<object> _valueprop6;
-		private ReferenceObjectBrooProperty<object> _valueprop7;
-		private ReferenceObjectBrooProperty<object> _valueprop8;
+		private ReferenceObjectZendazoProperty<object> _valueprop1;
+		private ReferenceObjectZendazoProperty<object> _valueprop2;
+		private ReferenceObjectZendazoProperty<object> _valueprop3;
+		private ReferenceObjectZendazoProperty<object> _valueprop4;
+		private ReferenceObjectZendazoProperty<object> _valueprop5;
+		private ReferenceObjectZendazoProperty<object> _valueprop6;
+		private ReferenceObjectZendazoProperty<object> _valueprop7;
+		private ReferenceObjectZendazoProperty<object> _valueprop8;
 
-		[BrooConstructor]
+		[ZendazoConstructor]
 		public Trigger(LoadContext loadcontext)
 		{
 			_loadcontext = loadcontext;
@@ -602,48 +610,48 @@ namespace QuameRio
 			return false;
 		}
 
-		[BrooProperty("name", IsNameProperty=true)]
+		[ZendazoProperty("name", IsNameProperty=true)]
 		public string Name
 		{
 			get;
 			set;
 		}
-		[BrooProperty("value", Type = typeof(object))]
+		[ZendazoProperty("value", Type = typeof(object))]
 		public object __valueprop1
 		{
 			set { _valueprop1.Set(this, value); }
 		}
-		[BrooProperty("value2", Type = typeof(object))]
+		[ZendazoProperty("value2", Type = typeof(object))]
 		public object __valueprop2
 		{
 			set { _valueprop2.Set(this, value); }
 		}
-		[BrooProperty("value3", Type = typeof(object))]
+		[ZendazoProperty("value3", Type = typeof(object))]
 		public object __valueprop3
 		{
 			set { _valueprop3.Set(this, value); }
 		}
-		[BrooProperty("value4", Type = typeof(object))]
+		[ZendazoProperty("value4", Type = typeof(object))]
 		public object __valueprop4
 		{
 			set { _valueprop4.Set(this, value); }
 		}
-		[BrooProperty("value5", Type = typeof(object))]
+		[ZendazoProperty("value5", Type = typeof(object))]
 		public object __valueprop5
 		{
 			set { _valueprop5.Set(this, value); }
 		}
-		[BrooProperty("value6", Type = typeof(object))]
+		[ZendazoProperty("value6", Type = typeof(object))]
 		public object __valueprop6
 		{
 			set { _valueprop6.Set(this, value); }
 		}
-		[BrooProperty("value7", Type = typeof(object))]
+		[ZendazoProperty("value7", Type = typeof(object))]
 		public object __valueprop7
 		{
 			set { _valueprop7.Set(this, value); }
 		}
-		[BrooProperty("value8", Type = typeof(object))]
+		[ZendazoProperty("value8", Type = typeof(object))]
 		public object __valueprop8
 		{
 			set { _valueprop8.Set(this, value); }
@@ -782,7 +790,7 @@ namespace QuameRio
 				return object.Equals(a, b);
 		}
 
-		[BrooProperty("action", Required = true)]
+		[ZendazoProperty("action", Required = true)]
 		public IAction Action
 		{
 			get;
@@ -790,8 +798,8 @@ namespace QuameRio
 		}
 	}
 
-	[BrooObject("string", Toplevel=true, ScopeNoDepsVariables = new string[]{"ctx"})]
-	public class Str : IBrooPropertyHost, IUpdatable
+	[ZendazoObject("string", Toplevel=true, ScopeNoDepsVariables = new string[]{"ctx"})]
+	public class Str : IZendazoPropertyHost, IUpdatable
 	{
 		private LoadContext _loadcontext;
 
@@ -800,9 +808,9 @@ namespace QuameRio
 
 		private bool _dirty;
 
-		private StringBrooProperty _valueprop;
+		private StringZendazoProperty _valueprop;
 		
-		[BrooConstructor]
+		[ZendazoConstructor]
 		public Str(LoadContext loadcontext, IScope scope)
 		{
 			_loadcontext = loadcontext;
@@ -831,13 +839,13 @@ namespace QuameRio
 			return false;
 		}
 
-		[BrooProperty("value", Type = typeof(string), Required = true)]
+		[ZendazoProperty("value", Type = typeof(string), Required = true)]
 		public object __valueprop
 		{
 			set { _valueprop.Set(this, value); }
 		}
 
-		[BrooProperty("name", IsNameProperty=true, RegistryName="string", Required = true)]
+		[ZendazoProperty("name", IsNameProperty=true, RegistryName="string", Required = true)]
 		public string Name
 		{
 			get
@@ -864,7 +872,7 @@ namespace QuameRio
 				_valueprop.ClearCache();
 				if (_valueprop.IfDirtyDoClean())
 				{
-					_loadcontext.BrooContext.NotifyChanged(this);
+					_loadcontext.ZendazoContext.NotifyChanged(this);
 				}
 				return true;
 			}

@@ -5,11 +5,9 @@ using System.Threading;
 using System.Reflection;
 
 using Base;
-using XnaGeometry;
 
 using QuameRio;
 
-using PT=QuameRio.ProcessingTimer;
 
 namespace Zendazo
 {
@@ -38,8 +36,8 @@ namespace Zendazo
 			string brooxfile, 
 			string bindingsdllfile, 
 			string atlasname, 
-			out Engine.Engine engine, 
-			out Engine.Window window, 
+			out Engine engine, 
+			out Window window, 
 			out LoadContext loadcontext,
 			out string err)
 		{
@@ -55,7 +53,7 @@ namespace Zendazo
 			PT.End();
 
 			PT.Start("Loading Binding Assembly");
-			var bindingsasm = Assembly.Load(bindingsdllfile);
+			var bindingsasm = Assembly.LoadFrom(bindingsdllfile);
 			PT.End();
 
 			PT.Start("Resolving broox path");
@@ -76,7 +74,7 @@ namespace Zendazo
 			}
 			PT.End();
 
-			BrooContext cx = null;
+			ZendazoContext cx = null;
 			var bce = (Exception)null;
 
 			using(var mre = new ManualResetEvent(false))
@@ -87,7 +85,7 @@ namespace Zendazo
 						{
 							PT.Start("Constructing Script Context");
 							var file = File.Open(brooxpath, FileMode.Open, FileAccess.Read, FileShare.Read);
-							cx = new BrooContext(file, new string[]{"QuameRio"}, bindingsasm);
+							cx = new ZendazoContext(file, new string[]{"QuameRio"}, bindingsasm);
 							PT.End();
 						}
 						catch(Exception e)
@@ -102,7 +100,7 @@ namespace Zendazo
 				);
 
 				PT.Start("creating Engine");
-				engine = new Engine.Engine(dt, window);
+				engine = new Engine(dt, window);
 				engine.RenderTrace = rendertrace;
 				PT.End();
 

@@ -4,16 +4,13 @@ using System.Linq;
 using System.Runtime.CompilerServices;
 
 using Base;
-using XnaGeometry;
-using Noto;
 
 using Imagoo;
 
-using PT=QuameRio.ProcessingTimer;
 
 namespace QuameRio
 {
-	[BrooObject]
+	[ZendazoObject]
 	public class Selection : IEnumerable
 	{
 		private LoadContext _loadcontext;
@@ -22,7 +19,7 @@ namespace QuameRio
 		private string _type;
 		private	bool _byref;
 
-		[BrooConstructor]
+		[ZendazoConstructor]
 		public Selection(LoadContext loadcontext, bool byref = true)
 		{
 			_loadcontext = loadcontext;
@@ -54,7 +51,7 @@ namespace QuameRio
 				_selection[RuntimeHelpers.GetHashCode(o)] = o;
 			else
 				_selection[o.GetHashCode()] = o;
-			_loadcontext.BrooContext.NotifyChanged(this);
+			_loadcontext.ZendazoContext.NotifyChanged(this);
 			_type = type;
 		}
 
@@ -76,14 +73,14 @@ namespace QuameRio
 				_selection.Remove(RuntimeHelpers.GetHashCode(o));
 			else
 				_selection.Remove(o.GetHashCode());
-			_loadcontext.BrooContext.NotifyChanged(this);
+			_loadcontext.ZendazoContext.NotifyChanged(this);
 		}
 
 		public void Clear()
 		{
 			_selection.Clear();
 			_lastobj = null;
-			_loadcontext.BrooContext.NotifyChanged(this);
+			_loadcontext.ZendazoContext.NotifyChanged(this);
 			_type = null;
 		}
 

@@ -1,15 +1,13 @@
 using System;
 using System.Diagnostics.Contracts;
 using Zendazo.Runtime;
-using Zendazo.Runtime.Interfaces;
 using Fontagoo;
 using Imagoo;
-using Noto;
 
 namespace QuameRio
 {
     internal class EquationDirtyHelperBase<T> : IDisposable
-        where T : IBrooPropertyHost
+        where T : IZendazoPropertyHost
     {
         protected readonly T _host;
         private readonly IEquation _eq;
@@ -71,7 +69,7 @@ namespace QuameRio
             _isdirty = true;
         }
 
-        public static bool IfDirtyDoClean<U>(EquationDirtyHelperBase<U> eq, ref byte isdirty) where U : IBrooPropertyHost
+        public static bool IfDirtyDoClean<U>(EquationDirtyHelperBase<U> eq, ref byte isdirty) where U : IZendazoPropertyHost
         {
             if (eq != null)
             {
@@ -103,15 +101,15 @@ namespace QuameRio
         }
     }
 
-    internal class EquationDirtyHelper : EquationDirtyHelperBase<IBrooPropertyHost>
+    internal class EquationDirtyHelper : EquationDirtyHelperBase<IZendazoPropertyHost>
     {
-        public EquationDirtyHelper(IBrooPropertyHost host, IEquation eq)
+        public EquationDirtyHelper(IZendazoPropertyHost host, IEquation eq)
             : base(host, eq)
         {
         }
     }
 
-    public struct VisibilityBrooProperty : IDisposable
+    public struct VisibilityZendazoProperty : IDisposable
     {
         private bool _static;
         private byte _isdirty;
@@ -119,7 +117,7 @@ namespace QuameRio
         private byte _iscached;
         private VisibilityEquationDirtyHelper _eq;
 
-        public VisibilityBrooProperty(bool defaultvalue)
+        public VisibilityZendazoProperty(bool defaultvalue)
         {
             _eq = null;
             _static = defaultvalue;
@@ -155,7 +153,7 @@ namespace QuameRio
             if (_isdirty != 0)
                 _iscached = 0;
 
-            if (!EquationDirtyHelperBase<IBrooPropertyHost>.IfDirtyDoClean(_eq, ref _isdirty))
+            if (!EquationDirtyHelperBase<IZendazoPropertyHost>.IfDirtyDoClean(_eq, ref _isdirty))
                 return false;
             if (_eq == null)
                 return true;
@@ -189,7 +187,7 @@ namespace QuameRio
         }
     }
 
-    public struct BoolBrooProperty : IDisposable
+    public struct BoolZendazoProperty : IDisposable
     {
         private bool _static;
         private byte _isdirty;
@@ -197,7 +195,7 @@ namespace QuameRio
         private byte _iscached;
         private EquationDirtyHelper _eq;
 
-        public BoolBrooProperty(bool defaultvalue)
+        public BoolZendazoProperty(bool defaultvalue)
         {
             _eq = null;
             _static = defaultvalue;
@@ -242,7 +240,7 @@ namespace QuameRio
             if (_isdirty != 0)
                 _iscached = 0;
 
-            if (!EquationDirtyHelperBase<IBrooPropertyHost>.IfDirtyDoClean(_eq, ref _isdirty))
+            if (!EquationDirtyHelperBase<IZendazoPropertyHost>.IfDirtyDoClean(_eq, ref _isdirty))
                 return false;
             if (_eq == null)
                 return true;
@@ -255,7 +253,7 @@ namespace QuameRio
             return true;
         }
 
-        public void Set(IBrooPropertyHost host, object o)
+        public void Set(IZendazoPropertyHost host, object o)
         {
             if (_eq != null)
             {
@@ -274,7 +272,7 @@ namespace QuameRio
             host.Dirty();
         }
 
-        internal void ForceDirty(IBrooPropertyHost host)
+        internal void ForceDirty(IZendazoPropertyHost host)
         {
             if (_eq != null)
                 _eq.ForceDirty();

@@ -2,13 +2,13 @@ using System;
 
 namespace QuameRio
 {
-    public class NullBrooPropertyHost : IBrooPropertyHost
+    public class NullZendazoPropertyHost : IZendazoPropertyHost
     {
-        private NullBrooPropertyHost()
+        private NullZendazoPropertyHost()
         {
         }
 
-        public static readonly IBrooPropertyHost Instance = new NullBrooPropertyHost();
+        public static readonly IZendazoPropertyHost Instance = new NullZendazoPropertyHost();
 
         public void Dirty()
         {

@@ -1,4 +1,5 @@
 using Zendazo.Runtime;
+using Base;
 using System.IO;
 
 namespace QuameRio {

@@ -47,7 +47,7 @@ namespace QuameRio {
         for (;;) {
           var line = listf.ReadLine();
           if (line == null) break;
-          prog.Add(Convert.ToDouble(line));
+          prog.Add(Convert.ToDouble(line, System.Globalization.CultureInfo.InvariantCulture));
         }
 
       double useatscale = 1;
@@ -68,7 +68,7 @@ namespace QuameRio {
 
       var loaded_atlases = new Dictionary<string, DeviceTexture>();
 
-      using (var speclist = new StreamReader(open_file(atlasname + "_atlas@" + useatscale + "x.spec"))) {
+      using (var speclist = new StreamReader(open_file(atlasname + "_atlas@" + useatscale.ToString(System.Globalization.CultureInfo.InvariantCulture) + "x.spec"))) {
         string line;
         while ((line = speclist.ReadLine()) != null) {
           var parts = line.Split(',');

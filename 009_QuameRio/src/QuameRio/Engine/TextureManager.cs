@@ -148,6 +148,42 @@ namespace QuameRio
 		Dictionary<int, List<FontTexture>> _allbyheight = new Dictionary<int, List<FontTexture>>();
 		List<FontTexture> _all = new List<FontTexture>();
 
+		/// <summary>
+		/// Finds room for a w x h bitmap in the font textures, making a new texture when all are full.
+		/// </summary>
+		internal unsafe FontTexture Allocate(Engine e, int w, int h, out int x, out int y)
+		{
+			List<FontTexture> l;
+			if (!_allbyheight.TryGetValue(h, out l))
+				_allbyheight[h] = l = new List<FontTexture>();
+			foreach (var t in l)
+				if (t.Allocate(w, h, out x, out y))
+					return t;
+			foreach (var t in _all)
+			{
+				var fl = t.NewLine(h);
+				if (fl != null && t.Allocate(fl, w, out x, out y))
+				{
+					l.Add(t);
+					return t;
+				}
+			}
+			var nt = new FontDeviceTexture(e);
+			// the solid pixel at (1,1) that underlines use
+			var solid = nt.NewLine(3);
+			solid.Width = 3;
+			var white = new byte[3 * 3 * 4];
+			for (int i = 0; i < white.Length; i++)
+				white[i] = 255;
+			fixed (byte* p = white)
+				((DeviceTexture)nt.Texture).Update(0, 0, 3, 3, p);
+			_all.Add(nt);
+			l.Add(nt);
+			var nl = nt.NewLine(h);
+			nt.Allocate(nl, w, out x, out y);
+			return nt;
+		}
+
 		public void Clear()
 		{
 			_allbyheight.Clear();

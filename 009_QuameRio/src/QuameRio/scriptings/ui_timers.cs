@@ -12,8 +12,8 @@ namespace QuameRio
 
 		[StructLayout(LayoutKind.Sequential)]
 			struct timespec {
-				public int tv_sec;
-				public int tv_nsec;
+				public long tv_sec;
+				public long tv_nsec;
 			}
 
 		const int CLOCK_REALTIME = 0;
@@ -130,7 +130,7 @@ namespace QuameRio
 
 				if (t.due <= now) {
 					_times[i] = t;       // workaround for MonoTouch Struct semantics bug
-					t.cb(t.id);          // callback called
+					t.cb(GetTicks());     // callback called
 					t = _times[i];
 
 					if (t.id <= 0) {

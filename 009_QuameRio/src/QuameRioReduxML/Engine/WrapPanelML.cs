@@ -2,10 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Zendazo.Runtime;
-using Zendazo.Runtime.Function;
-using Noto.ImageLayout;
-using QuameRio.API;
-using Fontagoo.API;
 using Fontagoo;
 
 namespace QuameRio
@@ -690,7 +686,7 @@ namespace QuameRio
         {
         }
         [ZendazoChildObject("_uitemplate", Count = ChildCount.Multiple)]
-        public void AddItemTemplate(QuameRio.Template<NoteBookTemplate> template)
+        public void AddItemTemplate(Template<NoteBookTemplate> template)
         {
             var ti = template.Instantiate();
             AddChild(ti.Widget);

@@ -1,6 +1,5 @@
 using System;
 using Zendazo;
-using Zendazo.Skia;
 
 namespace QuameRio
 {

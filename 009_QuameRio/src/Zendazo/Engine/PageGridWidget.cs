@@ -1,5 +1,4 @@
 using Zendazo;
-using Zendazo.Skia;
 using System;
 using System.Collections.Generic;
 

@@ -1,6 +1,5 @@
 using System;
 using Zendazo.Runtime;
-using Zendazo.Runtime.Extensions;
 
 namespace QuameRio
 {

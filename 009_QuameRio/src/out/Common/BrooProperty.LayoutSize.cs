@@ -2,7 +2,6 @@ using System;
 using System.Diagnostics.Contracts;
 using QuameRio;
 using Zendazo.Runtime;
-using Zendazo.Runtime.Interfaces;
 
 namespace QuameRio
 {
@@ -37,7 +36,7 @@ namespace QuameRio
         /// Given the BrooTuple passed, convert it into a LayoutSize where null tuple descriptors
         /// are set to the defaults passed
         /// </summary>
-        public static LayoutSize ParseLayoutSize(BrooTuple s, int nv1, int nv2)
+        public static LayoutSize ParseLayoutSize(ZendazoTuple s, int nv1, int nv2)
         {
             if (s == null)
                 return new LayoutSize { Width = nv1, Height = nv2 };

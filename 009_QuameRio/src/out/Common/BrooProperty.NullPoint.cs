@@ -3,7 +3,6 @@ using System.Linq;
 using System.Diagnostics.Contracts;
 using QuameRio;
 using Zendazo.Runtime;
-using Zendazo.Runtime.Interfaces;
 
 namespace QuameRio
 {
@@ -21,7 +20,7 @@ namespace QuameRio
             this.Y = y;
         }
         
-        public static Point ParsePoint(BrooTuple s)
+        public static Point ParsePoint(ZendazoTuple s)
         {
             if (s == null)
                 return new Point(0, 0);

@@ -3,7 +3,6 @@ using System.Linq;
 using System.Diagnostics.Contracts;
 using QuameRio;
 using Zendazo.Runtime;
-using Zendazo.Runtime.Interfaces;
 
 namespace QuameRio
 {
@@ -21,7 +20,7 @@ namespace QuameRio
             this.Height = h;
         }
 
-        public static NullSize ParseNullSize(BrooTuple s)
+        public static NullSize ParseNullSize(ZendazoTuple s)
         {
             if (s == null)
                 return Null;
@@ -64,7 +63,7 @@ namespace QuameRio
             }
         }
 
-        public static Size ParseSize(BrooTuple s)
+        public static Size ParseSize(ZendazoTuple s)
         {
             try
             {

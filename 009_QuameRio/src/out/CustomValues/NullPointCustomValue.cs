@@ -4,11 +4,10 @@ using System.Linq;
 using System.Diagnostics.Contracts;
 using QuameRio;
 using Zendazo.Runtime;
-using Zendazo.Runtime.Interfaces;
 
 namespace QuameRio
 {
-    [BrooCustomValue(typeof(NullPoint))]
+    [ZendazoCustomValue(typeof(NullPoint))]
     public class NullPointCustomValue : ICustomValue
     {
         public bool TryParse(string text, out byte[] bs)
@@ -27,7 +26,7 @@ namespace QuameRio
             else
             {
                 int ix;
-                if (Zendazo.Runtime.Utils.TryParseInt(x, out ix))
+                if (Base.Utils.TryParseInt(x, out ix))
                     px = ix;
                 else
                     return false;
@@ -38,7 +37,7 @@ namespace QuameRio
             else
             {
                 int iy;
-                if (Zendazo.Runtime.Utils.TryParseInt(y, out iy))
+                if (Base.Utils.TryParseInt(y, out iy))
                     py = iy;
                 else
                     return false;

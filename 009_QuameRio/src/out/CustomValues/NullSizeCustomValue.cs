@@ -4,11 +4,10 @@ using System.Linq;
 using System.Diagnostics.Contracts;
 using QuameRio;
 using Zendazo.Runtime;
-using Zendazo.Runtime.Interfaces;
 
 namespace QuameRio
 {
-    [BrooCustomValue(typeof(NullSize))]
+    [ZendazoCustomValue(typeof(NullSize))]
     public class NullSizeCustomValue : ICustomValue
     {
         public bool TryParse(string text, out byte[] bs)
@@ -31,7 +30,7 @@ namespace QuameRio
             else
             {
                 int x;
-                if (Zendazo.Runtime.Utils.TryParseInt(w, out x))
+                if (Base.Utils.TryParseInt(w, out x))
                     width = x;
                 else
                     return false;
@@ -46,7 +45,7 @@ namespace QuameRio
             else
             {
                 int x;
-                if (Zendazo.Runtime.Utils.TryParseInt(h, out x))
+                if (Base.Utils.TryParseInt(h, out x))
                     height = x;
                 else
                     return false;

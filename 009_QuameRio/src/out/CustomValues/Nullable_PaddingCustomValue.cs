@@ -4,11 +4,10 @@ using System.Linq;
 using System.Diagnostics.Contracts;
 using QuameRio;
 using Zendazo.Runtime;
-using Zendazo.Runtime.Interfaces;
 
 namespace QuameRio
 {
-    [BrooCustomValue(typeof(Padding?))]
+    [ZendazoCustomValue(typeof(Padding?))]
     public class Nullable_PaddingCustomValue : ICustomValue
     {
         public bool TryParse(string text, out byte[] bs)
@@ -28,7 +27,7 @@ namespace QuameRio
 
             {
                 int x;
-                if (Zendazo.Runtime.Utils.TryParseInt(left, out x))
+                if (Base.Utils.TryParseInt(left, out x))
                     pleft = x;
                 else
                     return false;
@@ -36,7 +35,7 @@ namespace QuameRio
 
             {
                 int x;
-                if (Zendazo.Runtime.Utils.TryParseInt(top, out x))
+                if (Base.Utils.TryParseInt(top, out x))
                     ptop = x;
                 else
                     return false;
@@ -44,7 +43,7 @@ namespace QuameRio
 
             {
                 int x;
-                if (Zendazo.Runtime.Utils.TryParseInt(right, out x))
+                if (Base.Utils.TryParseInt(right, out x))
                     pright = x;
                 else
                     return false;
@@ -52,7 +51,7 @@ namespace QuameRio
 
             {
                 int x;
-                if (Zendazo.Runtime.Utils.TryParseInt(bottom, out x))
+                if (Base.Utils.TryParseInt(bottom, out x))
                     pbottom = x;
                 else
                     return false;

@@ -4,11 +4,10 @@ using System.Linq;
 using System.Diagnostics.Contracts;
 using QuameRio;
 using Zendazo.Runtime;
-using Zendazo.Runtime.Interfaces;
 
 namespace QuameRio
 {
-    [BrooCustomValue(typeof(Point?))]
+    [ZendazoCustomValue(typeof(Point?))]
     public class Nullable_Point : ICustomValue
     {
         public bool TryParse(string text, out byte[] bs)
@@ -24,7 +23,7 @@ namespace QuameRio
 
             {
                 int ix;
-                if (Zendazo.Runtime.Utils.TryParseInt(x, out ix))
+                if (Base.Utils.TryParseInt(x, out ix))
                     px = ix;
                 else
                     return false;
@@ -32,7 +31,7 @@ namespace QuameRio
 
             {
                 int iy;
-                if (Zendazo.Runtime.Utils.TryParseInt(y, out iy))
+                if (Base.Utils.TryParseInt(y, out iy))
                     py = iy;
                 else
                     return false;

@@ -4,11 +4,10 @@ using System.Linq;
 using System.Diagnostics.Contracts;
 using QuameRio;
 using Zendazo.Runtime;
-using Zendazo.Runtime.Interfaces;
 
 namespace QuameRio
 {
-    [BrooCustomValue(typeof(Size))]
+    [ZendazoCustomValue(typeof(Size))]
     public class SizeCustomValue : ICustomValue
     {
         public bool TryParse(string text, out byte[] bs)
@@ -24,7 +23,7 @@ namespace QuameRio
 
             {
                 int x;
-                if (Zendazo.Runtime.Utils.TryParseInt(w, out x))
+                if (Base.Utils.TryParseInt(w, out x))
                     width = x;
                 else
                     return false;
@@ -32,7 +31,7 @@ namespace QuameRio
 
             {
                 int x;
-                if (Zendazo.Runtime.Utils.TryParseInt(h, out x))
+                if (Base.Utils.TryParseInt(h, out x))
                     height = x;
                 else
                     return false;

@@ -3,11 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Zendazo.Runtime;
 using Fontagoo;
-using Noto;
 using LevelDb;
-using Imaging;
-using QuameRio.Nodes;
-using Noto.Notoscript;
 
 namespace QuameRio
 {

@@ -1,5 +1,5 @@
 namespace Eldelin.Msg.Metadata {
-	using Eldelin.Zalsabex.Messages;
+	using Messaging;
 
 	/// <summary>
 	/// Holds the lite albums, tracks, performers, performances and works that are

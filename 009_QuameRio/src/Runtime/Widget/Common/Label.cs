@@ -44,7 +44,7 @@ namespace QuameRio
         Color _dropshadowcolor;
         StringZendazoProperty _dropshadowcolorprop;
 
-        Zendazo.Point _dropshadow;
+        Point _dropshadow;
 
         PointZendazoProperty _dropshadowprop;
 
@@ -545,7 +545,7 @@ namespace QuameRio
 
             if(!_fontprop.IsSet)
             {
-                String newfont = this.Style.GetFont(_styleproperty.Value, state);
+                String newfont = Style.GetFont(_styleproperty.Value, state);
                 if (newfont != _font)
                 {
                     _font = newfont;
@@ -555,7 +555,7 @@ namespace QuameRio
             }
             if(!_textcolorprop.IsSet)
             {
-                string newcolor = this.Style.GetColor(_styleproperty.Value, state);
+                string newcolor = Style.GetColor(_styleproperty.Value, state);
                 if(_textcolorname != newcolor)
                 {
                     _textcolorname = newcolor;
@@ -566,7 +566,7 @@ namespace QuameRio
 
             if(!_dropshadowcolorprop.IsSet)
             {
-                string newcolor = this.Style.GetDropShadowColor(_styleproperty.Value, state);
+                string newcolor = Style.GetDropShadowColor(_styleproperty.Value, state);
                 if(_dropshadowcolorname != newcolor)
                 {
                     _dropshadowcolorname = newcolor;
@@ -577,7 +577,7 @@ namespace QuameRio
 
             if(!_dropshadowprop.IsSet)
             {
-                Zendazo.Point newselfsizenode = this.Style.GetDropShadow(_styleproperty.Value, state);
+                Point newselfsizenode = Style.GetDropShadow(_styleproperty.Value, state);
 
                 if(_dropshadow != newselfsizenode)
                 {
@@ -588,7 +588,7 @@ namespace QuameRio
             
             if(!_alignmentprop.IsSet)
             {
-                ContentAlignment newalignment = ParseAlignment(this.Style.GetAlignment(_styleproperty.Value, state));
+                ContentAlignment newalignment = ParseAlignment(Style.GetAlignment(_styleproperty.Value, state));
                 if(_alignment != newalignment)
                 {
                     _alignment = newalignment;
@@ -598,7 +598,7 @@ namespace QuameRio
 
             if(!_wrapprop.IsSet)
             {
-                bool? newwrap = this.Style.GetWrap(_styleproperty.Value, state);
+                bool? newwrap = Style.GetWrap(_styleproperty.Value, state);
                 
                 if(newwrap.HasValue && _wrap != newwrap)
                 {
@@ -609,7 +609,7 @@ namespace QuameRio
 
             if(!_underlineprop.IsSet)
             {
-                bool? newunderline = this.Style.GetUnderline(_styleproperty.Value, state);
+                bool? newunderline = Style.GetUnderline(_styleproperty.Value, state);
                 
                 if(newunderline.HasValue && _underline != newunderline)
                 {
@@ -620,7 +620,7 @@ namespace QuameRio
 
             if(!_allcapsprop.IsSet)
             {
-                bool newAllCaps = this.Style.GetAllCaps(_styleproperty.Value, state);
+                bool newAllCaps = Style.GetAllCaps(_styleproperty.Value, state);
             
                 if(_allcaps != newAllCaps)
                 {
@@ -645,7 +645,7 @@ namespace QuameRio
 
             if(!_extralinespacingprop.IsSet)
             {
-                int extra = this.Style.GetExtraLineSpacing(_styleproperty.Value, state);
+                int extra = Style.GetExtraLineSpacing(_styleproperty.Value, state);
 
                 if(_t.ExtraLineSpacing != extra)
                 {

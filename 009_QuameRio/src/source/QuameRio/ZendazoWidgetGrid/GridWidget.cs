@@ -3,9 +3,8 @@ using System;
 using System.Collections.Generic;
 
 
-using QuameRio.Events.Mouse;
 
-using D = QuameRio.Drawables;
+using D = QuameRio;
 
 namespace QuameRio {
 	[ZendazoObject("grid", ScopeNoDepsVariables = new string[] { "selectionobject" })]

@@ -99,9 +99,9 @@ namespace QuameRio {
     }
   }
 
-  [BrooObject("dummy")]
+  [ZendazoObject("dummy")]
   public class DummyWidget : Widget {
-   [BrooConstructor]
+   [ZendazoConstructor]
     public DummyWidget(Engine engine, LoadContext loadcontext) :base(engine, loadcontext, "dummy") {
 
     }
@@ -129,12 +129,12 @@ namespace QuameRio {
     }
   }
 
-  [BrooObject("contentpresenter")]
+  [ZendazoObject("contentpresenter")]
   public class ContentPresenter : WrapperContainer {
 
-    ReferenceObjectBrooProperty<Widget> _widgetprop;
+    ReferenceObjectZendazoProperty<Widget> _widgetprop;
 
-    [BrooConstructor]
+    [ZendazoConstructor]
     public ContentPresenter(Engine engine, LoadContext loadcontext)
         :this(engine, loadcontext, "contentpresenter") {
     }
@@ -144,7 +144,7 @@ namespace QuameRio {
     }
 
 
-    [BrooProperty("widget", Required = true, Type=typeof(Widget))]
+    [ZendazoProperty("widget", Required = true, Type=typeof(Widget))]
     public object __brooonly_widget {
       set { _widgetprop.Set(this, value); }
     }
@@ -187,9 +187,9 @@ namespace QuameRio {
     }
   }
 
-  [BrooObject("componentpanel")]
+  [ZendazoObject("componentpanel")]
   public class ComponentPanel : RawContainer {
-    [BrooConstructor]
+    [ZendazoConstructor]
     public ComponentPanel(Engine engine, LoadContext loadcontext)
         : this(engine, loadcontext, "componentpanel") {
     }
@@ -198,9 +198,9 @@ namespace QuameRio {
         : base(r, loadcontext, widgettype) {
     }
 
-    ReferenceObjectBrooProperty<Component> _componentprop;
+    ReferenceObjectZendazoProperty<Component> _componentprop;
 
-    [BrooProperty("component", Required = true, Type = typeof(Component))]
+    [ZendazoProperty("component", Required = true, Type = typeof(Component))]
     public object __brooonly_component {
       set { _componentprop.Set(this, value); }
     }
@@ -296,7 +296,7 @@ namespace QuameRio {
     }
   }
 
-  [BrooObject("component", OnLoaded="OnLoaded", Toplevel = true)]
+  [ZendazoObject("component", OnLoaded="OnLoaded", Toplevel = true)]
   public class Component {
     Widget _w;
 
@@ -305,7 +305,7 @@ namespace QuameRio {
     LoadContext _loadcontext;
     BrooMap _methods_map;
 
-    [BrooConstructor]
+    [ZendazoConstructor]
     public Component(LoadContext loadcontext) {
       _loadcontext = loadcontext;
     }
@@ -314,12 +314,12 @@ namespace QuameRio {
       _w = w;
     }
 
-    [BrooChildObject(Count=ChildCount.TWO)]
+    [ZendazoChildObject(Count=ChildCount.TWO)]
     public void AddChild(Widget w) {
       _w = w;
     }
 
-    [BrooChildObject]
+    [ZendazoChildObject]
     public void AddTrigger(Trigger t) {
       _triggers.Add(t);
     }
@@ -328,7 +328,7 @@ namespace QuameRio {
 
     #region Name
 
-    [BrooProperty("name", RegistryName="component", IsNameProperty=true)]
+    [ZendazoProperty("name", RegistryName="component", IsNameProperty=true)]
     public string Name { get; set; }
 
     public string property_name { get { return Name; } }
@@ -364,25 +364,25 @@ namespace QuameRio {
     public BrooMap property_methods {
       get {
         if(_methods_map == null) {
-          _methods_map = new BrooMap(new string[0], new Runtime.Value[0]);
+          _methods_map = new BrooMap(new string[0], new Value[0]);
         }
         return _methods_map;
       }
     }
   }
 
-  [BrooObject("componentfactory",  Toplevel = true)]
+  [ZendazoObject("componentfactory",  Toplevel = true)]
   public class ComponentFactory{
     Template<Widget> _template;
 
-    [BrooConstructor]
+    [ZendazoConstructor]
     public ComponentFactory() {
     }
 
-    [BrooProperty("name", IsNameProperty=true)]
+    [ZendazoProperty("name", IsNameProperty=true)]
     public string Name { set { } }
 
-    [BrooChildObject(Count = ChildCount.TWO)]
+    [ZendazoChildObject(Count = ChildCount.TWO)]
     public void AddItem(Template<Widget> template) {
       _template = template;
     }

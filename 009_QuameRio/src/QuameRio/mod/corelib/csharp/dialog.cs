@@ -1,22 +1,22 @@
 using Zendazo.Runtime;
 
 namespace QuameRio {
-  [BrooObject(ScopingBehavior=ScopingBehavior.CREATE, ScopeVariables=new string[] {"_dialogctx"})]
+  [ZendazoObject(ScopingBehavior=ScopingBehavior.CREATE, ScopeVariables=new string[] {"_dialogctx"})]
   public class DialogUiTemplate {
     public Widget Widget;
     public IScope Scope;
 
-    [BrooConstructor]
+    [ZendazoConstructor]
     public DialogUiTemplate(IScope scope) {
       Scope = scope;
     }
-    [BrooChildObject(Count=ChildCount.TWO)]
+    [ZendazoChildObject(Count=ChildCount.TWO)]
     public void AddChild(Widget c) {
       Widget = c;
     }
   }
 
-  [BrooObject("_dialog")]
+  [ZendazoObject("_dialog")]
   public class Dialog : WindowWidget {
     #region Title Links
 
@@ -47,7 +47,7 @@ namespace QuameRio {
 
     #endregion
 
-    [BrooConstructor]
+    [ZendazoConstructor]
     public Dialog(Engine engine, LoadContext loadcontext, IScope scope) : base(engine, loadcontext, "_dialog"){
     }
 
@@ -80,14 +80,14 @@ namespace QuameRio {
       }
     }
 
-    [BrooChildObject("_uitemplate", Count = ChildCount.TWO)]
+    [ZendazoChildObject("_uitemplate", Count = ChildCount.TWO)]
     public void AddUiTemplate(Template<DialogUiTemplate> template) {
       var t = template.Instantiate();
       AddChild(t.Widget);
       t.Scope.Set("_dialogctx", this);
     }
 
-    [BrooChildObject("title_link", Count = ChildCount.ZERO)]
+    [ZendazoChildObject("title_link", Count = ChildCount.ZERO)]
     public void AddChildLinkTitle(DialogTitleLink c) {
       if(_title_links.Count == 2) {
         throw new System.Exception("dialog must only have 2 or fewer title_link");
@@ -96,7 +96,7 @@ namespace QuameRio {
       _NotifyChanged();
     }
 
-    [BrooChildObject("right_footer_button", Count = ChildCount.ZERO)]
+    [ZendazoChildObject("right_footer_button", Count = ChildCount.ZERO)]
     public void AddChildRightFooterButton(DialogRightFooterButton c) {
       if(_right_footer_buttons.Count == 3) {
         throw new System.Exception("dialog must only have 3 or fewer right_footer_button");
@@ -105,7 +105,7 @@ namespace QuameRio {
       _NotifyChanged();
     }
 
-    [BrooChildObject("left_footer_button", Count=ChildCount.ONE)]
+    [ZendazoChildObject("left_footer_button", Count=ChildCount.ONE)]
     public void AddChildLeftFooterButton(DialogLeftFooterButton c) {
       if(_left_footer_button != null) {
         throw new System.Exception("dialog must only have 1 left_footer_button");
@@ -115,7 +115,7 @@ namespace QuameRio {
     }
   }
 
-  public class DialogButtonBase: IBrooPropertyHost, IUpdatable, System.IDisposable {
+  public class DialogButtonBase: IZendazoPropertyHost, IUpdatable, System.IDisposable {
     public DialogButtonBase(LoadContext loadcontext) {
       LoadContext = loadcontext;
     }
@@ -134,9 +134,9 @@ namespace QuameRio {
 
     #region Text
     private string _text;
-    private StringBrooProperty _textprop;
+    private StringZendazoProperty _textprop;
 
-    [BrooProperty("text", Type = typeof(string))]
+    [ZendazoProperty("text", Type = typeof(string))]
     public object __textprop {
       set { _textprop.Set(this, value); }
     }
@@ -151,9 +151,9 @@ namespace QuameRio {
     #region Visibility
     private bool _visible = true;
 
-    private BoolBrooProperty _visibilityprop = new BoolBrooProperty(true);
+    private BoolZendazoProperty _visibilityprop = new BoolZendazoProperty(true);
 
-    [BrooProperty("visibility", Type = typeof(bool))]
+    [ZendazoProperty("visibility", Type = typeof(bool))]
     public object __visibility_prop {
       set { _visibilityprop.Set(this, value); }
     }
@@ -166,9 +166,9 @@ namespace QuameRio {
     #region Sensitivity
     private bool _sensitive = true;
 
-    private BoolBrooProperty _sensitivityprop = new BoolBrooProperty(true);
+    private BoolZendazoProperty _sensitivityprop = new BoolZendazoProperty(true);
 
-    [BrooProperty("sensitivity", Type = typeof(bool))]
+    [ZendazoProperty("sensitivity", Type = typeof(bool))]
     public object __sensitivity_prop {
       set { _sensitivityprop.Set(this, value); }
     }
@@ -180,7 +180,7 @@ namespace QuameRio {
 
     #region Click
 
-    [BrooProperty("click")]
+    [ZendazoProperty("click")]
     public IAction Click { get; set; }
 
     #endregion
@@ -208,7 +208,7 @@ namespace QuameRio {
 
     #region LoadContext
 
-    [BrooProperty("name", IsNameProperty = true)]
+    [ZendazoProperty("name", IsNameProperty = true)]
     public string Name { get; set; }
 
     public LoadContext LoadContext { get; private set; }
@@ -229,15 +229,15 @@ namespace QuameRio {
     protected virtual void _Update() {
       if (_textprop.IfDirtyDoClean()) {
         _text = _textprop.Value;
-        LoadContext.BrooContext.NotifyChanged(this);
+        LoadContext.ZendazoContext.NotifyChanged(this);
       }
       if (_visibilityprop.IfDirtyDoClean()) {
         _visible = _visibilityprop.Value;
-        LoadContext.BrooContext.NotifyChanged(this);
+        LoadContext.ZendazoContext.NotifyChanged(this);
       }
       if (_sensitivityprop.IfDirtyDoClean()) {
         _sensitive = _sensitivityprop.Value;
-        LoadContext.BrooContext.NotifyChanged(this);
+        LoadContext.ZendazoContext.NotifyChanged(this);
       }
     }
 
@@ -250,21 +250,21 @@ namespace QuameRio {
     }
   }
 
-  [BrooObject]
+  [ZendazoObject]
   public class DialogTitleLink: DialogButtonBase {
-    [BrooConstructor]
+    [ZendazoConstructor]
     public DialogTitleLink(LoadContext loadcontext) : base(loadcontext) { }
   }
 
-  [BrooObject]
+  [ZendazoObject]
   public class DialogRightFooterButton: DialogButtonBase {
-    [BrooConstructor]
+    [ZendazoConstructor]
     public DialogRightFooterButton(LoadContext loadcontext) : base(loadcontext) { }
   }
 
-  [BrooObject]
+  [ZendazoObject]
   public class DialogLeftFooterButton : DialogButtonBase {
-    [BrooConstructor]
+    [ZendazoConstructor]
     public DialogLeftFooterButton(LoadContext loadcontext) : base(loadcontext) { }
   }
 }

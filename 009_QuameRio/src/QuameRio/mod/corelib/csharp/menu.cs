@@ -3,7 +3,7 @@ using Zendazo.Runtime;
 
 namespace QuameRio {
   public class MenuItemBase
-    : IBrooPropertyHost, IUpdatable, IDisposable {
+    : IZendazoPropertyHost, IUpdatable, IDisposable {
 
     public MenuItemBase(LoadContext loadcontext, string itemtype) {
       LoadContext = loadcontext;
@@ -16,14 +16,14 @@ namespace QuameRio {
 
     #region Name
 
-    [BrooProperty("name", IsNameProperty = true)]
+    [ZendazoProperty("name", IsNameProperty = true)]
     public string Name { get; set; }
 
     #endregion
 
     #region AllCaps
 
-    [BrooProperty("allcaps")]
+    [ZendazoProperty("allcaps")]
     public bool AllCaps { get; set; }
 
     #endregion
@@ -39,9 +39,9 @@ namespace QuameRio {
     #region Icon
 
     string _icon;
-    StringBrooProperty _iconprop;
+    StringZendazoProperty _iconprop;
 
-    [BrooProperty("icon", Type=typeof(string))]
+    [ZendazoProperty("icon", Type=typeof(string))]
     public object __iconprop {
       set { _iconprop.Set(this, value); }
     }
@@ -55,9 +55,9 @@ namespace QuameRio {
     #region Text
 
     string _text;
-    StringBrooProperty _textprop;
+    StringZendazoProperty _textprop;
 
-    [BrooProperty("text", Type=typeof(string))]
+    [ZendazoProperty("text", Type=typeof(string))]
     public object __textprop {
       set { _textprop.Set(this, value); }
     }
@@ -71,9 +71,9 @@ namespace QuameRio {
     #region ChildData
 
     object _childdata;
-    ReferenceObjectBrooProperty<object> _childdataprop;
+    ReferenceObjectZendazoProperty<object> _childdataprop;
 
-    [BrooProperty("data", Type=typeof(object))]
+    [ZendazoProperty("data", Type=typeof(object))]
     public object __childdataprop {
       set { _childdataprop.Set(this, value); }
     }
@@ -87,9 +87,9 @@ namespace QuameRio {
 
     bool _visible = true;
 
-    BoolBrooProperty _visibilityprop = new BoolBrooProperty(true);
+    BoolZendazoProperty _visibilityprop = new BoolZendazoProperty(true);
 
-    [BrooProperty("visibility", Type=typeof(bool))]
+    [ZendazoProperty("visibility", Type=typeof(bool))]
     public object __visibility_prop {
       set { _visibilityprop.Set(this, value); }
     }
@@ -103,9 +103,9 @@ namespace QuameRio {
 
     bool _sensitive = true;
 
-    BoolBrooProperty _sensitivityprop = new BoolBrooProperty(true);
+    BoolZendazoProperty _sensitivityprop = new BoolZendazoProperty(true);
 
-    [BrooProperty("sensitivity", Type=typeof(bool))]
+    [ZendazoProperty("sensitivity", Type=typeof(bool))]
     public object __sensitivity_prop {
       set { _sensitivityprop.Set(this, value); }
     }
@@ -119,13 +119,13 @@ namespace QuameRio {
 
     bool _marked;
 
-    BoolBrooProperty _markedprop = new BoolBrooProperty(true);
+    BoolZendazoProperty _markedprop = new BoolZendazoProperty(true);
 
     public bool HasMarked() {
       return _markedprop.IsSet;
     }
 
-    [BrooProperty("marked", Type=typeof(bool))]
+    [ZendazoProperty("marked", Type=typeof(bool))]
     public object __marked_prop {
       set { _markedprop.Set(this, value); }
     }
@@ -140,9 +140,9 @@ namespace QuameRio {
 
     bool _checked;
 
-    BoolBrooProperty _checkedprop = new BoolBrooProperty(false);
+    BoolZendazoProperty _checkedprop = new BoolZendazoProperty(false);
 
-    [BrooProperty("checked", Type=typeof(bool))]
+    [ZendazoProperty("checked", Type=typeof(bool))]
     public object __checked_prop {
       set { _checkedprop.Set(this, value); }
     }
@@ -159,7 +159,7 @@ namespace QuameRio {
 
     #region Click
 
-    [BrooProperty("click")]
+    [ZendazoProperty("click")]
     public IAction Click { get; set; }
 
     #endregion
@@ -224,31 +224,31 @@ namespace QuameRio {
       if(IfDirtyDoClean()) {
         if(_textprop.IfDirtyDoClean()) {
           _text = _textprop.Value;
-          LoadContext.BrooContext.NotifyChanged(this);
+          LoadContext.ZendazoContext.NotifyChanged(this);
         }
         if(_iconprop.IfDirtyDoClean()) {
           _icon = _iconprop.Value;
-          LoadContext.BrooContext.NotifyChanged(this);
+          LoadContext.ZendazoContext.NotifyChanged(this);
         }
         if(_markedprop.IfDirtyDoClean()) {
           _marked = _markedprop.Value;
-          LoadContext.BrooContext.NotifyChanged(this);
+          LoadContext.ZendazoContext.NotifyChanged(this);
         }
         if(_checkedprop.IfDirtyDoClean()) {
           _checked = _checkedprop.Value;
-          LoadContext.BrooContext.NotifyChanged(this);
+          LoadContext.ZendazoContext.NotifyChanged(this);
         }
         if(_childdataprop.IfDirtyDoClean()) {
           _childdata = _childdataprop.Value;
-          LoadContext.BrooContext.NotifyChanged(this);
+          LoadContext.ZendazoContext.NotifyChanged(this);
         }
         if(_visibilityprop.IfDirtyDoClean()) {
           _visible = _visibilityprop.Value;
-          LoadContext.BrooContext.NotifyChanged(this);
+          LoadContext.ZendazoContext.NotifyChanged(this);
         }
         if(_sensitivityprop.IfDirtyDoClean()) {
           _sensitive = _sensitivityprop.Value;
-          LoadContext.BrooContext.NotifyChanged(this);
+          LoadContext.ZendazoContext.NotifyChanged(this);
         }
         return true;
       }

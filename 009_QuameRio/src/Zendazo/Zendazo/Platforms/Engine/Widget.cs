@@ -423,7 +423,7 @@ namespace QuameRio
 			}
 		}
 
-		public Base.Point Location
+		public Point Location
 		{
 			get { return _rootlocation; }
 			private set
@@ -438,7 +438,7 @@ namespace QuameRio
 			}
 		}
 		
-		public Base.Size Size
+		public Size Size
 		{
 			get
 			{
@@ -2494,18 +2494,18 @@ namespace QuameRio
 		/* Dispose stuff */
 		/*****************/
 
-		private ZendazoMap _methods_map;
+		private BrooMap _methods_map;
 
 		//set to true in Dispose()
 		private bool _disposed;
 
-		public ZendazoMap property_methods
+		public BrooMap property_methods
 		{
 			get
 			{
 				if(_methods_map == null)
 				{
-					_methods_map = new ZendazoMap(new string[]{},new Value[]{});
+					_methods_map = new BrooMap(new string[]{},new Value[]{});
 				}
 				return _methods_map;
 			}
@@ -2599,6 +2599,7 @@ namespace QuameRio
 			public const int BlockKeys		= 0x00020000;
 			public const int Floated		= 0x00040000;
 			public const int Mapped			= 0x00080000;
+			public const int RecordingVisibleDependency	= 0x00100000;
 		}
 		
 

@@ -631,6 +631,16 @@ namespace QuameRio
 		[DllImport("zalsabex", EntryPoint = "Shutdown")]
 		private static extern void Shutdown();
 
+		/// <summary>
+		/// Handles every event that is waiting, without blocking
+		/// </summary>
+		public unsafe void Spin()
+		{
+			AndroidEvent* ev;
+			while ((ev = AndroidPollEvent(0)) != null)
+				_HandleEvent(ev);
+		}
+
 		private unsafe void _HandleEvent(AndroidEvent* ev)
 		{
 			if ((*ev).Type == 0)
