@@ -51,7 +51,7 @@ namespace Eldelin {
 
         private static int LogFilesCount {
             get {
-                string logfiles = EldelinCommandLine.Get("logfiles=");
+                string logfiles = EldelinCommandLine.Get("logfiles");
                 int count;
                 if (logfiles != null && Utils.TryParseInt(logfiles, out count)) {
                     return count;
