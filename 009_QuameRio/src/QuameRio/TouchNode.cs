@@ -97,6 +97,7 @@ namespace QuameRio
                 if (!now.Contains(w))
                 {
                     __hovered.Remove(w);
+                    w.Hovered = false;
                     w.PreviewMouseLeave(new MouseLeaveEvent());
                     w.MouseLeave();
                 }
@@ -107,6 +108,7 @@ namespace QuameRio
                 if (!__hovered.Contains(w))
                 {
                     __hovered.Add(w);
+                    w.Hovered = true;
                     w.PreviewMouseEnter(ev);
                     w.MouseEnter();
                 }

@@ -22,6 +22,9 @@ namespace QuameRio
             : base(engine, loadcontext, widgettype)
         {
             EnsureSelfNode();
+            // A toplevel has no parent to wait for: it is shown as soon as it is built (widgets start visible).
+            ReallyVisible = true;
+            WindowOrder();
         }
 
         [ZendazoChildObject]

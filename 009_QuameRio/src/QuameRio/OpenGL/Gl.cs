@@ -123,6 +123,7 @@ namespace QuameRio.OpenGL
         [DllImport(Lib)] public static extern void glGetShaderiv(int shader, int pname, out int param);
         [DllImport(Lib)] public static extern int glGetUniformLocation(int program, string name);
         [DllImport(Lib)] public static extern void glLinkProgram(int program);
+        [DllImport(Lib)] public static extern void glReadPixels(int x, int y, int width, int height, int format, int type, IntPtr pixels);
         [DllImport(Lib)] public static extern void glScissor(int x, int y, int width, int height);
         [DllImport(Lib)] public static extern void glShaderSource(int shader, int count, string[] code, IntPtr length);
         [DllImport(Lib)] public static extern void glTexImage2D(int target, int level, int internalformat, int width, int height, int border, int format, int type, IntPtr pixels);
