@@ -217,6 +217,7 @@ public class BaseSettingsTests {
 		// Bits reads registry Core/bits once, in its static constructor.
 		EldelinRegistry.DefaultRoot = BaseT.TempDir ();
 		EldelinRegistry.Get ("Core", "bits").String = new JDictionary ("basetests_on", true, "basetests_n", 3, "basetests_s", "x").ToOneLine ();
+		typeof (Bits).TypeInitializer.Invoke (null, null); // read again, should another test have used Bits first
 		Assert.True (Bits.Get ("basetests_on").GetBool (false));
 		Assert.Equal (3, Bits.Get ("basetests_n").GetInt (0));
 		Assert.Equal (3.0, Bits.Get ("basetests_n").GetDouble (0));

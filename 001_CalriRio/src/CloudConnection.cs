@@ -6,7 +6,7 @@ using System.Net.Security;
 using System.Security.Cryptography.X509Certificates;
 using System.Text;
 using System.Threading;
-using Eldelin.Messaging;
+using Messaging;
 
 namespace Eldelin
 {
@@ -100,6 +100,7 @@ namespace Eldelin
 
         public void Disconnect()
         {
+            Thread readthread;
             lock (_lock) {
                 if (!_didinit) {
                     return;
@@ -116,11 +117,12 @@ namespace Eldelin
                     try { _reader.Close(); }
                     catch { }
                 }
-                if (!_readthread.Join(500)) {
-                    Debug.WriteError("readthread refused to exit :(");
-                }
+                readthread = _readthread;
                 _readthread = null;
                 _didinit = false;
+            }
+            if (!readthread.Join(500)) {
+                Debug.WriteError("readthread refused to exit :(");
             }
         }
 
@@ -148,10 +150,8 @@ namespace Eldelin
 
         private void OnRequestFailed()
         {
-            lock (_lock) {
-                Disconnect();
-                Connect();
-            }
+            Disconnect();
+            Connect();
         }
 
         private void OnBestEffortMessage(IMessage message)
@@ -413,7 +413,7 @@ namespace Eldelin
                                     WriteLong(reqstream, _lastreceivedsequencenumber);
                                     WriteInt(reqstream, major);
                                     WriteInt(reqstream, minor);
-                                    reqstream.WriteByte((byte)service.Length);
+                                    reqstream.WriteByte((byte)serviceBytes.Length);
                                     reqstream.Write(serviceBytes, 0, serviceBytes.Length);
                                     reqstream.Write(buffer, 0, buffer.Length);
                                 }
@@ -470,7 +470,7 @@ namespace Eldelin
                         WriteLong(reqstream, _lastreceivedsequencenumber);
                         WriteInt(reqstream, major);
                         WriteInt(reqstream, minor);
-                        reqstream.WriteByte((byte)service.Length);
+                        reqstream.WriteByte((byte)serviceBytes.Length);
                         reqstream.Write(serviceBytes, 0, serviceBytes.Length);
                         WriteInt(reqstream, subscriptionid);
                         reqstream.Write(buffer, 0, buffer.Length);
@@ -518,7 +518,7 @@ namespace Eldelin
                         WriteLong(reqstream, _lastreceivedsequencenumber);
                         WriteInt(reqstream, major);
                         WriteInt(reqstream, minor);
-                        reqstream.WriteByte((byte)service.Length);
+                        reqstream.WriteByte((byte)serviceBytes.Length);
                         reqstream.Write(serviceBytes, 0, serviceBytes.Length);
                         WriteInt(reqstream, subscriptionid);
                     }

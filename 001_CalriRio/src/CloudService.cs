@@ -1,4 +1,4 @@
-using Eldelin.Messaging;
+using Messaging;
 
 namespace Eldelin
 {

@@ -38,7 +38,7 @@ public class PebbleCPUTimer
     public long BlockInputs { get { return _totalBlockInputs; } }
     public long BlockOutputs { get { return _totalBlockOutputs; } }
 
-    [DllImport("Kernel32.dll", EntryPoint = "getrusage")]
+    [DllImport("libc", EntryPoint = "getrusage")]
     static extern int getrusage(int who, ref Rusage usage);
 
     internal struct Rusage

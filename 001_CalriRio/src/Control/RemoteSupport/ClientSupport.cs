@@ -30,7 +30,7 @@ namespace Eldelin.Client
 
         public static void Init(bool pullraatserver)
         {
-            ICSharpCode.SharpZipLib.Zip.ZipConstants.DefaultCodePage = Encoding.UTF8.CodePage;
+            ICSharpCode.SharpZipLib.Zip.ZipStrings.CodePage = Encoding.UTF8.CodePage;
 
             PushCommands.Instance.Register("zalsabex", "upload_logs_and_settings2", @"Upload logs to Zalsabex account.
             In: {

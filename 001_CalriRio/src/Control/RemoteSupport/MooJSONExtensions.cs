@@ -18,7 +18,7 @@ namespace Eldelin
             }
             catch( Exception e )
             {
-                throw new Exception(string.Format("could not parse content into a JSON object: {0}", msg.Content.AsString()), e);
+                throw new Exception("could not get content from moo message", e);
             }
 
             try

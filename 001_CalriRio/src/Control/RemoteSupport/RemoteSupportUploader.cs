@@ -24,7 +24,7 @@ namespace Eldelin
                 Trace = false,
                 Url = _uploadurl,
                 UrlQueryString = new Dictionary<string, string> { { "action", "init" }, { "filename", _filename } }
-            }))
+            }, System.Threading.CancellationToken.None))
             {
             }    
         }
@@ -46,7 +46,7 @@ namespace Eldelin
                     Trace = false,
                     Url = _uploadurl,
                     UrlQueryString = start
-                }))
+                }, System.Threading.CancellationToken.None))
                 {
                 }
 
@@ -55,8 +55,8 @@ namespace Eldelin
                     Trace = false,
                     Url = _uploadurl,
                     UrlQueryString = new Dictionary<string, string> { { "action", "upload" } },
-                    Content = EasyHttp.ContentFromStream(stream, "application/octect-stream")
-                }))
+                    Content = EasyHttp.ContentFromStream(stream, "application/octet-stream")
+                }, System.Threading.CancellationToken.None))
                 {
                     return;
                 }

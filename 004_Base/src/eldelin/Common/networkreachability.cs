@@ -36,13 +36,15 @@ namespace Eldelin
 
 	public sealed class NetworkReachability : _NetworkReachability
 	{
+		delegate void StatusChangedHandler( int status );
+
 		[DllImport( "zalsabex" )]
-		static extern void RegisterNetworkStatusHandler( Action<int> changedHandler );
+		static extern void RegisterNetworkStatusHandler( StatusChangedHandler changedHandler );
 
 		[DllImport( "zalsabex" )]
 		static extern int CheckNetworkConnection();
 
-		Action<int> _changed_cb;
+		StatusChangedHandler _changed_cb;
 
 		internal class Singleton
 		{

@@ -638,5 +638,14 @@ public struct Sooid : IFormattable,IComparable,IComparable<Sooid>,IEquatable<Soo
 		
 		throw new InvalidOperationException();
 	}
+
+	/// <summary>
+	/// Type bytes of sooids that carry a service's own id as their string payload
+	/// (the same values as Eldelin.SooidType.TidalTrack / TidalAlbum).
+	/// </summary>
+	public static class Tag {
+		public const byte AlbumData = 166;
+		public const byte TrackData = 168;
+	}
 }
 }

@@ -162,5 +162,32 @@ namespace Base
       public void Clear() {
          _storage.Clear();
       }
+
+      /// <summary>
+      /// The values of each of the keys in turn.
+      /// </summary>
+      public IEnumerable<V> GetValues (params K[] keys) {
+         foreach (var key in keys) {
+            foreach (var val in GetValues (key)) {
+               yield return val;
+            }
+         }
+      }
+   }
+
+   public static class MultiDictionaryExtensions
+   {
+      /// <summary>
+      /// The values of each of the keys in turn, each split at the delimiters, trimmed, empty parts left out.
+      /// </summary>
+      public static IEnumerable<string> GetValues<K> (this MultiDictionary<K, string> dict, string[] delimiters, params K[] keys) {
+         foreach (var val in dict.GetValues (keys)) {
+            foreach (var part in val.Split (delimiters, System.StringSplitOptions.None)) {
+               var p = part.Trim();
+               if (p.Length != 0)
+                  yield return p;
+            }
+         }
+      }
    }
 }

@@ -8,7 +8,7 @@ namespace LevelDb {
     /// <summary>
     /// A LevelDB database (Debian's libleveldb through its C API). Keys are ordered bytewise.
     /// </summary>
-    public class Database : IDisposable {
+    public class Database : IDisposable, IEnumerable<KeyValuePair<byte[], ByteBuffer>> {
         internal const string LIB = "libleveldb.so.1d";
 
         [DllImport(LIB)] private static extern IntPtr leveldb_options_create();
@@ -172,6 +172,14 @@ namespace LevelDb {
 
         public IEnumerable<KeyValuePair<byte[], ByteBuffer>> LoadPrefixedBy(byte[] prefix) {
             return _Load(prefix, key => _HasPrefix(key, prefix));
+        }
+
+        public IEnumerator<KeyValuePair<byte[], ByteBuffer>> GetEnumerator() {
+            return LoadFrom(new byte[0]).GetEnumerator();
+        }
+
+        System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() {
+            return GetEnumerator();
         }
 
         public IEnumerable<KeyValuePair<byte[], ByteBuffer>> LoadFrom(byte[] from_key) {

@@ -21,6 +21,13 @@ namespace LevelDb {
             _handle = leveldb_writebatch_create();
         }
 
+        public WriteBatch() : this(null) {
+        }
+
+        public void Put(byte[] key, byte[] val) {
+            Put(key, ByteBuffer.Get(val));
+        }
+
         public void Put(byte[] key, ByteBuffer val) {
             key = KeySpaceUtils.PrefixKey(_prefix, key);
             leveldb_writebatch_put(_handle, key, (nuint)key.Length, val.Data, (nuint)val.Length);

@@ -5,7 +5,6 @@ using System.Threading;
 
 using Zendazo;
 using QuameRio;
-using Broo.Gui;
 using Base;
 
 namespace Eldelin
@@ -118,7 +117,7 @@ namespace Eldelin
                 ok = BrooLoader.Load(EldelinCommandLine.Get("rendertrace") != null,
                                     pickedlang, bindingspath,
                                     "ui",
-                                    ref engine, ref window, ref loadcontext, ref loadResult);
+                                    out engine, out window, out loadcontext, out loadResult);
 
             }
             catch (Exception ex)
@@ -156,16 +155,16 @@ namespace Eldelin
 
                 window.StartFullScreen = false;
 
-                var callingthread = CallingThread.CurrentThread;
+                var callingthread = CallingThread.Current;
 
                 lock (_localbrokerinitlock)
                 {
-                    _localbroker = localbroker = Broker.Modules.Core.Api;
-
-                    if (_deliverlocalbroker != null)
-                        _deliverlocalbroker(localbroker);
+                    localbroker = _localbroker;
 
                     _deliverlocalbroker = l => callingthread.Post(() => root.Broker = l);
+
+                    if (localbroker != null)
+                        _deliverlocalbroker(localbroker);
                 }
 
                 PT.Start("ShowWindow");
@@ -173,9 +172,9 @@ namespace Eldelin
                 Action bringWindowForegroundHandler = null;
                 bringWindowForegroundHandler = () =>
                 {
-                    if (!CallingThread.IsRunningOnCorrectThread)
+                    if (callingthread.IsInvokeRequired)
                     {
-                        CallingThread.CurrentThread.Post(bringWindowForegroundHandler);
+                        callingthread.Post(bringWindowForegroundHandler);
                     }
                     else 
                     {

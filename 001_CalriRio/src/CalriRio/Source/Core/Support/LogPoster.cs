@@ -99,7 +99,6 @@ namespace Eldelin.Support
 						Debug.WriteDebug("server said: " + text);
 					}
 				}
-				x2.GetResponse().Close();
 
 				return PostResult.Success;
 			} catch(WebException ex) {

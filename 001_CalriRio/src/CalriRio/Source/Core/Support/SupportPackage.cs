@@ -80,7 +80,7 @@ namespace Eldelin.Support
 
 			foreach (var x in Base.Utils.IterateFilesRecursively(registrydir)) {
 				try {
-					registryfiles.Add(_SnapshotToTempDir(tmpdir, tempfiles, x));
+					registryfiles.Add(x);
 				} catch(Exception ex) {
 					Debug.WriteError("while snapshotting '{0}' for support pkg: {1}", x, ex);
 				}
@@ -325,7 +325,7 @@ namespace Eldelin.Support
 				return tmppath;
 			} catch(Exception ex) {
 				Debug.WriteError("while snapshotting file, {0}, for support pkg: {1}", path, ex);
-				return null;
+				throw;
 			}
 		}
 

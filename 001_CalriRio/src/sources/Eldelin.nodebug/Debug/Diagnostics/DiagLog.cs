@@ -10,7 +10,7 @@ namespace Eldelin
 
         private static bool _is_enabled = false;
     
-        private static readonly CallingThreadEvent<System.Action> IsEnabledChangedEvent = new CallingThreadEvent<System.Action>();
+        private static CallingThreadEvent<System.Action> IsEnabledChangedEvent = new CallingThreadEvent<System.Action>();
     
         public static bool IsEnabled
         {
@@ -23,9 +23,9 @@ namespace Eldelin
             }
         }
 
-        private static readonly CallingThreadEvent<MessageDelegate> MessageEvent = new CallingThreadEvent<MessageDelegate>();
+        private static CallingThreadEvent<MessageDelegate> MessageEvent = new CallingThreadEvent<MessageDelegate>();
 
-        private static readonly CallingThreadEvent<PebbleDelegate> PebbleEvent = new CallingThreadEvent<PebbleDelegate>();
+        private static CallingThreadEvent<PebbleDelegate> PebbleEvent = new CallingThreadEvent<PebbleDelegate>();
 
         public static event System.Action IsEnabledChanged
         {
@@ -54,7 +54,7 @@ namespace Eldelin
         public static void WriteMessage(string s, params object[] args)
         {
             if (!IsEnabled) return;
-            WriteMessage(string.Format(s, args));
+            WriteMessage("", string.Format(s, args));
         }
 
         public static void WriteMessage(string source, string message)
