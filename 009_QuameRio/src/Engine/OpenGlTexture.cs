@@ -390,10 +390,11 @@ namespace QuameRio {
 									while ((o = pushbackstream.Read (databuf.Data, 0, databuf.Length)) > 0) {
 										rawbuf.Write (databuf.Data, 0, o);
 									}
-									if (w <= 0 || h <= 0 || (long)w * h * channels > rawbuf.Buffer.Length) {
+									if (w <= 0 || h <= 0 || (long)w * h * channels > rawbuf.Buffer.Length - 16) {
 										throw new Exception ("raw image data too small for its size");
 									}
-									data = MemoryBuffer.FromStream (new System.IO.MemoryStream (rawbuf.Buffer.Data, 0, rawbuf.Buffer.Length));
+									// the pixels follow the 16-byte header (magic, width, height)
+									data = MemoryBuffer.FromStream (new System.IO.MemoryStream (rawbuf.Buffer.Data, 16, rawbuf.Buffer.Length - 16));
 								}
 								if ((txwidth.HasValue && txwidth.Value < w) ||
 										(txheight.HasValue && txheight.Value < h)) {

@@ -16,6 +16,8 @@ namespace QuameRio {
         void Minimize();
         void Restore();
         void MinimizeToTray ();
+        bool StartFullScreen { set; }
+        void ShowMaximized ();
         bool IsFullScreen { get;}
         bool IsMaximized { get; }
         bool IsMinimized { get; }

@@ -25,6 +25,14 @@ namespace QuameRio
             // A toplevel has no parent to wait for: it is shown as soon as it is built (widgets start visible).
             ReallyVisible = true;
             WindowOrder();
+            // It fills the render area: lay it out again when that changes.
+            engine.Window.SizeChanged += RequestLayout;
+        }
+
+        protected override void _Dispose()
+        {
+            _engine.Window.SizeChanged -= RequestLayout;
+            base._Dispose();
         }
 
         [ZendazoChildObject]

@@ -19,14 +19,18 @@ namespace Eldelin
 			[DllImport( "zalsabex" )]
 			static extern void RegisterSleepStatusHandler( SleepStatusChanged changedHandler );
 
+			// kept here, alive as long as the singleton, because native code calls them later
+			TimeStatusChanged _timecb;
+			SleepStatusChanged _sleepcb;
+
 			public Helper()
 			{
-				RegisterTimeStatusHandler( () => {
+				RegisterTimeStatusHandler( _timecb = () => {
 					if( Instance.TimeChanged != null )
 						Instance.TimeChanged();
 				} );
 				
-				RegisterSleepStatusHandler( (asleep) => {
+				RegisterSleepStatusHandler( _sleepcb = (asleep) => {
 					if( asleep == 0 && Instance.DidWake != null ) {
 						Instance.DidWake();
 					} else if ( asleep == 1 && Instance.WillSleep != null ) {

@@ -315,6 +315,14 @@ namespace QuameRio
 			}
 		}
 
+		// A phone's window always fills the screen: shown, it is already maximized.
+		public void ShowMaximized()
+		{
+			Show();
+		}
+
+		public bool StartFullScreen { set { } }
+
 		public void Hide()
 		{
 			if (_visible) {
