@@ -2,8 +2,6 @@
 
 using System;
 using Value = Zendazo.Runtime.Value;
-using SynchronizationContext = Zendazo.Runtime.SynchronizationContext;
-using EventSymbol = Zendazo.Runtime.Reflection.EventSymbol;
 
 using Binding = Zendazo.Runtime.Binding;
 

@@ -4,7 +4,6 @@ using System;
 using System.Collections.Generic;
 using System.Reflection;
 using Zendazo.Runtime;
-using CSToJS = Zendazo.Runtime.ObjectRepresentation.CSToJS;
 
 // return type is an adaptable type
 // input type is adaptable

@@ -3,7 +3,6 @@
 using System;
 using System.Collections.Generic;
 using Zendazo.Runtime;
-using CSToJS = Zendazo.Runtime.ObjectRepresentation.CSToJS;
 
 // return type is an adaptable type
 // input type is adaptable

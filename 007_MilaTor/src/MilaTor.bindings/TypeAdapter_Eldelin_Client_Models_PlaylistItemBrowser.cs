@@ -1,7 +1,6 @@
 // x:fullname Eldelin.Client.Models.PlaylistItemBrowser
 
 using Zendazo.Runtime;
-using CSToJS = Zendazo.Runtime.ObjectRepresentation.CSToJS;
 
 // return type is an adaptable type
 // input type is adaptable

@@ -3,23 +3,7 @@ using System.Runtime.CompilerServices;
 using System.Reflection;
 using QuameRio;
 using Zendazo.Runtime;
-using ZalsabexApi;
-using Zalsabex.Messages;
-using ZalsabexBase.Broo.Model;
-using Broo.UI;
-using ZalsabexBase;
-using Zendazo.Runtime.Collections;
-using BrooModel.Json;
-using Broo.Json;
-using Broo.State;
-using ZalsabexBase.Api;
-using Broo.Net;
-using Broo.Model;
 using MilaTor;
-using Zalsabex.Client.BrooModels;
-using ZalsabexBase.Generated;
-using Broo.Presentation.UI;
-using UwpApp;
 
 public static class TypeAdapter_QuameRio_ListDataSource_bt_1l_QuameRio_DialogTitleLink_l {
     public static Value property_get_count(Binding __broo_binding, object __broo_dtc) {

@@ -3,9 +3,6 @@ using System.Reflection;
 
 using Zendazo.Runtime;
 using QuameRio;
-using Broo.Script;
-using Broo.Script.Ast;
-using Broo.Graphics;
 
 [Exported("DrooGradient")]
 [ExportedTypeKind(TypeKind.Class)]

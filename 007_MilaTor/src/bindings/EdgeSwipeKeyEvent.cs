@@ -1,8 +1,5 @@
 using Zendazo.Runtime;
 using QuameRio;
-using Broo.Script;
-using Broo.Script.Ast;
-using Broo.Graphics;
 
 [Exported("EdgeSwipeKeyEvent")]
 [ExportedTypeKind(TypeKind.Class)]

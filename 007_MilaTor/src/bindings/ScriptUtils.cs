@@ -3,24 +3,22 @@ using System.Reflection;
 
 using Zendazo.Runtime;
 using Eldelin.Client;
-using Broo.Script;
-using Broo.Script.Ast;
 using Eldelin;
 
 
     [Exported("ScriptUtils")]
     [ExportedTypeKind(TypeKind.Class)]
     [ExportedTypeAccessFlags(TypeAccessFlags.None)]
-    [ExportedTypeLocalProperty("nulldatetime_now", typeof(nulldatetime), TypeAccessFlags.ReadOnly, true)]
-    [ExportedTypeLocalProperty("nulldate_now", typeof(nulldate), TypeAccessFlags.ReadOnly, true)]
+    [ExportedTypeLocalProperty("nulldatetime_now", typeof(NullDateTime), TypeAccessFlags.ReadOnly, true)]
+    [ExportedTypeLocalProperty("nulldate_now", typeof(NullDate), TypeAccessFlags.ReadOnly, true)]
     [ExportedTypeLocalProperty("current_day", typeof(int), TypeAccessFlags.None, true)]
     [ExportedTypeLocalProperty("current_month", typeof(int), TypeAccessFlags.None, true)]
     [ExportedTypeLocalProperty("current_year", typeof(int), TypeAccessFlags.None, true)]
     [ExportedTypeLocalMethod("days_between_dates", typeof(int), TypeAccessFlags.ConstMethod | TypeAccessFlags.OpenType, true, typeof(DateTime), false, typeof(DateTime), false)]
     [ExportedTypeLocalMethod("escape_and_hilight", typeof(string), TypeAccessFlags.ConstMethod | TypeAccessFlags.OpenType, true, typeof(string), false, typeof(string), false, typeof(string), false)]
-    [ExportedTypeLocalMethod("new_nulldatetime_from_datetime", typeof(nulldatetime), TypeAccessFlags.ConstMethod | TypeAccessFlags.OpenType, false, typeof(nulldatetime), false)]
-    [ExportedTypeLocalMethod("new_nulldatetime", typeof(nulldatetime), TypeAccessFlags.ConstMethod | TypeAccessFlags.OpenType, true, typeof(int), false, typeof(int), false, typeof(int), false, typeof(int), false, typeof(int), false, typeof(int), false)]
-    [ExportedTypeLocalMethod("new_nulldate", typeof(nulldate), TypeAccessFlags.ConstMethod | TypeAccessFlags.OpenType, true, typeof(int), false, typeof(int), false, typeof(int), false)]
+    [ExportedTypeLocalMethod("new_nulldatetime_from_datetime", typeof(NullDateTime), TypeAccessFlags.ConstMethod | TypeAccessFlags.OpenType, false, typeof(NullDateTime), false)]
+    [ExportedTypeLocalMethod("new_nulldatetime", typeof(NullDateTime), TypeAccessFlags.ConstMethod | TypeAccessFlags.OpenType, true, typeof(int), false, typeof(int), false, typeof(int), false, typeof(int), false, typeof(int), false, typeof(int), false)]
+    [ExportedTypeLocalMethod("new_nulldate", typeof(NullDate), TypeAccessFlags.ConstMethod | TypeAccessFlags.OpenType, true, typeof(int), false, typeof(int), false, typeof(int), false)]
     [ExportedTypeLocalMethod("is_valid_nulldatetime_string", typeof(bool), TypeAccessFlags.ConstMethod | TypeAccessFlags.OpenType, true, typeof(string), false)]
     [ExportedTypeLocalMethod("is_valid_nulldate_string", typeof(bool), TypeAccessFlags.ConstMethod | TypeAccessFlags.OpenType, true, typeof(string), false)]
     [ExportedTypeLocalMethod("to_time", typeof(string), TypeAccessFlags.ConstMethod, true, typeof(int?), false)]

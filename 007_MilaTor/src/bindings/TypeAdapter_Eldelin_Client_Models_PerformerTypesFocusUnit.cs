@@ -1,9 +1,6 @@
 using System;
 using System.CodeDom.Compiler;
 using Zendazo.Runtime;
-using Broo.Metadata;
-using Broo.Metadata.Expressions;
-using TT = Zendazo.Runtime.Tokens;
 using Eldelin.Client.Models;
 
 public static class TypeAdapter_Eldelin_Client_Models_PerformerTypesFocusUnit {

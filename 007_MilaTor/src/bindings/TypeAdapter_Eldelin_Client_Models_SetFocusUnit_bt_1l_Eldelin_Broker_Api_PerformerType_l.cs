@@ -2,9 +2,6 @@ using System;
 using System.CodeDom.Compiler;
 using System.Reflection;
 using Zendazo.Runtime;
-using Broo.Metadata;
-using Broo.Metadata.Expressions;
-using TT = Zendazo.Runtime.Tokens;
 using Eldelin.Broker.Api;
 using Eldelin.Client.Models;
 

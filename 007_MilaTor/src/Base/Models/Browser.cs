@@ -1,9 +1,5 @@
 using System;
 using Zendazo.Runtime;
-using Zendazo.Runtime.Controls;
-using Zendazo.Runtime.Controls.Primitives;
-using Zendazo.Runtime.Navigation;
-using Zendazo.Runtime.Support;
 
 public static class TypeAdapter_Eldelin_Client_Models_BrowserBase
 {

@@ -6,9 +6,6 @@ using Broo.Lib;
 using Zendazo.Runtime;
 using Eldelin.Broker.Api;
 using Eldelin.Client.Models;
-using Eldelin.Common;
-using Eldelin.Common.Api;
-using Eldelin.Common.Lib;
 
 
 public static class TypeAdapter_Eldelin_Client_Models_Browser_bt_3l_Eldelin_Broker_Api_WorkLite_c_Eldelin_Client_Models_PerformerWorkFocus_c_Eldelin_Client_Models_Browser_bt_2_p_Elementl_Eldelin_Broker_Api_WorkLite_c_Eldelin_Client_Models_PerformerWorkFocus_l_l

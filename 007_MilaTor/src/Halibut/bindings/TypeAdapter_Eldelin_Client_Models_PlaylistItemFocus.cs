@@ -6,9 +6,6 @@ using Broo.Lib;
 using Zendazo.Runtime;
 using Eldelin.Broker.Api;
 using Eldelin.Client.Models;
-using Eldelin.Common;
-using Eldelin.Common.Api;
-using Eldelin.Common.Lib;
 
 
 public static class TypeAdapter_Eldelin_Client_Models_PlaylistItemFocus

@@ -1,6 +1,5 @@
 using Zendazo;
 using Zendazo.Runtime;
-using Zalsabex.RawMessage.Schema;
 using Eldelin.Broker.Api;
 using Eldelin.Client.Models;
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Reflection;
 using Zendazo;
 using Zendazo.Runtime;
-using Zalsabex.RawMessage.Schema;
 using Eldelin.Broker.Api;
 using Eldelin.Client.Models;
 

@@ -5,8 +5,6 @@ using System.Collections.Generic;
 using System.Runtime;
 using System.Reflection;
 using Zendazo.Runtime;
-using StringExtra;
-using AssemblyUnit;
 using Eldelin.Broker.Api;
 using Eldelin.Client.Models;
 

@@ -2,8 +2,6 @@ using System;
 using System.Runtime;
 using System.Reflection;
 using Zendazo.Runtime;
-using StringExtra;
-using AssemblyUnit;
 using Eldelin.Broker.Api;
 using Eldelin.Client.Models;
 

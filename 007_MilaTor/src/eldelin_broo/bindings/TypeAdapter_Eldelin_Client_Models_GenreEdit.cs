@@ -3,7 +3,6 @@ using System;
 using System.Reflection;
 using Eldelin.Broker.Api;
 using Eldelin.Client.Models;
-using Eldelin.Broker.Api.Extensions;
 
 public static class TypeAdapter_Eldelin_Client_Models_GenreEdit
 {

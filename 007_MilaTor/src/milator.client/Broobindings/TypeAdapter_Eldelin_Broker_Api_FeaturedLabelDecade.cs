@@ -1,5 +1,4 @@
 using System;
-using Zalsabex.Client.BrooModels;
 using Zendazo.Runtime;
 using Eldelin.Broker.Api;
 

@@ -1,5 +1,4 @@
 using System;
-using Zalsabex.Client.BrooModels;
 using System.Reflection;
 using Zendazo.Runtime;
 using Eldelin.Broker.Api;

@@ -3,7 +3,6 @@ using System;
 using System.Reflection;
 using Eldelin.Broker.Api;
 using Eldelin.Client.Models;
-using StreamJsonRpc;
 using System.Runtime.CompilerServices;
 
 public static class TypeAdapter_Eldelin_Broker_Api_ParametricEqualizerPresets {

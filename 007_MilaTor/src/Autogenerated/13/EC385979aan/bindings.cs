@@ -5,7 +5,6 @@ using System.Collections;
 using System.Collections.Generic;
 using Eldelin.Broker.Api;
 using Eldelin.Client.Models;
-using StreamJsonRpc;
 using System.Runtime.CompilerServices;
 
 public static class TypeAdapter_Eldelin_Broker_Api_DspConfig {

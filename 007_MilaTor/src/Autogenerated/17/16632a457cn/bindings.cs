@@ -2,7 +2,6 @@ using Zendazo.Runtime;
 using System;
 using Eldelin.Broker.Api;
 using Eldelin.Client.Models;
-using StreamJsonRpc;
 using System.Runtime.CompilerServices;
 
 public static class TypeAdapter_Eldelin_Broker_Api_PlayFeedback {

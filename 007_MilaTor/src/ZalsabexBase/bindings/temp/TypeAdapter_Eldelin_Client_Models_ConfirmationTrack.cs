@@ -1,5 +1,4 @@
 using Zendazo.Runtime;
-using Broo.Library;
 using System;
 using System.Reflection;
 

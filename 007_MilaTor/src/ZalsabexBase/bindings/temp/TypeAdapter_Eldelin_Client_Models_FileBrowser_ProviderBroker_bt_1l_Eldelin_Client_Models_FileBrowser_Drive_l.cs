@@ -1,5 +1,4 @@
 using Zendazo.Runtime;
-using Broo.Library;
 
 public static class TypeAdapter_Eldelin_Client_Models_FileBrowser_ProviderBroker_bt_1l_Eldelin_Client_Models_FileBrowser_Drive_l
   {

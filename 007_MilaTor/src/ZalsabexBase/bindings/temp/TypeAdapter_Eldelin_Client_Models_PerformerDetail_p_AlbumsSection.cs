@@ -1,5 +1,4 @@
 using Zendazo.Runtime;
-using Broo.Library;
 
 public static class TypeAdapter_Eldelin_Client_Models_PerformerDetail_p_AlbumsSection
   {

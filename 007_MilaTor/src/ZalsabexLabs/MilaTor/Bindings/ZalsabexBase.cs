@@ -2,11 +2,7 @@ using System;
 using System.Reflection;
 using System.Runtime;
 using QuameRio;
-using QuameRio.Morph;
 using Zendazo.Runtime;
-using Broo.Reasoner;
-using Broo.Messages;
-using Broo.MessageBroker;
 public static class TypeAdapter_QuameRio_DrooSurface {
   static public Value property_get_tolerance (Binding @as, object by) {
     return @as.MakeDynamic (((QuameRio.DrooSurface) by).Tolerance);

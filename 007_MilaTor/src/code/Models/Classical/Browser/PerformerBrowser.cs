@@ -1,10 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Zendazo.Runtime;
-using Zendazo.Runtime.Controls;
-using Zendazo.Runtime.Controls.Primitives;
-using Zendazo.Runtime.Navigation;
-using Zendazo.Runtime.Support;
 using Eldelin.Broker.Api;
 using Eldelin.Client.Models;
 

@@ -1,7 +1,6 @@
 using System;
 using Zendazo.Runtime;
 using System.Reflection;
-using Zendazo.Runtime.Exceptions;
 
 public static class TypeAdapter_Eldelin_Broker_Api_AudioDevice 
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Reflection;
 using Zendazo.Runtime;
-using Zendazo.Runtime.Exceptions;
 
 public static class TypeAdapter_Eldelin_Broker_Api_DeviceDb 
 {

@@ -1,5 +1,4 @@
 using Zendazo.Runtime;
-using Zendazo.Runtime.Exceptions;
 
 public static class TypeAdapter_Eldelin_Broker_Api_Product 
 {

@@ -1,6 +1,5 @@
 using System;
 using Zendazo.Runtime;
-using Zendazo.Runtime.Exceptions;
 
 public static class TypeAdapter_Eldelin_Broker_Api_VendorCriteria 
 {

@@ -1,13 +1,11 @@
 using System;
 using System.Collections.Generic;
 using Zendazo.Runtime;
-using Zendazo.Runtime.Errors;
 using System.Reflection;
 
 using System.Reflection;
 using Eldelin.Broker;
 using Eldelin.Broker.Api;
-using Eldelin.Broker.Api.Search;
 using System.Collections.Generic;
 
     public static class TypeAdapter_Eldelin_Broker_Api_Library
