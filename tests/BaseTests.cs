@@ -212,12 +212,16 @@ public class BaseSettingsTests {
 		}
 	}
 
-	[Fact]
-	public void Bits_AnswerFromTheirStoredJson () {
-		// Bits reads registry Core/bits once, in its static constructor.
+	// Bits reads registry Core/bits once, when first used in the process (other tests use it too), so it is
+	// stored before any test runs.
+	[System.Runtime.CompilerServices.ModuleInitializer]
+	internal static void StoreBits () {
 		EldelinRegistry.DefaultRoot = BaseT.TempDir ();
 		EldelinRegistry.Get ("Core", "bits").String = new JDictionary ("basetests_on", true, "basetests_n", 3, "basetests_s", "x").ToOneLine ();
-		typeof (Bits).TypeInitializer.Invoke (null, null); // read again, should another test have used Bits first
+	}
+
+	[Fact]
+	public void Bits_AnswerFromTheirStoredJson () {
 		Assert.True (Bits.Get ("basetests_on").GetBool (false));
 		Assert.Equal (3, Bits.Get ("basetests_n").GetInt (0));
 		Assert.Equal (3.0, Bits.Get ("basetests_n").GetDouble (0));

@@ -112,7 +112,7 @@ namespace MilaTor.Tests
 		}
 	}
 
-	// An HttpListener on 127.0.0.1; each request is handled on the thread pool, then its response closed.
+	// An HttpListener on 127.0.0.1; each request is handled on a thread of its own (a long poll holds one), then its response closed.
 	sealed class Http : IDisposable
 	{
 		readonly HttpListener _l = new HttpListener();
@@ -127,10 +127,10 @@ namespace MilaTor.Tests
 				while (true) {
 					HttpListenerContext c;
 					try { c = _l.GetContext(); } catch { return; }
-					ThreadPool.QueueUserWorkItem(_ => {
+					new Thread(() => {
 						try { handle(c); } catch { }
 						try { c.Response.Close(); } catch { }
-					});
+					}) { IsBackground = true }.Start();
 				}
 			}) { IsBackground = true }.Start();
 		}
