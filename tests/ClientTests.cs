@@ -3,6 +3,7 @@ using Eldelin.Broker.Api;
 using Eldelin.Client;
 using Eldelin.Client.Models;
 using Xunit;
+using Root = Eldelin.Broker.Api.Root;
 
 namespace MilaTor.Tests
 {

@@ -38,7 +38,7 @@ namespace Eldelin.Broker.Api
 	{
 	}
 
-	public class HistogramItem<T>
+	public class HistogramItem<T> : Eldelin.Client.Models.HistogramItem
 	{
 	}
 

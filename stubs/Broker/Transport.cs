@@ -233,6 +233,7 @@ namespace Eldelin.Broker.Api
 		public double LengthSecondsRemaining { get; set; }
 		public int TrackCountRemaining { get; set; }
 		public IList<TransportItem> Items { get; } = new List<TransportItem>();
+		public int Count { get { return Items.Count; } }
 		public void RemoveAll() { Items.Clear(); TrackCountRemaining = 0; LengthSeconds = 0; LengthSecondsRemaining = 0; Changed?.Invoke(this); }
 		public void RemoveItems(IEnumerable<TransportItem> value) { foreach (var i in new List<TransportItem>(value)) Items.Remove(i); Changed?.Invoke(this); }
 	}

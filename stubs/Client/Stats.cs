@@ -44,7 +44,7 @@ namespace Eldelin.Client.Models
 		public object TrackCounts { get; set; }
 		public object Years { get; set; }
 
-		public void GetComposers(string a0, Action<string,IList<Eldelin.Client.Models.HistogramItem<Eldelin.Broker.Api.PerformerLite>>> a1)
+		public void GetComposers(string a0, Action<string,IList<Eldelin.Broker.Api.HistogramItem<Eldelin.Broker.Api.PerformerLite>>> a1)
 		{
 			a1(StandIn.Cannot("AlbumFocusStats.GetComposers"), default);
 		}
@@ -54,17 +54,17 @@ namespace Eldelin.Client.Models
 			throw StandIn.NotHere("AlbumFocusStats.GetGenres");
 		}
 
-		public void GetLabels(string a0, Action<string,IList<Eldelin.Client.Models.HistogramItem<string>>> a1)
+		public void GetLabels(string a0, Action<string,IList<Eldelin.Broker.Api.HistogramItem<string>>> a1)
 		{
 			a1(StandIn.Cannot("AlbumFocusStats.GetLabels"), default);
 		}
 
-		public void GetPerformers(string a0, Action<string,IList<Eldelin.Client.Models.HistogramItem<Eldelin.Broker.Api.PerformerLite>>> a1)
+		public void GetPerformers(string a0, Action<string,IList<Eldelin.Broker.Api.HistogramItem<Eldelin.Broker.Api.PerformerLite>>> a1)
 		{
 			a1(StandIn.Cannot("AlbumFocusStats.GetPerformers"), default);
 		}
 
-		public void GetProduction(string a0, Action<string,IList<Eldelin.Client.Models.HistogramItem<Eldelin.Broker.Api.PerformerLite>>> a1)
+		public void GetProduction(string a0, Action<string,IList<Eldelin.Broker.Api.HistogramItem<Eldelin.Broker.Api.PerformerLite>>> a1)
 		{
 			a1(StandIn.Cannot("AlbumFocusStats.GetProduction"), default);
 		}
@@ -74,7 +74,7 @@ namespace Eldelin.Client.Models
 			throw StandIn.NotHere("AlbumFocusStats.GetSubgenres");
 		}
 
-		public void GetTags(string a0, Action<string,IList<Eldelin.Client.Models.HistogramItem<Eldelin.Broker.Api.TagLite>>> a1)
+		public void GetTags(string a0, Action<string,IList<Eldelin.Broker.Api.HistogramItem<Eldelin.Broker.Api.TagLite>>> a1)
 		{
 			a1(StandIn.Cannot("AlbumFocusStats.GetTags"), default);
 		}
@@ -185,17 +185,17 @@ namespace Eldelin.Client.Models
 		public int PeakPerformerTypeCount { get; set; }
 		public object PerformerTypes { get; set; }
 
-		public void GetBirthPlaces(string a0, Action<string,IList<Eldelin.Client.Models.HistogramItem<string>>> a1)
+		public void GetBirthPlaces(string a0, Action<string,IList<Eldelin.Broker.Api.HistogramItem<string>>> a1)
 		{
 			a1(StandIn.Cannot("PerformerFocusStats.GetBirthPlaces"), default);
 		}
 
-		public void GetCountries(string a0, Action<string,IList<Eldelin.Client.Models.HistogramItem<string>>> a1)
+		public void GetCountries(string a0, Action<string,IList<Eldelin.Broker.Api.HistogramItem<string>>> a1)
 		{
 			a1(StandIn.Cannot("PerformerFocusStats.GetCountries"), default);
 		}
 
-		public void GetDeathPlaces(string a0, Action<string,IList<Eldelin.Client.Models.HistogramItem<string>>> a1)
+		public void GetDeathPlaces(string a0, Action<string,IList<Eldelin.Broker.Api.HistogramItem<string>>> a1)
 		{
 			a1(StandIn.Cannot("PerformerFocusStats.GetDeathPlaces"), default);
 		}
@@ -210,7 +210,7 @@ namespace Eldelin.Client.Models
 			throw StandIn.NotHere("PerformerFocusStats.GetSubgenres");
 		}
 
-		public void GetTags(string a0, Action<string,IList<Eldelin.Client.Models.HistogramItem<Eldelin.Broker.Api.TagLite>>> a1)
+		public void GetTags(string a0, Action<string,IList<Eldelin.Broker.Api.HistogramItem<Eldelin.Broker.Api.TagLite>>> a1)
 		{
 			a1(StandIn.Cannot("PerformerFocusStats.GetTags"), default);
 		}

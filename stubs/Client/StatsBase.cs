@@ -38,8 +38,4 @@ namespace Eldelin.Client.Models
 		public int LibraryCount { get; set; }
 		public int FocusCount { get; set; }
 	}
-
-	public class HistogramItem<T> : HistogramItem
-	{
-	}
 }

@@ -101,9 +101,15 @@ namespace Zendazo.Runtime
 					tl.Object = Build(tl.Element, tl.Type, _globalscope);
 		}
 
-		// Tells the scripts that properties of o changed; with no script code to re-evaluate there is no one to tell.
+		// Tells the scripts that properties of o changed. The stand-in evaluates no script code: what stands for
+		// the scripts' bindings hooks Changed.
+		public event Action<object> Changed;
+
 		public void NotifyChanged(object o)
 		{
+			var c = Changed;
+			if (c != null)
+				c(o);
 		}
 
 		public bool TryGetObject(string kind, string name, out object o)

@@ -293,6 +293,29 @@ namespace Zendazo.Runtime
 		public void method_add(object o) { _l.Add(o); }
 	}
 
+	// A script list seen by C# as an IList<T>: its items are coerced to T through the binding.
+	public class IList_Adapter<T> : IList<T>
+	{
+		readonly Binding _binding;
+		readonly BrooList _list;
+
+		public IList_Adapter(Binding binding, BrooList list) { _binding = binding; _list = list; }
+
+		public T this[int i] { get { return (T)_binding.CoerceValue(_list.subscript_get(i), typeof(T)); } set { _list.subscript_set(i, _binding.MakeDynamic(value)); } }
+		public int Count { get { return _list.property_count; } }
+		public bool IsReadOnly { get { return false; } }
+		public void Add(T item) { _list.method_add(_binding.MakeDynamic(item)); }
+		public void Insert(int i, T item) { _list.method_insert(i, _binding.MakeDynamic(item)); }
+		public void RemoveAt(int i) { _list.method_remove_at(i); }
+		public void Clear() { _list.method_clear(); }
+		public int IndexOf(T item) { return _list.constmethod_index_of(_binding.MakeDynamic(item)); }
+		public bool Contains(T item) { return IndexOf(item) >= 0; }
+		public bool Remove(T item) { int i = IndexOf(item); if (i < 0) return false; RemoveAt(i); return true; }
+		public void CopyTo(T[] a, int at) { for (int i = 0; i < Count; i++) a[at + i] = this[i]; }
+		public IEnumerator<T> GetEnumerator() { for (int i = 0; i < Count; i++) yield return this[i]; }
+		System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() { return GetEnumerator(); }
+	}
+
 	// A C# IDictionary seen by scripts.
 	public class IDictionaryWrapper
 	{

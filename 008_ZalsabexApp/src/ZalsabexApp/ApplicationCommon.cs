@@ -1,6 +1,7 @@
 using System;
 
 using Base;
+using Eldelin.Client;
 using Eldelin.Exceptions;
 using Eldelin.Support;
 

@@ -11,5 +11,16 @@ namespace QuameRio
         {
             _loadcontext = loadcontext;
         }
+
+        public enum Operator { }
+        public enum LineJoin { }
+        public enum LineCap { }
+        public enum FillRule { }
+        public enum Antialias { }
+        public enum Content { }
+
+        public class Matrix { }
+        public class Pattern { }
+        public class Path { }
     }
 }

@@ -70,6 +70,8 @@ namespace Zendazo
 			if (brooxpath == null)
 			{
 				err = string.Format("File not found: {0} -- we searched: {1}", brooxfile, string.Join(";", Utils.ResourceSearchPaths));
+				PT.End();
+				PT.End();
 				return false;
 			}
 			PT.End();

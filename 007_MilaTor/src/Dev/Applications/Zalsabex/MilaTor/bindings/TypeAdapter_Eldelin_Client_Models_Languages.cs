@@ -9,7 +9,7 @@ public static class TypeAdapter_Eldelin_Client_Models_Languages {
   }
 
   public static void property_set_current_language(Binding @as, object by, Value @do) {
-    ((global::Eldelin.Client.Models.Languages)by).CurrentLanguage = (global::System.Collections.Generic.Language)@as.CoerceValue(@do, typeof(global::System.Collections.Generic.Language));
+    ((global::Eldelin.Client.Models.Languages)by).CurrentLanguage = (global::QuameRio.Language)@as.CoerceValue(@do, typeof(global::QuameRio.Language));
   }
 
   public static void subscribe(Binding @as, object by) {
