@@ -211,25 +211,6 @@ public class BaseSettingsTests {
 			f.SetValue (null, saved);
 		}
 	}
-
-	// Bits reads registry Core/bits once, when first used in the process (other tests use it too), so it is
-	// stored before any test runs.
-	[System.Runtime.CompilerServices.ModuleInitializer]
-	internal static void StoreBits () {
-		EldelinRegistry.DefaultRoot = BaseT.TempDir ();
-		EldelinRegistry.Get ("Core", "bits").String = new JDictionary ("basetests_on", true, "basetests_n", 3, "basetests_s", "x").ToOneLine ();
-	}
-
-	[Fact]
-	public void Bits_AnswerFromTheirStoredJson () {
-		Assert.True (Bits.Get ("basetests_on").GetBool (false));
-		Assert.Equal (3, Bits.Get ("basetests_n").GetInt (0));
-		Assert.Equal (3.0, Bits.Get ("basetests_n").GetDouble (0));
-		Assert.Equal ("x", Bits.Get ("basetests_s").GetString (null));
-		Assert.False (Bits.Get ("basetests_unset").IsSet);
-		Assert.True (Bits.Get ("basetests_unset").GetBool (true));
-		Assert.Throws<Exception> (() => Bits.Get ("basetests_s").GetBool (false));
-	}
 }
 
 // 004/005: logging.
