@@ -19,7 +19,7 @@ namespace MilaTor.Tests
 	{
 		public static EngineFixture F;
 		public static ZendazoContext Context;
-		public static WindowWidget Main;
+		public static WindowWidget Main, Bare;
 
 		// The atlas: a list of scales (the 2x is above the window's scale 1 and 0.5 below it, so 1x is
 		// taken), the 1x spec, and one BROORAW image of four 8x8 squares: white, green, blue, yellow.
@@ -51,6 +51,8 @@ namespace MilaTor.Tests
       </hpanel>
     </vpanel>
   </window>
+  <font name='bare' fontname='NotoSans-Regular' size='21'/>
+  <window name='bare' hidden='true'><label name='nobg' font='bare' text='A' color='#ffffff'/></window>
 </broox>";
 
 		public static void Load(EngineFixture f)
@@ -71,6 +73,8 @@ namespace MilaTor.Tests
 					object o;
 					Context.TryGetObject("window", "drawing", out o);
 					Main = (WindowWidget)o;
+					Context.TryGetObject("window", "bare", out o);
+					Bare = (WindowWidget)o;
 				});
 				F = f;
 			}
@@ -209,6 +213,19 @@ namespace MilaTor.Tests
 				Assert.InRange(f.In(title).Count(c => (c & 0xff) > 0xc0), 20, title.Size.Width * title.Size.Height / 2);
 				Assert.Equal(Drawn.AtlasColors[1], f.At(green.Location.X + 4, green.Location.Y + 4));
 			});
+			// a label with no background anywhere, drawn first in its frame from a font texture no frame has used yet
+			var nobg = (LabelBase)EngineFixture.Find(Drawn.Bare, "nobg");
+			var bare = _f.On(() =>
+			{
+				Drawn.Bare.Visible = true;
+				Frame.Render(_f); // the last batch so far: text, neither smoothed nor wrapped
+				_f.Engine.FontTextureManager = new FontTextureManager();
+				nobg.property_text = "MilaTor";
+				Gl.glClear(Gl.GL_COLOR_BUFFER_BIT);
+				try { return Frame.Render(_f); }
+				finally { Drawn.Bare.Visible = false; _f.Engine.Update(); }
+			});
+			Assert.True(bare.In(nobg).Count(c => (c & 0xff) > 0xc0) > 20, "no text drawn where nothing has a background");
 		}
 
 		[Fact(Timeout = 30000)]

@@ -231,6 +231,7 @@ namespace QuameRio {
     public void Begin() {
       Gl.glDisable(OpenGL.Gl.GL_SCISSOR_TEST);
       State.Shader = -1;
+      State.Texture = 0;
       State.Scissor = Rectangle.All;
       if(_firstrender) {
         Gl.glClear(OpenGL.Gl.GL_COLOR_BUFFER_BIT);
