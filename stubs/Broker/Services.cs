@@ -8,6 +8,7 @@ namespace Eldelin.Broker.Api
 	public class Account
 	{
 		public event Action<Account> Changed;
+		public Profile CurrentProfile { get; set; }
 		public string Email { get; set; }
 		public bool ExpiringSoon { get; set; }
 		public string FirstName { get; set; }

@@ -130,6 +130,7 @@ namespace Eldelin.Client.Models
 
 	public class Zones
 	{
+		public Eldelin.Broker.Api.Zone CurrentZone { get; set; }
 		public bool HasUserSelectedZone { get; set; }
 	}
 }

@@ -44,12 +44,12 @@ namespace Eldelin.Client
 	{
 		public static object property_get_has_completed_items(Eldelin.Broker.Api.BackgroundOperation a0)
 		{
-			throw StandIn.NotHere("brooexposure_BROKERBackgroundOperation.property_get_has_completed_items");
+			return a0.CompletedItems > 0;
 		}
 
 		public static object property_get_has_total_items(Eldelin.Broker.Api.BackgroundOperation a0)
 		{
-			throw StandIn.NotHere("brooexposure_BROKERBackgroundOperation.property_get_has_total_items");
+			return a0.TotalItems > 0;
 		}
 	}
 
@@ -57,12 +57,12 @@ namespace Eldelin.Client
 	{
 		public static object property_get_is_local(Eldelin.Broker.Api.Broker a0)
 		{
-			throw StandIn.NotHere("brooexposure_BROKERBroker.property_get_is_local");
+			return a0 is Eldelin.Broker.Api.Root;
 		}
 
 		public static object property_get_is_remote(Eldelin.Broker.Api.Broker a0)
 		{
-			throw StandIn.NotHere("brooexposure_BROKERBroker.property_get_is_remote");
+			return !(a0 is Eldelin.Broker.Api.Root);
 		}
 	}
 
@@ -70,12 +70,13 @@ namespace Eldelin.Client
 	{
 		public static object property_get_count(Eldelin.Broker.Api.ClientData a0)
 		{
-			throw StandIn.NotHere("brooexposure_BROKERBrokerClientData.property_get_count");
+			return a0.Data.Count;
 		}
 
 		public static object subscript_get(Eldelin.Broker.Api.ClientData a0, string a1)
 		{
-			throw StandIn.NotHere("brooexposure_BROKERBrokerClientData.subscript_get");
+			string value;
+			return a0.Data.TryGetValue(a1, out value) ? value : null;
 		}
 	}
 
@@ -93,12 +94,12 @@ namespace Eldelin.Client
 
 		public static object method_new_product_criteria(Eldelin.Broker.Api.DeviceDb a0)
 		{
-			throw StandIn.NotHere("brooexposure_BROKERDeviceDb.method_new_product_criteria");
+			return new Eldelin.Broker.Api.ProductCriteria();
 		}
 
 		public static object method_new_vendor_criteria(Eldelin.Broker.Api.DeviceDb a0)
 		{
-			throw StandIn.NotHere("brooexposure_BROKERDeviceDb.method_new_vendor_criteria");
+			return new Eldelin.Broker.Api.VendorCriteria();
 		}
 	}
 
@@ -106,7 +107,7 @@ namespace Eldelin.Client
 	{
 		public static void method_discard(Eldelin.Broker.Api.DiscoverResult a0)
 		{
-			throw StandIn.NotHere("brooexposure_BROKERDiscoverResult.method_discard");
+			// nothing held to release
 		}
 
 		public static void Subscribe(Eldelin.Broker.Api.DiscoverResult a0, ZendazoContext a1)
@@ -188,7 +189,7 @@ namespace Eldelin.Client
 	{
 		public static void method_discard(Eldelin.Broker.Api.HomeResult a0)
 		{
-			throw StandIn.NotHere("brooexposure_BROKERHomeResult.method_discard");
+			// nothing held to release
 		}
 
 		public static void Subscribe(Eldelin.Broker.Api.HomeResult a0, ZendazoContext a1)
@@ -351,12 +352,12 @@ namespace Eldelin.Client
 
 		public static object method_new_library_maintenance(Eldelin.Broker.Api.Library a0)
 		{
-			throw StandIn.NotHere("brooexposure_BROKERLibrary.method_new_library_maintenance");
+			return new Eldelin.Broker.Api.LibraryMaintenance();
 		}
 
 		public static object method_new_settings_edit(Eldelin.Broker.Api.Library a0)
 		{
-			throw StandIn.NotHere("brooexposure_BROKERLibrary.method_new_settings_edit");
+			return new Eldelin.Broker.Api.LibrarySettingsEdit();
 		}
 
 		public static void method_perform_maintenance(Eldelin.Broker.Api.Library a0, Eldelin.Broker.Api.LibraryMaintenance a1, Action<string> a2)
@@ -471,7 +472,7 @@ namespace Eldelin.Client
 
 		public static object property_get_is_local(Eldelin.Broker.Api.Library a0)
 		{
-			throw StandIn.NotHere("brooexposure_BROKERLibrary.property_get_is_local");
+			return a0.Broker is Eldelin.Broker.Api.Root;
 		}
 	}
 
@@ -487,7 +488,7 @@ namespace Eldelin.Client
 	{
 		public static object property_get_loading(Eldelin.Broker.Api.LoadStatus a0)
 		{
-			throw StandIn.NotHere("brooexposure_BROKERLoadStatus.property_get_loading");
+			return a0.IsStartup || a0.IsLibraryLoading || a0.IsTransportLoading;
 		}
 	}
 
@@ -660,12 +661,14 @@ namespace Eldelin.Client
 	{
 		public static void method_set_machine_name(Eldelin.Broker.Api.Settings a0, string a1, Action a2)
 		{
-			throw StandIn.NotHere("brooexposure_BROKERSettings.method_set_machine_name");
+			a0.MachineName = a1;
+			a2?.Invoke();
 		}
 
 		public static void method_set_update_mode(Eldelin.Broker.Api.Settings a0, Eldelin.Broker.Api.UpdateMode a1, Action a2)
 		{
-			throw StandIn.NotHere("brooexposure_BROKERSettings.method_set_update_mode");
+			a0.UpdateMode = a1.ToString();
+			a2?.Invoke();
 		}
 	}
 
@@ -846,7 +849,7 @@ namespace Eldelin.Client
 
 		public static object property_get_is_logged_in(Eldelin.Broker.Api.Tidal a0)
 		{
-			throw StandIn.NotHere("brooexposure_BROKERTidal.property_get_is_logged_in");
+			return !string.IsNullOrEmpty(a0.Username);
 		}
 
 		public static object property_get_is_trial(Eldelin.Broker.Api.Tidal a0)
@@ -939,42 +942,42 @@ namespace Eldelin.Client
 	{
 		public static object constmethod_add_days(DateTime a0, int a1)
 		{
-			throw StandIn.NotHere("brooexposure_DateTime.constmethod_add_days");
+			return a0.AddDays(a1);
 		}
 
 		public static object constmethod_add_hours(DateTime a0, int a1)
 		{
-			throw StandIn.NotHere("brooexposure_DateTime.constmethod_add_hours");
+			return a0.AddHours(a1);
 		}
 
 		public static object constmethod_add_minutes(DateTime a0, int a1)
 		{
-			throw StandIn.NotHere("brooexposure_DateTime.constmethod_add_minutes");
+			return a0.AddMinutes(a1);
 		}
 
 		public static object constmethod_add_seconds(DateTime a0, int a1)
 		{
-			throw StandIn.NotHere("brooexposure_DateTime.constmethod_add_seconds");
+			return a0.AddSeconds(a1);
 		}
 
 		public static object constmethod_is_after(DateTime a0, DateTime? a1)
 		{
-			throw StandIn.NotHere("brooexposure_DateTime.constmethod_is_after");
+			return a1.HasValue && a0 > a1.Value;
 		}
 
 		public static object constmethod_is_before(DateTime a0, DateTime? a1)
 		{
-			throw StandIn.NotHere("brooexposure_DateTime.constmethod_is_before");
+			return a1.HasValue && a0 < a1.Value;
 		}
 
 		public static object constmethod_is_equal(DateTime a0, DateTime? a1)
 		{
-			throw StandIn.NotHere("brooexposure_DateTime.constmethod_is_equal");
+			return a1.HasValue && a0 == a1.Value;
 		}
 
 		public static object constmethod_to_string(DateTime a0)
 		{
-			throw StandIn.NotHere("brooexposure_DateTime.constmethod_to_string");
+			return a0.ToString();
 		}
 
 		public static object property_get_day(DateTime a0)
@@ -984,7 +987,7 @@ namespace Eldelin.Client
 
 		public static object property_get_days_ago(DateTime a0)
 		{
-			throw StandIn.NotHere("brooexposure_DateTime.property_get_days_ago");
+			return (DateTime.Now.Date - a0.ToLocalTime().Date).Days;
 		}
 
 		public static object property_get_hour(DateTime a0)
@@ -1009,17 +1012,17 @@ namespace Eldelin.Client
 
 		public static object property_get_time_as_string(DateTime a0)
 		{
-			throw StandIn.NotHere("brooexposure_DateTime.property_get_time_as_string");
+			return a0.ToLocalTime().ToShortTimeString();
 		}
 
 		public static object property_get_total_milliseconds(DateTime a0)
 		{
-			throw StandIn.NotHere("brooexposure_DateTime.property_get_total_milliseconds");
+			return (long)(a0.ToUniversalTime() - DateTime.UnixEpoch).TotalMilliseconds;
 		}
 
 		public static object property_get_total_seconds(DateTime a0)
 		{
-			throw StandIn.NotHere("brooexposure_DateTime.property_get_total_seconds");
+			return (long)(a0.ToUniversalTime() - DateTime.UnixEpoch).TotalSeconds;
 		}
 
 		public static object property_get_year(DateTime a0)
@@ -1032,7 +1035,7 @@ namespace Eldelin.Client
 	{
 		public static object property_get_as_int(Eldelin.NullDate a0)
 		{
-			throw StandIn.NotHere("brooexposure_NullDate.property_get_as_int");
+			return (a0.Year ?? 0) * 10000 + (a0.Month ?? 0) * 100 + (a0.Day ?? 0);
 		}
 
 		public static object property_get_day(Eldelin.NullDate a0)
@@ -1042,7 +1045,8 @@ namespace Eldelin.Client
 
 		public static object property_get_days_ago(Eldelin.NullDate a0)
 		{
-			throw StandIn.NotHere("brooexposure_NullDate.property_get_days_ago");
+			if (a0.AnyEmpty || !a0.IsValid) return null;
+			return (DateTime.Now.Date - new DateTime(a0.Year.Value, a0.Month.Value, a0.Day.Value)).Days;
 		}
 
 		public static object property_get_month(Eldelin.NullDate a0)
@@ -1060,57 +1064,58 @@ namespace Eldelin.Client
 	{
 		public static object constmethod_subtract(Eldelin.NullDateTime a0, Eldelin.NullDateTime a1)
 		{
-			throw StandIn.NotHere("brooexposure_NullDateTime.constmethod_subtract");
+			if (!a0.Value.HasValue || !a1.Value.HasValue) return null;
+			return (a0.Value.Value - a1.Value.Value).TotalSeconds;
 		}
 
 		public static object property_get_day(Eldelin.NullDateTime a0)
 		{
-			throw StandIn.NotHere("brooexposure_NullDateTime.property_get_day");
+			return a0.Value?.Day;
 		}
 
 		public static object property_get_days_ago(Eldelin.NullDateTime a0)
 		{
-			throw StandIn.NotHere("brooexposure_NullDateTime.property_get_days_ago");
+			return a0.Value.HasValue ? brooexposure_DateTime.property_get_days_ago(a0.Value.Value) : null;
 		}
 
 		public static object property_get_hour(Eldelin.NullDateTime a0)
 		{
-			throw StandIn.NotHere("brooexposure_NullDateTime.property_get_hour");
+			return a0.Value?.Hour;
 		}
 
 		public static object property_get_minute(Eldelin.NullDateTime a0)
 		{
-			throw StandIn.NotHere("brooexposure_NullDateTime.property_get_minute");
+			return a0.Value?.Minute;
 		}
 
 		public static object property_get_month(Eldelin.NullDateTime a0)
 		{
-			throw StandIn.NotHere("brooexposure_NullDateTime.property_get_month");
+			return a0.Value?.Month;
 		}
 
 		public static object property_get_second(Eldelin.NullDateTime a0)
 		{
-			throw StandIn.NotHere("brooexposure_NullDateTime.property_get_second");
+			return a0.Value?.Second;
 		}
 
 		public static object property_get_time_as_string(Eldelin.NullDateTime a0)
 		{
-			throw StandIn.NotHere("brooexposure_NullDateTime.property_get_time_as_string");
+			return a0.Value.HasValue ? brooexposure_DateTime.property_get_time_as_string(a0.Value.Value) : null;
 		}
 
 		public static object property_get_total_milliseconds(Eldelin.NullDateTime a0)
 		{
-			throw StandIn.NotHere("brooexposure_NullDateTime.property_get_total_milliseconds");
+			return a0.Value.HasValue ? brooexposure_DateTime.property_get_total_milliseconds(a0.Value.Value) : null;
 		}
 
 		public static object property_get_total_seconds(Eldelin.NullDateTime a0)
 		{
-			throw StandIn.NotHere("brooexposure_NullDateTime.property_get_total_seconds");
+			return a0.Value.HasValue ? brooexposure_DateTime.property_get_total_seconds(a0.Value.Value) : null;
 		}
 
 		public static object property_get_year(Eldelin.NullDateTime a0)
 		{
-			throw StandIn.NotHere("brooexposure_NullDateTime.property_get_year");
+			return a0.Value?.Year;
 		}
 	}
 
@@ -1118,7 +1123,7 @@ namespace Eldelin.Client
 	{
 		public static object constmethod_encode(Sooid a0)
 		{
-			throw StandIn.NotHere("brooexposure_Sooid.constmethod_encode");
+			return a0.Encode();
 		}
 	}
 }

@@ -36,12 +36,12 @@ namespace Eldelin.Client
 
 		public static object property_get_current_profile(Eldelin.Broker.Api.Account a0)
 		{
-			throw StandIn.NotHere("BrokerAccount.property_get_current_profile");
+			return a0.CurrentProfile;
 		}
 
 		public static void property_set_current_profile(Eldelin.Broker.Api.Account a0, Eldelin.Broker.Api.Profile a1)
 		{
-			throw StandIn.NotHere("BrokerAccount.property_set_current_profile");
+			a0.CurrentProfile = a1;
 		}
 	}
 

@@ -426,12 +426,12 @@ namespace Eldelin.Client.Models
 
 		public void method_add_value_adds(Eldelin.Broker.Api.PerformerLite a0)
 		{
-			throw StandIn.NotHere("MultiPerformersEditUnit.method_add_value_adds");
+			property_value_adds = EditLists.Change(property_value_adds, a0, true);
 		}
 
 		public void method_add_value_dels(Eldelin.Broker.Api.PerformerLite a0)
 		{
-			throw StandIn.NotHere("MultiPerformersEditUnit.method_add_value_dels");
+			property_value_dels = EditLists.Change(property_value_dels, a0, true);
 		}
 
 		public object method_create_fake(string a0)
@@ -441,17 +441,18 @@ namespace Eldelin.Client.Models
 
 		public void method_remove_value_adds(Eldelin.Broker.Api.PerformerLite a0)
 		{
-			throw StandIn.NotHere("MultiPerformersEditUnit.method_remove_value_adds");
+			property_value_adds = EditLists.Change(property_value_adds, a0, false);
 		}
 
 		public void method_remove_value_dels(Eldelin.Broker.Api.PerformerLite a0)
 		{
-			throw StandIn.NotHere("MultiPerformersEditUnit.method_remove_value_dels");
+			property_value_dels = EditLists.Change(property_value_dels, a0, false);
 		}
 
 		public void method_revert()
 		{
-			throw StandIn.NotHere("MultiPerformersEditUnit.method_revert");
+			property_value_adds = null;
+			property_value_dels = null;
 		}
 	}
 
@@ -464,27 +465,28 @@ namespace Eldelin.Client.Models
 
 		public void method_add_value_adds(string a0)
 		{
-			throw StandIn.NotHere("MultiStringsEditUnit.method_add_value_adds");
+			property_value_adds = EditLists.Change(property_value_adds, a0, true);
 		}
 
 		public void method_add_value_dels(string a0)
 		{
-			throw StandIn.NotHere("MultiStringsEditUnit.method_add_value_dels");
+			property_value_dels = EditLists.Change(property_value_dels, a0, true);
 		}
 
 		public void method_remove_value_adds(string a0)
 		{
-			throw StandIn.NotHere("MultiStringsEditUnit.method_remove_value_adds");
+			property_value_adds = EditLists.Change(property_value_adds, a0, false);
 		}
 
 		public void method_remove_value_dels(string a0)
 		{
-			throw StandIn.NotHere("MultiStringsEditUnit.method_remove_value_dels");
+			property_value_dels = EditLists.Change(property_value_dels, a0, false);
 		}
 
 		public void method_revert()
 		{
-			throw StandIn.NotHere("MultiStringsEditUnit.method_revert");
+			property_value_adds = null;
+			property_value_dels = null;
 		}
 	}
 
@@ -836,6 +838,19 @@ namespace Eldelin.Client.Models
 		public void method_save(Action<string> a0)
 		{
 			a0(StandIn.Cannot("WorkEdit.method_save"));
+		}
+	}
+
+	// The values a multi-edit unit adds or deletes, kept in its value_adds/value_dels properties.
+	static class EditLists
+	{
+		public static List<T> Change<T>(object list, T value, bool add)
+		{
+			var l = list as List<T> ?? new List<T>();
+			l.Remove(value);
+			if (add)
+				l.Add(value);
+			return l;
 		}
 	}
 }

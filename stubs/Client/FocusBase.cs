@@ -94,6 +94,36 @@ namespace Eldelin.Client.Models
 				h(this);
 		}
 
+		readonly Dictionary<string, List<object>> _sets = new Dictionary<string, List<object>>();
+
+		protected List<object> _List(string name)
+		{
+			List<object> l;
+			if (!_sets.TryGetValue(name, out l))
+				_sets[name] = l = new List<object>();
+			return l;
+		}
+
+		protected void _Add(string name, object o)
+		{
+			var l = _List(name);
+			if (!l.Contains(o))
+				l.Add(o);
+			NotifyChanged();
+		}
+
+		protected void _Remove(string name, object o)
+		{
+			_List(name).Remove(o);
+			NotifyChanged();
+		}
+
+		protected void _Clear(string name)
+		{
+			_List(name).Clear();
+			NotifyChanged();
+		}
+
 		public void Remove(FocusUnit unit)
 		{
 			unit.Clear();
@@ -109,7 +139,6 @@ namespace Eldelin.Client.Models
 
 	public class TrackFocus : BrowserFocus
 	{
-		readonly Dictionary<string, List<object>> _sets = new Dictionary<string, List<object>>();
 		string _pathfilter, _composerfilter, _mainperformerfilter, _performedbyfilter, _albumtitlefilter, _tracktitlefilter;
 		AlbumDatePreference _dateordermode;
 		OrderingDirection _direction;
@@ -119,34 +148,6 @@ namespace Eldelin.Client.Models
 		void _Set<T>(ref T field, T value)
 		{
 			field = value;
-			NotifyChanged();
-		}
-
-		List<object> _List(string name)
-		{
-			List<object> l;
-			if (!_sets.TryGetValue(name, out l))
-				_sets[name] = l = new List<object>();
-			return l;
-		}
-
-		void _Add(string name, object o)
-		{
-			var l = _List(name);
-			if (!l.Contains(o))
-				l.Add(o);
-			NotifyChanged();
-		}
-
-		void _Remove(string name, object o)
-		{
-			_List(name).Remove(o);
-			NotifyChanged();
-		}
-
-		void _Clear(string name)
-		{
-			_List(name).Clear();
 			NotifyChanged();
 		}
 

@@ -117,7 +117,8 @@ namespace Eldelin.Client.Models
 
 		public void MarkUpdated(bool a0)
 		{
-			throw StandIn.NotHere("Notifications.MarkUpdated");
+			Updated = a0;
+			NotifyChanged();
 		}
 	}
 
@@ -228,7 +229,7 @@ namespace Eldelin.Client.Models
 
 		public void TakeRef()
 		{
-			throw StandIn.NotHere("Search.TakeRef");
+			// nothing is held that needs releasing, so nothing to keep
 		}
 	}
 

@@ -156,7 +156,7 @@ namespace Eldelin.Client.Models
 
 		public static object property_get_has_version(Eldelin.Broker.Api.Album a0)
 		{
-			throw StandIn.NotHere("brooexposure_BROKERAlbum.property_get_has_version");
+			return !string.IsNullOrEmpty(a0.Version);
 		}
 
 		public static object property_get_images(Eldelin.Broker.Api.Album a0)
@@ -166,7 +166,9 @@ namespace Eldelin.Client.Models
 
 		public static object property_get_length_seconds(Eldelin.Broker.Api.Album a0)
 		{
-			throw StandIn.NotHere("brooexposure_BROKERAlbum.property_get_length_seconds");
+			double seconds = 0;
+			if (a0.Tracks != null) foreach (var t in a0.Tracks) seconds += t.LengthSeconds;
+			return seconds;
 		}
 
 		public static object property_get_tidal_album(Eldelin.Broker.Api.Album a0)
@@ -345,7 +347,7 @@ namespace Eldelin.Client.Models
 
 		public static object property_get_release_year(Eldelin.Broker.Api.AlbumLite a0)
 		{
-			throw StandIn.NotHere("brooexposure_BROKERAlbumLite.property_get_release_year");
+			return a0.ReleaseDate?.Year;
 		}
 	}
 
@@ -658,7 +660,7 @@ namespace Eldelin.Client.Models
 	{
 		public static object property_get_aspect_ratio(Eldelin.Broker.Api.AuxFileImageProperties a0)
 		{
-			throw StandIn.NotHere("brooexposure_BROKERAuxFileImageProperties.property_get_aspect_ratio");
+			return a0.Height == 0 ? 0.0 : (double)a0.Width / a0.Height;
 		}
 	}
 
@@ -775,7 +777,7 @@ namespace Eldelin.Client.Models
 
 		public static object property_get_is_private(Eldelin.Broker.Api.Endpoint a0)
 		{
-			throw StandIn.NotHere("brooexposure_BROKEREndpoint.property_get_is_private");
+			return a0.PrivateToMachineId != null;
 		}
 
 		public static object property_get_kef_audio_device(Eldelin.Broker.Api.Endpoint a0)
@@ -1008,7 +1010,7 @@ namespace Eldelin.Client.Models
 
 		public static object property_get_text_without_blanklines(Eldelin.Broker.Api.Lyrics a0)
 		{
-			throw StandIn.NotHere("brooexposure_BROKERLyrics.property_get_text_without_blanklines");
+			return a0.Text == null ? null : string.Join("\n", Array.FindAll(a0.Text.Replace("\r", "").Split('\n'), l => l.Trim().Length > 0));
 		}
 	}
 
@@ -1412,7 +1414,8 @@ namespace Eldelin.Client.Models
 
 		public static object property_get_current_item_index(Eldelin.Broker.Api.Queue a0)
 		{
-			throw StandIn.NotHere("brooexposure_BROKERQueue.property_get_current_item_index");
+			for (int i = 0; i < a0.Items.Count; i++) if (a0.Items[i].IsCurrent) return i;
+			return -1;
 		}
 	}
 
@@ -1420,7 +1423,8 @@ namespace Eldelin.Client.Models
 	{
 		public static object constmethod_validate_url(Eldelin.Broker.Api.Radio a0, string a1)
 		{
-			throw StandIn.NotHere("brooexposure_BROKERRadio.constmethod_validate_url");
+			Uri uri;
+			return Uri.TryCreate(a1, UriKind.Absolute, out uri) && (uri.Scheme == Uri.UriSchemeHttp || uri.Scheme == Uri.UriSchemeHttps);
 		}
 
 		public static void method_create_or_edit(Eldelin.Broker.Api.Radio a0, Eldelin.Broker.Api.ChannelData a1, Action<string> a2)
@@ -1696,7 +1700,9 @@ namespace Eldelin.Client.Models
 
 		public static object property_get_length_seconds(Eldelin.Broker.Api.TransportItem a0)
 		{
-			throw StandIn.NotHere("brooexposure_BROKERTransportItem.property_get_length_seconds");
+			double seconds = 0;
+			if (a0.Tracks != null) foreach (var t in a0.Tracks) seconds += t.LengthSeconds;
+			return seconds;
 		}
 
 		public static object property_get_profile_id(Eldelin.Broker.Api.TransportItem a0)
@@ -1745,7 +1751,7 @@ namespace Eldelin.Client.Models
 
 		public static object property_get_composition_year(Eldelin.Broker.Api.WorkLite a0)
 		{
-			throw StandIn.NotHere("brooexposure_BROKERWorkLite.property_get_composition_year");
+			return a0.CompositionStartDate?.Year;
 		}
 
 		public static object property_get_date(Eldelin.Broker.Api.WorkLite a0)
@@ -1993,7 +1999,7 @@ namespace Eldelin.Client.Models
 
 		public static object property_get_is_private(Eldelin.Broker.Api.Zone a0)
 		{
-			throw StandIn.NotHere("brooexposure_BROKERZone.property_get_is_private");
+			return a0.PrivateToMachineId != null;
 		}
 
 		public static object property_get_leveling(Eldelin.Broker.Api.Zone a0)
@@ -2013,7 +2019,7 @@ namespace Eldelin.Client.Models
 
 		public static object property_get_loading(Eldelin.Broker.Api.Zone a0)
 		{
-			throw StandIn.NotHere("brooexposure_BROKERZone.property_get_loading");
+			return a0.State == "loading";
 		}
 
 		public static object property_get_loop(Eldelin.Broker.Api.Zone a0)
@@ -2048,7 +2054,7 @@ namespace Eldelin.Client.Models
 
 		public static object property_get_paused(Eldelin.Broker.Api.Zone a0)
 		{
-			throw StandIn.NotHere("brooexposure_BROKERZone.property_get_paused");
+			return a0.State == "paused";
 		}
 
 		public static object property_get_play_sensitivity(Eldelin.Broker.Api.Zone a0)
@@ -2063,7 +2069,7 @@ namespace Eldelin.Client.Models
 
 		public static object property_get_playing(Eldelin.Broker.Api.Zone a0)
 		{
-			throw StandIn.NotHere("brooexposure_BROKERZone.property_get_playing");
+			return a0.State == "playing";
 		}
 
 		public static object property_get_previous_sensitivity(Eldelin.Broker.Api.Zone a0)
@@ -2118,7 +2124,7 @@ namespace Eldelin.Client.Models
 
 		public static object property_get_stopped(Eldelin.Broker.Api.Zone a0)
 		{
-			throw StandIn.NotHere("brooexposure_BROKERZone.property_get_stopped");
+			return a0.State == "stopped";
 		}
 
 		public static object property_get_supports_leveling_default(Eldelin.Broker.Api.Zone a0)
@@ -2220,17 +2226,18 @@ namespace Eldelin.Client.Models
 	{
 		public static void method_set_max(Eldelin.Client.Models.DateFocusUnit a0, Eldelin.NullDate a1)
 		{
-			throw StandIn.NotHere("brooexposure_DateFocusUnit.method_set_max");
+			a0.Max = a1;
 		}
 
 		public static void method_set_min(Eldelin.Client.Models.DateFocusUnit a0, Eldelin.NullDate a1)
 		{
-			throw StandIn.NotHere("brooexposure_DateFocusUnit.method_set_min");
+			a0.Min = a1;
 		}
 
 		public static void method_set_year(Eldelin.Client.Models.DateFocusUnit a0, int a1)
 		{
-			throw StandIn.NotHere("brooexposure_DateFocusUnit.method_set_year");
+			a0.Min = new Eldelin.NullDate(a1, null, null);
+			a0.Max = new Eldelin.NullDate(a1, null, null);
 		}
 	}
 
@@ -2319,7 +2326,7 @@ namespace Eldelin.Client.Models
 	{
 		public static object property_get_is_set(Eldelin.Client.Models.FocusUnit a0)
 		{
-			throw StandIn.NotHere("brooexposure_FocusUnit.property_get_is_set");
+			return !a0.IsEmpty;
 		}
 	}
 
@@ -2449,12 +2456,12 @@ namespace Eldelin.Client.Models
 	{
 		public static object property_get_has_max(Eldelin.Client.Models.IntRangeFocusUnit a0)
 		{
-			throw StandIn.NotHere("brooexposure_IntRangeFocusUnit.property_get_has_max");
+			return a0.Max.HasValue;
 		}
 
 		public static object property_get_has_min(Eldelin.Client.Models.IntRangeFocusUnit a0)
 		{
-			throw StandIn.NotHere("brooexposure_IntRangeFocusUnit.property_get_has_min");
+			return a0.Min.HasValue;
 		}
 	}
 
@@ -2770,12 +2777,12 @@ namespace Eldelin.Client.Models
 	{
 		public static object property_get_current_zone(Eldelin.Client.Models.Zones a0)
 		{
-			throw StandIn.NotHere("brooexposure_Zones.property_get_current_zone");
+			return a0.CurrentZone;
 		}
 
 		public static void property_set_current_zone(Eldelin.Client.Models.Zones a0, Eldelin.Broker.Api.Zone a1)
 		{
-			throw StandIn.NotHere("brooexposure_Zones.property_set_current_zone");
+			a0.CurrentZone = a1;
 		}
 	}
 }
