@@ -112,6 +112,12 @@ public class FontagooTests {
 		Assert.True (e.HitTest (lay, 1, 5, out region));
 		Assert.Null (region);
 		Assert.False (e.HitTest (lay, lay.Lines[0].Width + 5, 5, out region));
+
+		// a point on the second line finds that line's region, not the one above it
+		var two = e.Layout (e.Analyze ("[r:top]first[/] [r:next]second[/]", Noto (e), true, false, NoAttr), 60, 1000);
+		Assert.Equal (2, two.LineCount);
+		Assert.True (e.HitTest (two, 1, two.Lines[0].Height + 2, out region));
+		Assert.Equal ("next", region.Name);
 	}
 
 	[Fact]

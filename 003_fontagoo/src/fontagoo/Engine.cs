@@ -425,6 +425,10 @@ public class Engine {
 		var line = 0;
 		while (line < impl.LineCount) {
 			var lin = impl.Lines[line++];
+			if (y >= lin.Height) {
+				y -= lin.Height;
+				continue;
+			}
 
 			var linx = x - lin.X;
 			if (linx < 0) return false;
@@ -443,8 +447,6 @@ public class Engine {
 
 				++run;
 			}
-
-			y += lin.Height;
 		}
 
 		return false;
