@@ -185,7 +185,8 @@ namespace Eldelin.Client.Models
 		public object property_file_modification_datetime { get; set; }
 	}
 
-	public class ManyAlbumEdit
+	// An edit that keeps named values (its properties and its subscripts are one store) until it is saved.
+	public abstract class NamedValuesEdit
 	{
 		protected void NotifyChanged()
 		{
@@ -221,93 +222,26 @@ namespace Eldelin.Client.Models
 		{
 			// nothing is held that needs releasing
 		}
+	}
 
+	public class ManyAlbumEdit : NamedValuesEdit
+	{
 		public void method_save(IList<Eldelin.Broker.Api.AlbumBase> a0)
 		{
 			throw StandIn.NotHere("ManyAlbumEdit.method_save");
 		}
 	}
 
-	public class ManyTrackEdit
+	public class ManyTrackEdit : NamedValuesEdit
 	{
-		protected void NotifyChanged()
-		{
-		}
-
-		readonly Dictionary<object, object> _values = new Dictionary<object, object>();
-
-		public object property_get(string a0)
-		{
-			object v;
-			return _values.TryGetValue(a0, out v) ? v : null;
-		}
-
-		public void property_set(string a0, string a1)
-		{
-			_values[a0] = a1;
-			NotifyChanged();
-		}
-
-		public object subscript_get(string a0)
-		{
-			object v;
-			return _values.TryGetValue(a0, out v) ? v : null;
-		}
-
-		public void subscript_set(string a0, string a1)
-		{
-			_values[a0] = a1;
-			NotifyChanged();
-		}
-
-		public void method_discard()
-		{
-			// nothing is held that needs releasing
-		}
-
 		public void method_save(IList<Eldelin.Broker.Api.TrackBase> a0)
 		{
 			throw StandIn.NotHere("ManyTrackEdit.method_save");
 		}
 	}
 
-	public class ManyWorkEdit
+	public class ManyWorkEdit : NamedValuesEdit
 	{
-		protected void NotifyChanged()
-		{
-		}
-
-		readonly Dictionary<object, object> _values = new Dictionary<object, object>();
-
-		public object property_get(string a0)
-		{
-			object v;
-			return _values.TryGetValue(a0, out v) ? v : null;
-		}
-
-		public void property_set(string a0, string a1)
-		{
-			_values[a0] = a1;
-			NotifyChanged();
-		}
-
-		public object subscript_get(string a0)
-		{
-			object v;
-			return _values.TryGetValue(a0, out v) ? v : null;
-		}
-
-		public void subscript_set(string a0, string a1)
-		{
-			_values[a0] = a1;
-			NotifyChanged();
-		}
-
-		public void method_discard()
-		{
-			// nothing is held that needs releasing
-		}
-
 		public void method_save(IList<Eldelin.Broker.Api.WorkBase> a0)
 		{
 			throw StandIn.NotHere("ManyWorkEdit.method_save");
@@ -589,172 +523,32 @@ namespace Eldelin.Client.Models
 		}
 	}
 
-	public class RevertAlbumEdit
+	public class RevertAlbumEdit : NamedValuesEdit
 	{
-		protected void NotifyChanged()
-		{
-		}
-
-		readonly Dictionary<object, object> _values = new Dictionary<object, object>();
-
-		public object property_get(string a0)
-		{
-			object v;
-			return _values.TryGetValue(a0, out v) ? v : null;
-		}
-
-		public void property_set(string a0, string a1)
-		{
-			_values[a0] = a1;
-			NotifyChanged();
-		}
-
-		public object subscript_get(string a0)
-		{
-			object v;
-			return _values.TryGetValue(a0, out v) ? v : null;
-		}
-
-		public void subscript_set(string a0, string a1)
-		{
-			_values[a0] = a1;
-			NotifyChanged();
-		}
-
-		public void method_discard()
-		{
-			// nothing is held that needs releasing
-		}
-
 		public void method_save(IList<Eldelin.Broker.Api.AlbumBase> a0)
 		{
 			throw StandIn.NotHere("RevertAlbumEdit.method_save");
 		}
 	}
 
-	public class RevertPerformerEdit
+	public class RevertPerformerEdit : NamedValuesEdit
 	{
-		protected void NotifyChanged()
-		{
-		}
-
-		readonly Dictionary<object, object> _values = new Dictionary<object, object>();
-
-		public object property_get(string a0)
-		{
-			object v;
-			return _values.TryGetValue(a0, out v) ? v : null;
-		}
-
-		public void property_set(string a0, string a1)
-		{
-			_values[a0] = a1;
-			NotifyChanged();
-		}
-
-		public object subscript_get(string a0)
-		{
-			object v;
-			return _values.TryGetValue(a0, out v) ? v : null;
-		}
-
-		public void subscript_set(string a0, string a1)
-		{
-			_values[a0] = a1;
-			NotifyChanged();
-		}
-
-		public void method_discard()
-		{
-			// nothing is held that needs releasing
-		}
-
 		public void method_save(IList<Eldelin.Broker.Api.PerformerBase> a0)
 		{
 			throw StandIn.NotHere("RevertPerformerEdit.method_save");
 		}
 	}
 
-	public class RevertTrackEdit
+	public class RevertTrackEdit : NamedValuesEdit
 	{
-		protected void NotifyChanged()
-		{
-		}
-
-		readonly Dictionary<object, object> _values = new Dictionary<object, object>();
-
-		public object property_get(string a0)
-		{
-			object v;
-			return _values.TryGetValue(a0, out v) ? v : null;
-		}
-
-		public void property_set(string a0, string a1)
-		{
-			_values[a0] = a1;
-			NotifyChanged();
-		}
-
-		public object subscript_get(string a0)
-		{
-			object v;
-			return _values.TryGetValue(a0, out v) ? v : null;
-		}
-
-		public void subscript_set(string a0, string a1)
-		{
-			_values[a0] = a1;
-			NotifyChanged();
-		}
-
-		public void method_discard()
-		{
-			// nothing is held that needs releasing
-		}
-
 		public void method_save(IList<Eldelin.Broker.Api.TrackBase> a0)
 		{
 			throw StandIn.NotHere("RevertTrackEdit.method_save");
 		}
 	}
 
-	public class RevertWorkEdit
+	public class RevertWorkEdit : NamedValuesEdit
 	{
-		protected void NotifyChanged()
-		{
-		}
-
-		readonly Dictionary<object, object> _values = new Dictionary<object, object>();
-
-		public object property_get(string a0)
-		{
-			object v;
-			return _values.TryGetValue(a0, out v) ? v : null;
-		}
-
-		public void property_set(string a0, string a1)
-		{
-			_values[a0] = a1;
-			NotifyChanged();
-		}
-
-		public object subscript_get(string a0)
-		{
-			object v;
-			return _values.TryGetValue(a0, out v) ? v : null;
-		}
-
-		public void subscript_set(string a0, string a1)
-		{
-			_values[a0] = a1;
-			NotifyChanged();
-		}
-
-		public void method_discard()
-		{
-			// nothing is held that needs releasing
-		}
-
 		public void method_save(IList<Eldelin.Broker.Api.WorkBase> a0)
 		{
 			throw StandIn.NotHere("RevertWorkEdit.method_save");
