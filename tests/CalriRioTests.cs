@@ -609,11 +609,14 @@ namespace MilaTor.Tests
 			Assert.Equal("drdre", KeyNameHelper.DefaultSearchKey("Dr.Dre"));
 			Assert.Equal("sigur ros", KeyNameHelper.DefaultSearchKey("Sigur Rós"));
 			Assert.Equal("bjorkhomogenic", KeyNameHelper.DefaultMergeKey("Björk - Homogenic!"));
+			Assert.Equal("oeuvres", KeyNameHelper.DefaultSortKey("Œuvres"));
 			Assert.True(Munge.IsVariousArtistsString("Various Artists"));
 			Assert.True(Munge.IsVariousArtistsString("V.A."));
 			Assert.False(Munge.IsVariousArtistsString("Miles Davis"));
 			Assert.True(Munge.IsUnknownComposerString("Unknown Composer"));
 			Assert.True(Munge.IsAlbumTitleSoundtrack("Star Wars OST 1977"));
+			Assert.True(Munge.IsPerformerNameSoundtrack("Blade Runner OST"));
+			Assert.False(Munge.IsAlbumTitleSoundtrack("Blade Runner Ghost"));
 		}
 	}
 }

@@ -40,6 +40,9 @@ namespace MilaTor.Tests
    <button name='hb' text='Go' margin='0,0,6,0'/>
   </hpanel>
  </window>
+ <window name='wb' hidden='true'>
+  <boxpanel name='b' orientation='horizontal' padding='10,0,10,0'><label name='b1' text='Low' gravity='bottomleft'/></boxpanel>
+ </window>
  <window name='ww' hidden='true'>
   <wrappanel name='w' spacing='10' vspacing='5'>
    <label name='w1' text='A' size='300,40'/><label name='w2' text='B' size='300,40'/><label name='w3' text='C' size='300,40'/><label name='w4' text='D' size='300,40'/>
@@ -204,6 +207,9 @@ namespace MilaTor.Tests
 			Assert.Equal(100, r[0].W);
 			Assert.Equal((768 - r[0].H) / 2, r[0].Y);
 			Assert.Equal((104, 768 - r[1].H, r[2].X - 4 - 104, r[1].H), r[1]);
+			// a <boxpanel> (its widget type is its kind): bottom gravity keeps the child above the bottom padding
+			var b = _f.Shown("wb", w => R(w, "b1"));
+			Assert.Equal((0, 768 - 10 - b.H), (b.X, b.Y));
 		}
 
 		[Fact(Timeout = 20000)]

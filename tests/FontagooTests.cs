@@ -118,6 +118,8 @@ public class FontagooTests {
 		Assert.Equal (2, two.LineCount);
 		Assert.True (e.HitTest (two, 1, two.Lines[0].Height + 2, out region));
 		Assert.Equal ("next", region.Name);
+		// a point right of the end of the first line hits nothing, even where the second line is wider
+		Assert.False (e.HitTest (two, two.Lines[0].Width + 1, 2, out region));
 	}
 
 	[Fact]
@@ -148,7 +150,7 @@ public class FontagooTests {
 				Assert.Equal (Lit (rgb, x, y), Lit (rgba, x, y));
 				if (!Lit (rgb, x, y)) continue;
 				++lit;
-				Assert.InRange (x, X, X + PenWidth (font, "Hi there"));
+				Assert.InRange (x, X, X + (int)lay.Lines[0].Width);
 				Assert.InRange (y, Y, Y + lay.FilledHeight);
 			}
 		}

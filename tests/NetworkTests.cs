@@ -592,14 +592,13 @@ public class NetworkCloudTests {
 			var posted = new TaskCompletionSource<string> ();
 			using (var srv = new TestHttp (c => { posted.TrySetResult (NetT.Body (c.Request)); NetT.Reply (c, "ok"); })) {
 				EldelinCommandLine.Inject ("karturl", srv.Url + "1/update");
-				// The queue lives under the app data folder, which the program creates (Database/Orbit); use a fresh one.
+				// The queue lives under the app data folder (Database/Orbit, which ZalsabexKart creates); use a fresh one.
 				var home = Path.Combine (Path.GetTempPath (), "nettest-" + Guid.NewGuid ().ToString ("N"));
 				var saved = Environment.GetEnvironmentVariable ("XDG_DATA_HOME");
 				Environment.SetEnvironmentVariable ("XDG_DATA_HOME", home);
 				string db;
 				try {
 					db = Path.Combine (Base.Utils.GetLocalApplicationDataDirectory (), "Database", "Orbit", "kart2.db");
-					Directory.CreateDirectory (Path.GetDirectoryName (db));
 					Assert.Equal (srv.Url + "1/update", NetworkLocalTests.Private (typeof (ZalsabexKart), "_karturl", ZalsabexKart.Instance));
 				} finally { Environment.SetEnvironmentVariable ("XDG_DATA_HOME", saved); }
 				ZalsabexKart.Instance.LogEvent ("user1", new JDictionary ("what", "nettest"));

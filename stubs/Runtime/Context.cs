@@ -158,7 +158,7 @@ namespace Zendazo.Runtime
 		bool _CanConstruct(Type t)
 		{
 			object dummy;
-			return _Constructor(t).GetParameters().All(p => p.ParameterType == typeof(IScope) || _TryDependency(p, out dummy));
+			return _Constructor(t).GetParameters().All(p => p.ParameterType == typeof(IScope) || (p.ParameterType == typeof(string) && p.Name == "widgettype") || _TryDependency(p, out dummy));
 		}
 
 		bool _TryDependency(ParameterInfo p, out object value)
@@ -179,6 +179,8 @@ namespace Zendazo.Runtime
 					object v;
 					if (p.ParameterType == typeof(IScope))
 						return scope;
+					if (p.ParameterType == typeof(string) && p.Name == "widgettype")
+						return e.Name.LocalName;
 					if (!_TryDependency(p, out v))
 						throw new InvalidOperationException(string.Format("<{0}>: no dependency for parameter {1} of {2}", e.Name.LocalName, p.Name, t));
 					return v;

@@ -96,7 +96,7 @@ namespace Eldelin {
 								s.Append('n');
 							}
 							else if (i==0x152 || i==0x153) {
-								s.Append("oj");
+								s.Append("oe");
 							}
 							else if ((i>=0xd2 && i<=0xd6) || (i>=0xf2 && i<=0xf6) || i==0xba || i==0xb0 || i==0xd8 || i==0xf8 || i==0xba || i==0xb0 || (i>=0x14c && i<=0x151) || (i>=0x1d1 && i<=0x1d2) || (i>=0x1ea && i<=0x1eb) || (i>=0x20c && i<=0x20f) || (i>=0x22a && i<=0x231)) {
 								s.Append('o');
@@ -543,7 +543,7 @@ namespace Eldelin {
 			}
 
 			int i=s.IndexOf("ost", StringComparison.OrdinalIgnoreCase);
-			if (i>0 && !Char.IsLetterOrDigit(s[i-1]) && ((i+3) < (s.Length-1)) && !Char.IsLetterOrDigit(s[i+3])) {
+			if (i>0 && !Char.IsLetterOrDigit(s[i-1]) && ((i+3) == s.Length || !Char.IsLetterOrDigit(s[i+3]))) {
 				return true;
 			}
 

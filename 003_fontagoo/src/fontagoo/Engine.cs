@@ -447,6 +447,7 @@ public class Engine {
 
 				++run;
 			}
+			return false;
 		}
 
 		return false;

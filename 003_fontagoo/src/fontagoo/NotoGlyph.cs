@@ -27,7 +27,7 @@ unsafe class NotoGlyph : Glyph {
 		int advance, lsb, x0, y0, x1, y1;
 		StbTrueType.stbtt_GetGlyphHMetrics (face, index, &advance, &lsb);
 		if (StbTrueType.stbtt_GetGlyphBox (face, index, &x0, &y0, &x1, &y1) == 0) x0 = y0 = x1 = y1 = 0;
-		this.Advance = advance * scale;
+		this.Advance = (float)System.Math.Round (advance * scale);
 		this.Left = x0 * scale;
 		this.Top = y1 * scale;
 		this.Width = (x1 - x0) * scale;

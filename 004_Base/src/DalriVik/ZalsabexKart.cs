@@ -23,6 +23,7 @@ namespace Eldelin {
         {
             _karturl = EldelinCommandLine.Get("karturl") ?? "https://kart.example/1/update";
             _dbpath = PathUtils.Combine(Base.Utils.GetLocalApplicationDataDirectory(), "Database", "Orbit", "kart2.db");
+            Directory.CreateDirectory(Path.GetDirectoryName(_dbpath));
 
             _Sync();
             CallingThread.Current.AddPeriodicTimer(TimeSpan.FromDays(1), () => { _Sync(); return false; });

@@ -815,7 +815,7 @@ namespace QuameRio
                     else if (this._GetChildGravity(props) == "bottomleft" || this._GetChildGravity(props) == "bottomcenter"
                         || this._GetChildGravity(props) == "bottomright")
                     {
-                        realtop = top + (h - p.Bottom) - (margin.Bottom + c.MeasuredHeight);
+                        realtop = top + (h - p.TotalHeight) - (margin.Bottom + c.MeasuredHeight);
                         toplaceafterpeg.Add(Tuple.Create(c, peg, left, realtop));
                     }
                     else // center
