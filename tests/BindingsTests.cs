@@ -93,6 +93,39 @@ namespace MilaTor.Tests
 			Assert.Null(calls[1][1]);
 		}
 
+		// A transport bar follows the zone's state and keeps its shuffle; an album row reads an album that reaches
+		// the browser after it was made.
+		[Fact]
+		public void TransportBarAndAlbumRowReadTheCore()
+		{
+			var cx = Context();
+			var b = cx.Binding;
+			var zone = new Transport { Zones = new List<Zone>() }.AddZone("Kitchen");
+			Func<object[]> playpause = () => new[] { b.GetProperty(zone, "play_visibility").Object, b.GetProperty(zone, "pause_visibility").Object };
+			zone.State = "playing";
+			Assert.Equal(new object[] { false, true }, playpause());
+			b.CallMethod(zone, "pause");
+			Assert.Equal(new object[] { true, false }, playpause());
+			b.CallMethod(zone, "stop");
+			Assert.Equal(new object[] { true, false }, playpause());
+			var changed = new List<object>();
+			cx.Changed += changed.Add;
+			b.Subscribe(zone);
+			b.SetProperty(zone, "shuffle", V(true));
+			Assert.Equal(true, b.GetProperty(zone, "shuffle").Object);
+			Assert.Equal(new object[] { zone }, changed);
+
+			var core = new Eldelin.Broker.Api.Root { BrokerId = "local" };
+			core.Library = new Library { Broker = core };
+			var browser = b.CallMethod(new RootBase("Zalsabex", false, null, null, null) { Broker = core }, "new_album_browser").Object;
+			var miles = new PerformerLite { Name = "Miles Davis" };
+			core.Library.AddAlbum(new AlbumLite { Title = "Kind of Blue", ReleaseDate = new DateTime(1959, 8, 17), MainPerformers = new List<PerformerLite> { miles } }, null);
+			Assert.Equal(1.0, b.GetProperty(browser, "count").Object);
+			var album = b.GetProperty(b.GetSubscript(browser, V(0)).Object, "data").Object;
+			Assert.Equal(new DateTime(1959, 8, 17), b.GetProperty(album, "date").Object);
+			Assert.Equal("Miles Davis", b.GetProperty(album, "performed_by").Object);
+		}
+
 		// Script lists and maps: count, subscript, add, remove, map with a script function, and a list handed
 		// to C# as an IList<int>.
 		[Fact]

@@ -187,14 +187,22 @@ namespace Eldelin.Broker.Api
 	public class Zone
 	{
 		public event Action<Zone> Changed;
+		public bool AutoSwim { get; set; }
 		public bool CanUndo { get; set; }
 		public Channel Channel { get; set; }
+		public int CrossfadeTime { get; set; }
 		public IList<Endpoint> Endpoints { get; set; }
 		public bool IsNonConsumingQueue { get; set; }
+		public string Leveling { get; set; }
+		public double LevelingDefault { get; set; }
+		public double LevelingTarget { get; set; }
+		public LoopMode Loop { get; set; }
 		public string Mode { get; set; }
 		public TransportTrack NowPlaying { get; set; }
 		public string PrivateToMachineId { get; set; }
 		public Queue Queue { get; set; }
+		public double SeekPosition { get; set; }
+		public bool Shuffle { get; set; }
 		public SignalPath SignalPath { get; set; }
 		public string State { get; set; }
 		public Swim Swim { get; set; }
@@ -224,6 +232,13 @@ namespace Eldelin.Broker.Api
 		public void Clear(string value) { Queue.RemoveAll(); }
 		public void RemoveAll() { Queue.RemoveAll(); }
 		public void Undo() { /* needs the real core; the stand-in keeps no history */ }
+		public void SetAutoSwim(bool value) { AutoSwim = value; Changed?.Invoke(this); }
+		public void SetCrossfadeTime(int value) { CrossfadeTime = value; Changed?.Invoke(this); }
+		public void SetLeveling(string value) { Leveling = value; Changed?.Invoke(this); }
+		public void SetLevelingDefault(double value) { LevelingDefault = value; Changed?.Invoke(this); }
+		public void SetLevelingTarget(double value) { LevelingTarget = value; Changed?.Invoke(this); }
+		public void SetLoop(LoopMode value) { Loop = value; Changed?.Invoke(this); }
+		public void SetShuffle(bool value) { Shuffle = value; Changed?.Invoke(this); }
 	}
 
 	public class Queue

@@ -110,14 +110,16 @@ namespace Eldelin.Client.Models
 
 		public F property_focus { get; private set; }
 
-		// Gives the browser its focus and its query, and lists the objects; a change of the focus lists them again.
-		public Browser<T, F, E> Over(F focus, Query query)
+		// Gives the browser its focus and its query, and lists the objects; a change of the focus or library lists them again.
+		public Browser<T, F, E> Over(F focus, Query query, Eldelin.Broker.Api.Library library = null)
 		{
 			property_focus = focus;
 			_query = query;
 			var bf = focus as BrowserFocus;
 			if (bf != null)
 				bf.Changed += s => Refresh();
+			if (library != null)
+				library.Changed += l => Refresh();
 			Refresh();
 			return this;
 		}

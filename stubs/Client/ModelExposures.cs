@@ -220,6 +220,12 @@ namespace Eldelin.Client.Models
 
 	public static class brooexposure_BROKERAlbumLite
 	{
+		// The main performers' names (or keys) in one line, as an album row shows them.
+		static object _Performers(Eldelin.Broker.Api.AlbumLite a0, Converter<Eldelin.Broker.Api.PerformerLite, string> f)
+		{
+			return a0.MainPerformers == null ? null : string.Join(", ", new List<Eldelin.Broker.Api.PerformerLite>(a0.MainPerformers).ConvertAll(f));
+		}
+
 		public static object constmethod_get_last_played_time(Eldelin.Broker.Api.AlbumLite a0, Eldelin.Broker.Api.Profile a1)
 		{
 			throw StandIn.NotHere("brooexposure_BROKERAlbumLite.constmethod_get_last_played_time");
@@ -262,7 +268,7 @@ namespace Eldelin.Client.Models
 
 		public static object property_get_date(Eldelin.Broker.Api.AlbumLite a0)
 		{
-			throw StandIn.NotHere("brooexposure_BROKERAlbumLite.property_get_date");
+			return a0.ReleaseDate;
 		}
 
 		public static object property_get_editorial_rating(Eldelin.Broker.Api.AlbumLite a0)
@@ -297,7 +303,7 @@ namespace Eldelin.Client.Models
 
 		public static object property_get_is_deezer(Eldelin.Broker.Api.AlbumLite a0)
 		{
-			throw StandIn.NotHere("brooexposure_BROKERAlbumLite.property_get_is_deezer");
+			return a0.Source == "deezer";
 		}
 
 		public static object property_get_is_favorite(Eldelin.Broker.Api.AlbumLite a0)
@@ -307,32 +313,32 @@ namespace Eldelin.Client.Models
 
 		public static object property_get_is_local(Eldelin.Broker.Api.AlbumLite a0)
 		{
-			throw StandIn.NotHere("brooexposure_BROKERAlbumLite.property_get_is_local");
+			return a0.Source == null;
 		}
 
 		public static object property_get_is_local_and_mixed(Eldelin.Broker.Api.AlbumLite a0)
 		{
-			throw StandIn.NotHere("brooexposure_BROKERAlbumLite.property_get_is_local_and_mixed");
+			return a0.Source == null && a0.AlbumFormat != null && a0.AlbumFormat.IsMixed;
 		}
 
 		public static object property_get_is_rhapsody(Eldelin.Broker.Api.AlbumLite a0)
 		{
-			throw StandIn.NotHere("brooexposure_BROKERAlbumLite.property_get_is_rhapsody");
+			return a0.Source == "rhapsody";
 		}
 
 		public static object property_get_is_tidal(Eldelin.Broker.Api.AlbumLite a0)
 		{
-			throw StandIn.NotHere("brooexposure_BROKERAlbumLite.property_get_is_tidal");
+			return a0.Source == "tidal";
 		}
 
 		public static object property_get_last_first_performed_by_sort_key(Eldelin.Broker.Api.AlbumLite a0)
 		{
-			throw StandIn.NotHere("brooexposure_BROKERAlbumLite.property_get_last_first_performed_by_sort_key");
+			return _Performers(a0, p => p.LastFirstSortKey);
 		}
 
 		public static object property_get_performed_by(Eldelin.Broker.Api.AlbumLite a0)
 		{
-			throw StandIn.NotHere("brooexposure_BROKERAlbumLite.property_get_performed_by");
+			return _Performers(a0, p => p.Name);
 		}
 
 		public static object property_get_profile_rating(Eldelin.Broker.Api.AlbumLite a0)
@@ -1984,17 +1990,17 @@ namespace Eldelin.Client.Models
 
 		public static object property_get_auto_swim(Eldelin.Broker.Api.Zone a0)
 		{
-			throw StandIn.NotHere("brooexposure_BROKERZone.property_get_auto_swim");
+			return a0.AutoSwim;
 		}
 
 		public static object property_get_crossfade_time(Eldelin.Broker.Api.Zone a0)
 		{
-			throw StandIn.NotHere("brooexposure_BROKERZone.property_get_crossfade_time");
+			return a0.CrossfadeTime;
 		}
 
 		public static object property_get_current_song_time_remaining(Eldelin.Broker.Api.Zone a0)
 		{
-			throw StandIn.NotHere("brooexposure_BROKERZone.property_get_current_song_time_remaining");
+			return a0.NowPlaying == null ? null : (object)(a0.NowPlaying.Track.LengthSeconds - a0.SeekPosition);
 		}
 
 		public static object property_get_is_private(Eldelin.Broker.Api.Zone a0)
@@ -2004,17 +2010,17 @@ namespace Eldelin.Client.Models
 
 		public static object property_get_leveling(Eldelin.Broker.Api.Zone a0)
 		{
-			throw StandIn.NotHere("brooexposure_BROKERZone.property_get_leveling");
+			return a0.Leveling;
 		}
 
 		public static object property_get_leveling_default(Eldelin.Broker.Api.Zone a0)
 		{
-			throw StandIn.NotHere("brooexposure_BROKERZone.property_get_leveling_default");
+			return a0.LevelingDefault;
 		}
 
 		public static object property_get_leveling_target(Eldelin.Broker.Api.Zone a0)
 		{
-			throw StandIn.NotHere("brooexposure_BROKERZone.property_get_leveling_target");
+			return a0.LevelingTarget;
 		}
 
 		public static object property_get_loading(Eldelin.Broker.Api.Zone a0)
@@ -2024,7 +2030,7 @@ namespace Eldelin.Client.Models
 
 		public static object property_get_loop(Eldelin.Broker.Api.Zone a0)
 		{
-			throw StandIn.NotHere("brooexposure_BROKERZone.property_get_loop");
+			return a0.Loop;
 		}
 
 		public static object property_get_name(Eldelin.Broker.Api.Zone a0)
@@ -2034,22 +2040,22 @@ namespace Eldelin.Client.Models
 
 		public static object property_get_next_sensitivity(Eldelin.Broker.Api.Zone a0)
 		{
-			throw StandIn.NotHere("brooexposure_BROKERZone.property_get_next_sensitivity");
+			return a0.Queue.Count > 0;
 		}
 
 		public static object property_get_next_visibility(Eldelin.Broker.Api.Zone a0)
 		{
-			throw StandIn.NotHere("brooexposure_BROKERZone.property_get_next_visibility");
+			return a0.Queue.Count > 0;
 		}
 
 		public static object property_get_pause_sensitivity(Eldelin.Broker.Api.Zone a0)
 		{
-			throw StandIn.NotHere("brooexposure_BROKERZone.property_get_pause_sensitivity");
+			return a0.State == "playing";
 		}
 
 		public static object property_get_pause_visibility(Eldelin.Broker.Api.Zone a0)
 		{
-			throw StandIn.NotHere("brooexposure_BROKERZone.property_get_pause_visibility");
+			return a0.State == "playing";
 		}
 
 		public static object property_get_paused(Eldelin.Broker.Api.Zone a0)
@@ -2059,12 +2065,12 @@ namespace Eldelin.Client.Models
 
 		public static object property_get_play_sensitivity(Eldelin.Broker.Api.Zone a0)
 		{
-			throw StandIn.NotHere("brooexposure_BROKERZone.property_get_play_sensitivity");
+			return a0.State != "playing" && a0.Queue.Count > 0;
 		}
 
 		public static object property_get_play_visibility(Eldelin.Broker.Api.Zone a0)
 		{
-			throw StandIn.NotHere("brooexposure_BROKERZone.property_get_play_visibility");
+			return a0.State != "playing";
 		}
 
 		public static object property_get_playing(Eldelin.Broker.Api.Zone a0)
@@ -2074,52 +2080,52 @@ namespace Eldelin.Client.Models
 
 		public static object property_get_previous_sensitivity(Eldelin.Broker.Api.Zone a0)
 		{
-			throw StandIn.NotHere("brooexposure_BROKERZone.property_get_previous_sensitivity");
+			return a0.Queue.Count > 0;
 		}
 
 		public static object property_get_previous_visibility(Eldelin.Broker.Api.Zone a0)
 		{
-			throw StandIn.NotHere("brooexposure_BROKERZone.property_get_previous_visibility");
+			return a0.Queue.Count > 0;
 		}
 
 		public static object property_get_seek_position(Eldelin.Broker.Api.Zone a0)
 		{
-			throw StandIn.NotHere("brooexposure_BROKERZone.property_get_seek_position");
+			return a0.SeekPosition;
 		}
 
 		public static object property_get_seekbar_sensitivity(Eldelin.Broker.Api.Zone a0)
 		{
-			throw StandIn.NotHere("brooexposure_BROKERZone.property_get_seekbar_sensitivity");
+			return a0.NowPlaying != null && a0.State != "stopped";
 		}
 
 		public static object property_get_seekbar_visibility(Eldelin.Broker.Api.Zone a0)
 		{
-			throw StandIn.NotHere("brooexposure_BROKERZone.property_get_seekbar_visibility");
+			return a0.NowPlaying != null;
 		}
 
 		public static object property_get_shuffle(Eldelin.Broker.Api.Zone a0)
 		{
-			throw StandIn.NotHere("brooexposure_BROKERZone.property_get_shuffle");
+			return a0.Shuffle;
 		}
 
 		public static object property_get_skip_sensitivity(Eldelin.Broker.Api.Zone a0)
 		{
-			throw StandIn.NotHere("brooexposure_BROKERZone.property_get_skip_sensitivity");
+			return a0.Queue.Count > 0;
 		}
 
 		public static object property_get_skip_visibility(Eldelin.Broker.Api.Zone a0)
 		{
-			throw StandIn.NotHere("brooexposure_BROKERZone.property_get_skip_visibility");
+			return a0.Queue.Count > 0;
 		}
 
 		public static object property_get_stop_sensitivity(Eldelin.Broker.Api.Zone a0)
 		{
-			throw StandIn.NotHere("brooexposure_BROKERZone.property_get_stop_sensitivity");
+			return a0.State != "stopped";
 		}
 
 		public static object property_get_stop_visibility(Eldelin.Broker.Api.Zone a0)
 		{
-			throw StandIn.NotHere("brooexposure_BROKERZone.property_get_stop_visibility");
+			return a0.State != "stopped";
 		}
 
 		public static object property_get_stopped(Eldelin.Broker.Api.Zone a0)
@@ -2139,37 +2145,37 @@ namespace Eldelin.Client.Models
 
 		public static void property_set_auto_swim(Eldelin.Broker.Api.Zone a0, bool a1)
 		{
-			throw StandIn.NotHere("brooexposure_BROKERZone.property_set_auto_swim");
+			a0.SetAutoSwim(a1);
 		}
 
 		public static void property_set_crossfade_time(Eldelin.Broker.Api.Zone a0, int a1)
 		{
-			throw StandIn.NotHere("brooexposure_BROKERZone.property_set_crossfade_time");
+			a0.SetCrossfadeTime(a1);
 		}
 
 		public static void property_set_leveling(Eldelin.Broker.Api.Zone a0, string a1)
 		{
-			throw StandIn.NotHere("brooexposure_BROKERZone.property_set_leveling");
+			a0.SetLeveling(a1);
 		}
 
 		public static void property_set_leveling_default(Eldelin.Broker.Api.Zone a0, double a1)
 		{
-			throw StandIn.NotHere("brooexposure_BROKERZone.property_set_leveling_default");
+			a0.SetLevelingDefault(a1);
 		}
 
 		public static void property_set_leveling_target(Eldelin.Broker.Api.Zone a0, double a1)
 		{
-			throw StandIn.NotHere("brooexposure_BROKERZone.property_set_leveling_target");
+			a0.SetLevelingTarget(a1);
 		}
 
 		public static void property_set_loop(Eldelin.Broker.Api.Zone a0, Eldelin.Broker.Api.LoopMode a1)
 		{
-			throw StandIn.NotHere("brooexposure_BROKERZone.property_set_loop");
+			a0.SetLoop(a1);
 		}
 
 		public static void property_set_shuffle(Eldelin.Broker.Api.Zone a0, bool a1)
 		{
-			throw StandIn.NotHere("brooexposure_BROKERZone.property_set_shuffle");
+			a0.SetShuffle(a1);
 		}
 	}
 

@@ -202,7 +202,7 @@ namespace Eldelin.Client
 		public PlaceFocus method_new_place_focus() { return new PlaceFocus(); }
 		public TagFocus method_new_tag_focus() { return new TagFocus(); }
 
-		public object method_new_album_browser() { return new AlbumBrowser().Over(new AlbumFocus(), _Albums); }
+		public object method_new_album_browser() { return new AlbumBrowser().Over(new AlbumFocus(), _Albums, _broker == null ? null : _broker.Library); }
 		public object method_new_track_browser() { return new TrackBrowser().Over(new TrackFocus(), (f, d) => _None("track list", d)); }
 		public object method_new_tag_browser() { return new TagBrowser().Over(new TagFocus(), (f, d) => _None("tags", d)); }
 		public object method_new_work_browser() { return new WorkBrowser().Over(new PerformerWorkFocus(), (f, d) => _None("works", d)); }
