@@ -303,7 +303,7 @@ namespace Eldelin.Client.Models
 
 		public static object property_get_is_deezer(Eldelin.Broker.Api.AlbumLite a0)
 		{
-			return a0.Source == "deezer";
+			throw StandIn.NotHere("brooexposure_BROKERAlbumLite.property_get_is_deezer");
 		}
 
 		public static object property_get_is_favorite(Eldelin.Broker.Api.AlbumLite a0)
@@ -323,12 +323,12 @@ namespace Eldelin.Client.Models
 
 		public static object property_get_is_rhapsody(Eldelin.Broker.Api.AlbumLite a0)
 		{
-			return a0.Source == "rhapsody";
+			throw StandIn.NotHere("brooexposure_BROKERAlbumLite.property_get_is_rhapsody");
 		}
 
 		public static object property_get_is_tidal(Eldelin.Broker.Api.AlbumLite a0)
 		{
-			return a0.Source == "tidal";
+			throw StandIn.NotHere("brooexposure_BROKERAlbumLite.property_get_is_tidal");
 		}
 
 		public static object property_get_last_first_performed_by_sort_key(Eldelin.Broker.Api.AlbumLite a0)
