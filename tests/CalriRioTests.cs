@@ -1,6 +1,6 @@
 // Tests of 001_CalriRio's jobs: crash handling, support packages and their upload, remote support over Moo,
 // cloud RPC, credentials, profiling, usage counters, tags, sort keys and the clock. Every server is started
-// here on 127.0.0.1. SupportPackage and LogPoster are internal to the program, so they are reached by reflection.
+// here on 127.0.0.1. SupportPackage is internal to the program, so it is reached by reflection.
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -189,7 +189,7 @@ namespace MilaTor.Tests
 		}
 
 		[Fact]
-		public void LogPosterPost_SendsThePackageAsMultipart_AndMapsTheStatus()
+		public void PostSupportPackage_SendsThePackageAsMultipartToSupportUrl_AndReportsTheStatus()
 		{
 			var bodies = new List<string>();
 			using (var ad = new AppData())
@@ -198,12 +198,18 @@ namespace MilaTor.Tests
 				lock (bodies) bodies.Add(c.Request.ContentType + "\n" + body);
 				c.Response.StatusCode = c.Request.Url.AbsolutePath == "/ok" ? 200 : c.Request.Url.AbsolutePath == "/missing" ? 404 : 400;
 			})) {
-				var lp = CR.Program.GetType("Eldelin.Support.LogPoster");
-				var post = lp.GetMethod("Post", new[] { typeof(string), lp.GetNestedType("Postable") });
-				Func<string, PostResult> send = path => (PostResult)post.Invoke(null, new[] { srv.Url + path, CR.NewSupportPackage("t3", null) });
-				Assert.Equal(PostResult.Success, send("ok"));
-				Assert.Equal(PostResult.NotFound, send("missing"));
-				Assert.Equal(PostResult.BadRequest, send("bad"));
+				// the UI's call, through RootBase, to the address -supporturl= names
+				var root = new RootBase("Zalsabex", false, null, null, null);
+				Func<string, string> send = path => {
+					var said = new TaskCompletionSource<string>();
+					EldelinCommandLine.Inject("supporturl", path == null ? null : srv.Url + path);
+					root.method_post_support_package("t3", r => said.TrySetResult(r));
+					return CR.Wait(said.Task);
+				};
+				Assert.Equal("Success", send("ok"));
+				Assert.Equal("NotFound", send("missing"));
+				Assert.Equal("BadRequest", send("bad"));
+				Assert.Equal("no support address is set (-supporturl=)", send(null));
 				var m = Regex.Match(bodies[0], "^multipart/form-data; boundary=(_=[0-9a-f]+)\n--\\1\r\nContent-Disposition: form-data; name=\"(support_t3_[^\"]*\\.tgz)\"; filename=\"\\2\";\r\nContent-Type: application/octet-stream\r\n\r\n\u001f\u008b");
 				Assert.True(m.Success, bodies[0].Substring(0, Math.Min(300, bodies[0].Length)));
 				Assert.EndsWith("\r\n--" + m.Groups[1].Value + "--\r\n", bodies[0]);
@@ -335,6 +341,9 @@ namespace MilaTor.Tests
 
 	public class CalriRioRemoteTests
 	{
+		// the program registers its push and remote support commands at its start (ApplicationCommon.Init2)
+		public CalriRioRemoteTests() { ClientSupport.Init(false); }
+
 		// The far end of a Moo connection over a websocket that HttpListener accepted.
 		sealed class ServerWebSocketTransport : MooTransport
 		{
@@ -392,6 +401,9 @@ namespace MilaTor.Tests
 			Assert.Equal("application/json", echoed.ContentType);
 			Assert.Equal("{\"x\":1}", echoed.Content.AsString().Replace(" ", ""));
 			Assert.Equal("InvalidRequest", Ask(peer, "calririo_nosuch").Name);
+			var info = Ask(peer, "get_system_info");
+			Assert.Equal("Success", info.Name);
+			Assert.Contains((JList)info.GetJDictionaryContent()["system_info"], l => ((string)l).StartsWith("Device Serial Number:"));
 			Assert.Null(Ask(peer, "exit"));
 		}
 
@@ -414,7 +426,7 @@ namespace MilaTor.Tests
 		}
 
 		[Fact]
-		public void RemoteSupportOverMooTcp_SendsRaatIdAndZone_ThenAnswersNamedRequests()
+		public void RemoteSupportPushOverMooTcp_SendsRaatIdAndZone_ThenAnswersNamedRequests()
 		{
 			var zone = Guid.NewGuid();
 			var l = new TcpListener(IPAddress.Loopback, 0);
@@ -431,7 +443,8 @@ namespace MilaTor.Tests
 					moo.Start();
 					return moo;
 				});
-				new RemoteSupport("mootcp://127.0.0.1:" + ((IPEndPoint)l.LocalEndpoint).Port + "/raat1/" + UID.EncodeGUIDLong(zone));
+				PushCommands.Instance.Run(new JDictionary { { "namespace", "zalsabex" }, { "command", "remote_support" },
+					{ "url", "mootcp://127.0.0.1:" + ((IPEndPoint)l.LocalEndpoint).Port + "/raat1/" + UID.EncodeGUIDLong(zone) } });
 				Session(accepted);
 			} finally {
 				l.Stop();

@@ -9,6 +9,26 @@ using CommonDateTime = Eldelin.Msg.Common.DateTime;
 
 namespace MilaTor.Tests
 {
+	// The start (BrokerMessagesCore.Init, as Main calls it) fills the binary message registry; it is emptied first,
+	// alone in the global collection, since the other tests fill it too.
+	[Collection("global")]
+	public class MessagingRegistryTests
+	{
+		[Fact]
+		public void StartRegistersTheMetadataMessages()
+		{
+			var types = (System.Collections.IDictionary)typeof(BinaryMessageEnvironment).GetField("_types", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
+			types.Clear();
+			var ms = new MemoryStream();
+			BinaryMessageUtils.WriteOptionalMessage(MessagingBinaryTests.MakeAlbum(), ms);
+			int pos = 0;
+			Assert.Throws<InvalidDataException>(() => BinaryMessageUtils.ReadOptionalMessage(ms.ToArray(), ref pos));
+			Eldelin.BrokerMessagesCore.Init();
+			pos = 0;
+			Assert.Equal("Kind of Blue", ((Album)BinaryMessageUtils.ReadOptionalMessage(ms.ToArray(), ref pos)).Title);
+		}
+	}
+
 	public class MessagingBinaryTests
 	{
 		public MessagingBinaryTests()

@@ -182,7 +182,7 @@ namespace Eldelin
 {
 	public static class BrokerMessagesCore
 	{
-		// The real core registers its wire messages here; the stand-in exchanges none.
-		public static void Init() { }
+		// Registers the binary messages the program holds (002's metadata messages).
+		public static void Init() { MetadataMessages.Init(); }
 	}
 }

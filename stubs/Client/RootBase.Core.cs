@@ -294,9 +294,23 @@ namespace Eldelin.Client
 			throw StandIn.NotHere("RootBase.method_new_focus_from_bookmark");
 		}
 
+		// Writes the support package of support id a0 and posts it to the address that -supporturl= names;
+		// a1 gets the PostResult, or the error, as text.
 		public void method_post_support_package(string a0, Action<string> a1)
 		{
-			a1(StandIn.Cannot("RootBase.method_post_support_package"));
+			var url = EldelinCommandLine.Get("supporturl");
+			if (url == null)
+			{
+				a1("no support address is set (-supporturl=)");
+				return;
+			}
+			CallingThread.Current.DoThreadPoolWork(cx =>
+			{
+				string result;
+				try { result = Eldelin.Support.LogPoster.Post(url, new Eldelin.Support.SupportPackage(a0, null)).ToString(); }
+				catch (Exception e) { result = e.Message; }
+				cx.Post(() => a1(result));
+			});
 		}
 
 		public void method_remove_genre_mapping(string a0, string a1, Action<string> a2)

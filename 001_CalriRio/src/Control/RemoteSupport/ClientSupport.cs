@@ -201,6 +201,16 @@ namespace Eldelin.Client
                     }
                 });
             });
+
+            PushCommands.Instance.Register("zalsabex", "remote_support", @"Start a remote support session.
+            In: {
+                'url' : string   // ws://, wss:// or mootcp:// address of the support peer
+            }", (JDictionary j) =>
+            {
+                new RemoteSupport(j.GetString("url"));
+            });
+
+            RemoteSupportCommands.Instance.Register("get_system_info", (cx, msg) => cx.Complete("Success", new JDictionary { { "system_info", RemoteSupport.GetSystemInfo() } }));
         }
 
         static string _GetAdditionalSystemInfo()
@@ -216,7 +226,7 @@ namespace Eldelin.Client
             }
         }
 
-        static List<Func<IEnumerable<Tuple<string, string>>>> _getclientinfo = new List<Func<IEnumerable<Tuple<string, string>>>>();
+        internal static List<Func<IEnumerable<Tuple<string, string>>>> _getclientinfo = new List<Func<IEnumerable<Tuple<string, string>>>>();
         static List<Func<IEnumerable<Tuple<string, string, byte[]>>>> _getclientfiles = new List<Func<IEnumerable<Tuple<string, string, byte[]>>>>();
     }
 }

@@ -5,6 +5,8 @@ using Base;
 using System.Net;
 using System.Net.Sockets;
 using Zalsabex.Moo;
+using Eldelin.Client;
+using Eldelin.Exceptions;
 
 namespace Eldelin
 {
@@ -107,6 +109,12 @@ namespace Eldelin
             var result = new JList();
             try
             {
+                foreach( var line in ExceptionUtils.SysInfoToString().Split('\n') )
+                    if( line.Trim().Length > 0 )
+                        result.Add(line);
+                foreach( var f in ClientSupport._getclientinfo )
+                    foreach( var info in f() )
+                        result.Add(new JDictionary { { info.Item1, info.Item2 } });
             }
             catch( Exception e )
             {
