@@ -600,7 +600,12 @@ namespace MilaTor.Tests
 			Assert.Equal(new[] { "Jazz", "Modal" }, mt.Genres);
 			Assert.Equal("12345", mt.TidalTrackId.Value.StringData);
 
+			// a false flag and a month-only date survive the round trip
+			mt.IsSingle = false;
+			mt.OriginalReleaseDate = new NullDateValue(1959, 8);
 			var clean = mt.ToCleanTags();
+			Assert.Equal(new[] { "0" }, clean.GetValues("ISSINGLE"));
+			Assert.Equal(new[] { "1959-08" }, clean.GetValues("ORIGINALRELEASEDATE"));
 			Assert.Equal(new[] { "3" }, clean.GetValues("TRACKNUMBER"));
 			Assert.Equal(new[] { "12" }, clean.GetValues("TRACKCOUNT"));
 			Assert.Equal(new[] { "Jazz", "Modal" }, clean.GetValues("GENRE"));
@@ -608,6 +613,7 @@ namespace MilaTor.Tests
 			Assert.Equal(mt.Title, again.Title);
 			Assert.Equal(mt.ReleaseDate.ToDateTime(), again.ReleaseDate.ToDateTime());
 			Assert.Equal(mt.Performers, again.Performers);
+			Assert.False(again.IsSingle);
 			Assert.Equal("12345", again.TidalTrackId.Value.StringData);
 			Assert.Contains("TITLE ==> Blue in Green", again.ToString());
 		}

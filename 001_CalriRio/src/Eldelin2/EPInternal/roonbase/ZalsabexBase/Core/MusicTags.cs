@@ -399,7 +399,7 @@ namespace Eldelin
             }
             if (IsSingle != null)
             {
-                dictionary.Replace("ISSINGLE", "1");
+                dictionary.Replace("ISSINGLE", IsSingle.Value ? "1" : "0");
             }
             if (IsLive != null)
             {
@@ -411,19 +411,19 @@ namespace Eldelin
             }
             if (IsCompilation != null)
             {
-                dictionary.Replace("ISCOMPILATION", "1");
+                dictionary.Replace("ISCOMPILATION", IsCompilation.Value ? "1" : "0");
             }
             if (IsExtendedPlay != null)
             {
-                dictionary.Replace("ISEXTENDEDPLAY", "1");
+                dictionary.Replace("ISEXTENDEDPLAY", IsExtendedPlay.Value ? "1" : "0");
             }
             if (IsSoundtrack != null)
             {
-                dictionary.Replace("ISSOUNDTRACK", "1");
+                dictionary.Replace("ISSOUNDTRACK", IsSoundtrack.Value ? "1" : "0");
             }
             if (IsPrimaryVersion != null)
             {
-                dictionary.Replace("ISPRIMARYVERSION", "1");
+                dictionary.Replace("ISPRIMARYVERSION", IsPrimaryVersion.Value ? "1" : "0");
             }
             if (ImageFileKeys.Count > 0)
             {
@@ -569,7 +569,7 @@ namespace Eldelin
             {
                 if (ReleaseDate.HasValue)
                 {
-                    dictionary.Replace("RELEASEDATE", ReleaseDate.ToDateTime().ToShortDateString());
+                    dictionary.Replace("RELEASEDATE", ReleaseDate.ToTagString());
                 }
             }
             catch (ArgumentException)
@@ -579,7 +579,7 @@ namespace Eldelin
             {
                 if (OriginalReleaseDate.HasValue)
                 {
-                    dictionary.Replace("ORIGINALRELEASEDATE", OriginalReleaseDate.ToDateTime().ToShortDateString());
+                    dictionary.Replace("ORIGINALRELEASEDATE", OriginalReleaseDate.ToTagString());
                 }
             }
             catch (ArgumentException)
@@ -778,7 +778,7 @@ namespace Eldelin
                 IsSoundtrack = tmpb;
             }
 
-            tmpb = _TryParseBool(tags, "PRIMARYVERSION") ?? _TryParseBool(tags, "BESTVERSION");
+            tmpb = _TryParseBool(tags, "ISPRIMARYVERSION") ?? _TryParseBool(tags, "PRIMARYVERSION") ?? _TryParseBool(tags, "BESTVERSION");
             if (tmpb != null)
             {
                 IsPrimaryVersion = tmpb;
@@ -1533,7 +1533,7 @@ namespace Eldelin
 
             if ((text2 = _TryGetValue(tags, "ITUNESPLAYCOUNT")) != null)
             {
-                ITunesPlayCount = Convert.ToInt32(text2);
+                ITunesPlayCount = _TryParseInt(text2);
             }
 
             if (tags.ContainsKey("PCST") || _TryGetValue(tags, "TCON") == "Podcast" || tags.ContainsKey("ISPODCAST"))
