@@ -268,7 +268,7 @@ namespace Eldelin {
 
 			StringBuilder sb=new StringBuilder();
 
-			if (Char.IsWhiteSpace(name[0]) || Char.IsWhiteSpace(name[name.Length-1])) {
+			if (name.Length>0 && (Char.IsWhiteSpace(name[0]) || Char.IsWhiteSpace(name[name.Length-1]))) {
 				name=name.Trim();
 			}
 
