@@ -95,22 +95,30 @@ public static class RealTime
 					{
 						_FetchTimeFromServer(delegate(Result<double> result)
 							{
-								finished = true;
-								if (result.IsSuccess)
-									cx.Post(delegate { cbResult(DateTime.UtcNow.AddMilliseconds(_skew)); });
-								else
-									cx.Post(delegate { cbResult(result.Status); });
+								cx.Post(delegate
+									{
+										if (aborted)
+											return;
+										finished = true;
+										if (result.IsSuccess)
+											cbResult(DateTime.UtcNow.AddMilliseconds(_skew));
+										else
+											cbResult(result.Status);
+									});
 							});
 						return;
 					}
 						
 					// Wait for result.
 					bool gotNetworkTime = false;
-					while (!gotNetworkTime && !aborted)
+					while (!gotNetworkTime && fetchingTime && !aborted)
 					{
 						Thread.Sleep(50);
 						lock (_skewUpdateLock)
+						{
 							gotNetworkTime = _gotNetworkTime;
+							fetchingTime = _fetchingTime;
+						}
 					}
 
 					finished = true;
@@ -181,6 +189,7 @@ public static class RealTime
 				if (_fetchingTime)
 					return;
 				_fetchingTime = true;
+				_gotNetworkTime = false;
 			}
 			
 			Debug.WriteTrace("[realtime] fetching time from NTP server");
@@ -254,7 +263,7 @@ public static class RealTime
 				Debug.WriteTrace("[realtime] Updated clock skew to {0} ({1}ms)", skew, skew.TotalMilliseconds);
 				
 				// Update flags.
-				_gotNetworkTime = false;
+				_gotNetworkTime = true;
 				_fetchingTime = false;
 				
 				// Update last check time.
@@ -288,7 +297,6 @@ public static class RealTime
 		{
 			lock(_skewUpdateLock)
 			{
-				_gotNetworkTime = false;
 				_fetchingTime = false;
 			}
 		}
