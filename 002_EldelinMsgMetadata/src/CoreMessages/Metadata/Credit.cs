@@ -236,7 +236,7 @@ namespace Eldelin.Msg.Metadata
     override public int GetHashCode()
     {
 #pragma warning disable 168
-      return this.PerformerId.GetHashCode() ^ this.Role.GetHashCode();
+      return this.PerformerId.GetHashCode() ^ (this.Role == null ? 0 : this.Role.GetHashCode());
 #pragma warning restore 168
     }
 
