@@ -188,7 +188,7 @@ namespace Eldelin.Msg.Metadata {
         public object Clone()
         {
             BasicTrackMetadata result = new BasicTrackMetadata();
-            result.Album = (BasicAlbumMetadata) Album.Clone();
+            result.Album = null == Album ? null : (BasicAlbumMetadata) Album.Clone();
             result.Title = Title;
             foreach (BasicPerformerMetadata element in _TrackPerformers) {
                 result.TrackPerformers.Add((BasicPerformerMetadata) element.Clone());
@@ -255,6 +255,8 @@ namespace Eldelin.Msg.Metadata {
             _TrackNumber = 0;
             _MediaNumber = 0;
             _Length = 0;
+            _setFlag0 = 0;
+            _dynamicmessage = null;
         }
 
     }
