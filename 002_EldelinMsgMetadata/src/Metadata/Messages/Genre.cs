@@ -280,6 +280,8 @@ namespace Eldelin.Msg.Metadata
             _Title = default(string);
             _Description = default(string);
             _Level = 0;
+            _setFlag0 = 0;
+            _dynamicmessage = null;
             _Children.Clear();
             _ArtistHightlights.Clear();
             _AlbumHightlights.Clear();
