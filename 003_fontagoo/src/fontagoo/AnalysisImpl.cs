@@ -29,11 +29,17 @@ class AnalysisImpl : Analysis {
 
 				Glyph g;
 				GlyphCollection gcol;
+				var tried_space = false;
 				while (true) {
 					g = this.Runs[r].Font.FindGlyph (c, out gcol);
 					if (g != null && gcol != null) break;
 					if (c != '\uFFFD') c = '\uFFFD';
-					else c = ' ';
+					else if (!tried_space) { c = ' '; tried_space = true; }
+					else break;
+				}
+				if (g == null || gcol == null) {
+					++ri;
+					continue;
 				}
 
 				this.Runs[r].FontHeight = Math.Max (this.Runs[r].FontHeight, gcol.Height);
