@@ -123,6 +123,15 @@ public class FontagooTests {
 	}
 
 	[Fact]
+	public void RightToLeftRunsAreDrawnInReverseOrder () {
+		var e = new Fontagoo.Engine ();
+		var font = new NotoFontSource (e, null).GetFont ("NotoSansHebrew-Regular", 16);
+		var rec = new Recorder ();
+		e.Draw (e.Layout (e.Analyze ("[u]אב[/]גד", font, true, false, NoAttr), 1000, 100), rec, 0, 0, int.MaxValue, new DefaultStyle { Color = White }, null);
+		Assert.Equal ("דגבא", rec.Drawn.ToString ());
+	}
+
+	[Fact]
 	public void BadMarkupThrows () {
 		var e = new Fontagoo.Engine ();
 		Assert.Throws<Exception> (() => e.Analyze ("a [z]b[/]", Noto (e), true, false, NoAttr));

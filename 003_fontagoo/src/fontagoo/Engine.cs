@@ -169,11 +169,11 @@ public class Engine {
 			while (idx != first && runs[idx-1].IsWhiteSpace) { runs[idx--].RTL = false; }
 
 			var last = idx - 1;
-			var mid = first + (last - first) / 2;
+			var mid = first + (last - first + 1) / 2;
 			if (first != last) {
 				var s = runs[first].IdxStart;
 				var e = runs[last].IdxStart + runs[last].IdxLen - 1;
-				var midch = s + (e - s) / 2;
+				var midch = s + (e - s + 1) / 2;
 				var i = e;
 				while (s < midch) {
 					var ch = str[i];
