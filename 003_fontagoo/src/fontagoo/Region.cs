@@ -24,8 +24,8 @@ public class Region {
 	// Methods.
 	public void SetName (string name) { this._flags |= REGION_HASNAME; this.Name = name; }
 	public void SetColor (uint color) { this._flags |= REGION_HASCOLOR; this.Color = color; }
-	public void SetStrike (bool strike) { this._flags |= REGION_HASSTRIKE; this._flags |= (byte)(strike ? REGION_STRIKE : 0); }
-	public void SetUnderline (bool underline) { this._flags |= REGION_HASUNDERLINE; this._flags |= (byte)(underline ? REGION_UNDERLINE : 0); }
+	public void SetStrike (bool strike) { this._flags |= REGION_HASSTRIKE; this._flags &= unchecked((byte)~REGION_STRIKE); this._flags |= (byte)(strike ? REGION_STRIKE : 0); }
+	public void SetUnderline (bool underline) { this._flags |= REGION_HASUNDERLINE; this._flags &= unchecked((byte)~REGION_UNDERLINE); this._flags |= (byte)(underline ? REGION_UNDERLINE : 0); }
 	public void ClearName () { this._flags &= unchecked((byte)~REGION_HASNAME); }
 	public void ClearColor () { this._flags &= unchecked((byte)~REGION_HASCOLOR); }
 	public void ClearStrike () { this._flags &= unchecked((byte)~REGION_HASSTRIKE); }
