@@ -62,11 +62,19 @@ namespace Eldelin {
         public void Send(Action t) {
             if (_cx == null) {
                 using (var mre = new ManualResetEvent(false)) {
+                    Exception err = null;
                     ThreadUtil.QueueUserWorkItem(a => {
-                        t();
-                        mre.Set();
+                        try {
+                            t();
+                        } catch (Exception e) {
+                            err = e;
+                        } finally {
+                            mre.Set();
+                        }
                     });
                     mre.WaitOne();
+                    if (err != null)
+                        throw err;
                 }
             } else {
                 _cx.Send(a => t(), null);
