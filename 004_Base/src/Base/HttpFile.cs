@@ -128,20 +128,20 @@ namespace Eldelin
 		public static Stream OpenAppend(string url)
 		{
 			var uri=new Uri(url);
-			return new _HttpFileWriteStream(uri.GetLeftPart(UriPartial.Authority)+"?fscmd=appendto&path="+uri.PathAndQuery,"POST");
+			return new _HttpFileWriteStream(uri.GetLeftPart(UriPartial.Authority)+"?fscmd=appendto&path="+Utils.UrlEncode(uri.PathAndQuery),"POST");
 		}
 
 		public static Stream OpenSeekWrite(string url, long off)
 		{
 			var uri=new Uri(url);
 			var urlbase=uri.GetLeftPart(UriPartial.Authority);
-			return new _HttpFileWriteStream(urlbase+"?fscmd=seekwrite&path="+uri.PathAndQuery+"&off="+off,"POST");
+			return new _HttpFileWriteStream(urlbase+"?fscmd=seekwrite&path="+Utils.UrlEncode(uri.PathAndQuery)+"&off="+off,"POST");
 		}
 
 		public static Stream OpenPrepend(string url)
 		{
 			var uri=new Uri(url);
-			return new _HttpFileWriteStream(uri.GetLeftPart(UriPartial.Authority)+"?fscmd=prependto&path="+uri.PathAndQuery,"POST");
+			return new _HttpFileWriteStream(uri.GetLeftPart(UriPartial.Authority)+"?fscmd=prependto&path="+Utils.UrlEncode(uri.PathAndQuery),"POST");
 		}
 		
 		public static string PutBackpatchTempFile(string rooturl, Stream toreadfrom, ref bool abortflag)
@@ -244,7 +244,7 @@ namespace Eldelin
 		{
 			var uri=new Uri(url);
 			var urlbase=uri.GetLeftPart(UriPartial.Authority);
-			var wr=_CreateWebRequest(urlbase+"?fscmd="+cmd+"&path="+uri.PathAndQuery);
+			var wr=_CreateWebRequest(urlbase+"?fscmd="+cmd+"&path="+Utils.UrlEncode(uri.PathAndQuery));
 			var resp=wr.GetResponse();
 			try
 			{
@@ -281,7 +281,7 @@ namespace Eldelin
 		{
 			var uri=new Uri(url);
 			var urlbase=uri.GetLeftPart(UriPartial.Authority);
-			var wr=_CreateWebRequest(urlbase+"?fscmd=listfiles&md5=true&path="+uri.PathAndQuery);
+			var wr=_CreateWebRequest(urlbase+"?fscmd=listfiles&md5=true&path="+Utils.UrlEncode(uri.PathAndQuery));
 			var resp=wr.GetResponse();
 			try
 			{
@@ -323,7 +323,7 @@ namespace Eldelin
 			if(srcurlbase!=desturlbase)
 				throw new InvalidOperationException("Attempt to move between different stores");
 			
-			_DiscardResponse(_CreateWebRequest(srcurlbase+"?fscmd=move&src="+srcuri.PathAndQuery+"&dst="+desturi.PathAndQuery));
+			_DiscardResponse(_CreateWebRequest(srcurlbase+"?fscmd=move&src="+Utils.UrlEncode(srcuri.PathAndQuery)+"&dst="+Utils.UrlEncode(desturi.PathAndQuery)));
 		}
 
 		private static void _DiscardResponse (WebRequest wr)
@@ -336,13 +336,13 @@ namespace Eldelin
 		public static void Delete(string p)
 		{
 			var uri=new Uri(p);
-			_DiscardResponse(_CreateWebRequest(uri.GetLeftPart(UriPartial.Authority)+"?fscmd=delete&path="+uri.PathAndQuery));
+			_DiscardResponse(_CreateWebRequest(uri.GetLeftPart(UriPartial.Authority)+"?fscmd=delete&path="+Utils.UrlEncode(uri.PathAndQuery)));
 		}
 		
 		public static void Touch(string url)
 		{
 			var uri=new Uri(url);
-			_DiscardResponse(_CreateWebRequest(uri.GetLeftPart(UriPartial.Authority)+"?fscmd=touch&path="+uri.PathAndQuery));
+			_DiscardResponse(_CreateWebRequest(uri.GetLeftPart(UriPartial.Authority)+"?fscmd=touch&path="+Utils.UrlEncode(uri.PathAndQuery)));
 		}
 		
 		public static bool Exists(string p)
@@ -357,7 +357,10 @@ namespace Eldelin
 			catch(WebException exc)
 			{
 				if(exc.Response!=null && ((HttpWebResponse)exc.Response).StatusCode==HttpStatusCode.NotFound)
+				{
+					exc.Response.Close();
 					return false;
+				}
 				throw;
 			}	
 		}
@@ -365,7 +368,7 @@ namespace Eldelin
 		public static void Untar(string tarball_url)
 		{
 			var uri=new Uri(tarball_url);
-			var wr=_CreateWebRequest(uri.GetLeftPart(UriPartial.Authority)+"?fscmd=untar&mode=xzf&path="+uri.PathAndQuery);
+			var wr=_CreateWebRequest(uri.GetLeftPart(UriPartial.Authority)+"?fscmd=untar&mode=xzf&path="+Utils.UrlEncode(uri.PathAndQuery));
 			wr.Timeout=-1;
 			
 			_DiscardResponse(wr);
@@ -430,7 +433,7 @@ namespace Eldelin
 			try
 			{
 				var uri=new Uri(p);
-				var wr=(HttpWebResponse)_CreateWebRequest(uri.GetLeftPart(UriPartial.Authority)+"?fscmd=getdirsize&path="+uri.PathAndQuery).GetResponse();
+				var wr=(HttpWebResponse)_CreateWebRequest(uri.GetLeftPart(UriPartial.Authority)+"?fscmd=getdirsize&path="+Utils.UrlEncode(uri.PathAndQuery)).GetResponse();
 				try
 				{
 					long l;
@@ -455,7 +458,7 @@ namespace Eldelin
 			try
 			{
 				var uri=new Uri(p);
-				var wr=(HttpWebResponse)_CreateWebRequest(uri.GetLeftPart(UriPartial.Authority)+"?fscmd=getfilesize&path="+uri.PathAndQuery).GetResponse();
+				var wr=(HttpWebResponse)_CreateWebRequest(uri.GetLeftPart(UriPartial.Authority)+"?fscmd=getfilesize&path="+Utils.UrlEncode(uri.PathAndQuery)).GetResponse();
 				try
 				{
 					long l;
@@ -480,7 +483,7 @@ namespace Eldelin
 			try
 			{
 				var uri=new Uri(p);
-				var wr=(HttpWebResponse)_CreateWebRequest(uri.GetLeftPart(UriPartial.Authority)+"?fscmd=getmtime&path="+uri.PathAndQuery).GetResponse();
+				var wr=(HttpWebResponse)_CreateWebRequest(uri.GetLeftPart(UriPartial.Authority)+"?fscmd=getmtime&path="+Utils.UrlEncode(uri.PathAndQuery)).GetResponse();
 				try
 				{
 					DateTime l;
