@@ -201,7 +201,7 @@ namespace Eldelin
 						if(nread==0)
 						{
 							count-=left;
-							break;
+							return null;
 						}
 						left-=nread;
 					}
@@ -247,9 +247,12 @@ namespace Eldelin
 					b=_blocks[blocknum];
 					while(b==null)
 					{
-						Monitor.Wait(_uri);
 						if(_dead)
+						{
+							Monitor.Exit(_uri);
 							throw new IOException();
+						}
+						Monitor.Wait(_uri);
 						b=_blocks[blocknum];
 					}
 						
@@ -259,7 +262,7 @@ namespace Eldelin
 					var blockoff=(int)curpos % _blocksize;
 
 					// EOF
-					if(b.Length==0 || blockoff==b.Length)
+					if(b.Length==0 || blockoff>=b.Length)
 					{
 						count-=(int)rem;  // EOF, dont count unseen bytes in retval
 						rem=0;
