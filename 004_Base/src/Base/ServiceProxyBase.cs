@@ -100,7 +100,6 @@ namespace Eldelin
                             bresult = result_parser.Invoke(result.Value);
                         else
                         {
-                            OnErrorStatus(status);
                             bresult = new Base.Result<T>(status);
                         }
                     }
@@ -138,7 +137,6 @@ namespace Eldelin
                             bresult = result_parser.Invoke(result.Value);
                         else
                         {
-                            OnErrorStatus(status);
                             bresult = new Base.Result<T>(status);
                         }
                     }
@@ -208,8 +206,6 @@ namespace Eldelin
                     {
                         var status = result.Value.GetString("status");
                         bresult = new Base.Result(status);
-                        if (status != Base.Status.Success)
-                            OnErrorStatus(status);
                     }
                     catch(Exception e)
                     {
