@@ -125,6 +125,11 @@ namespace Eldelin {
             if (callback == null)
                 throw new ArgumentNullException("callback");
 
+            if (SynchronizationContext.Current == _mycx) {
+                callback(state);
+                return;
+            }
+
             var wi = new _WorkItem {Callback = callback, State = state};
 
             lock (_lock) {
