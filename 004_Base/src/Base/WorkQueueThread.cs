@@ -76,6 +76,9 @@ namespace Eldelin {
                 if (e is System.Reflection.TargetInvocationException && e.InnerException != null)
                     e = e.InnerException;
                 Base.Log.WriteException("workqueuethread", e);
+            } finally {
+                if (ret.Event != null)
+                    ret.Event.Set();
             }
             return ret;
         }
