@@ -116,6 +116,8 @@ namespace Eldelin {
 					try {
 						_sock.EndConnect(ar);
 						lock (L) {
+							_localep = (System.Net.IPEndPoint) _sock.LocalEndPoint;
+							_remoteep = (System.Net.IPEndPoint) _sock.RemoteEndPoint;
 							GotClient();
 						}
 						tcs.SetResult(true);
@@ -439,7 +441,7 @@ namespace Eldelin {
 								try {
 									var r = _sock.EndSend(ar);
 									
-									if (r > 0) r = _writecount;
+									if (r > _writecount) r = _writecount;
 
 									_writeoff += r;
 									_writecount -= r;
