@@ -69,7 +69,7 @@ namespace Zalsabex.Moo
                     {
                         case "REQUEST":
                             var cx = new RequestContext(this, m.RequestId);
-                            _cxs.Add(cx);
+                            lock (_lock) _cxs.Add(cx);
                             OnRequestReceived(cx, m);
                             break;
 
