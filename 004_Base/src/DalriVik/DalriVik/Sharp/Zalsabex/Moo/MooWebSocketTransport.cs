@@ -37,6 +37,7 @@ namespace Zalsabex.Moo
 
             var segment = new ArraySegment<byte>(ms.GetBuffer(), 0, (int)ms.Length);
             await _sock.SendAsync(segment, WebSocketMessageType.Binary, true, _cts.Token);
+            lock (_lock) _last_active = DateTime.UtcNow;
         }
 
         public async Task<MooMessage> ReceiveMessageAsync()
@@ -57,6 +58,8 @@ namespace Zalsabex.Moo
                 }
                 ms.Write(segment.Array, segment.Offset, res.Count);
             } while (!res.EndOfMessage);
+
+            lock (_lock) _last_active = DateTime.UtcNow;
 
             MooMessage msg;
             if (!_parser.TryParse(ms.ToArray(), 0, (int)ms.Position, out msg))
