@@ -32,7 +32,7 @@ namespace Eldelin
         {
             int l = ReadInteger(s);
             byte[] sooid = new byte[l];
-            s.Read(sooid, 0, l);
+            ReadFully(s, sooid, l);
             return new Sooid(sooid);
         }
 
@@ -92,7 +92,7 @@ namespace Eldelin
 
             byte[] b = new byte[l];
 
-            s.Read(b, 0, l);
+            ReadFully(s, b, l);
 
             return __utf8.GetString(b);
         }
@@ -190,7 +190,7 @@ namespace Eldelin
         public static uint ReadUInteger(Stream s)
         {
             byte[] bytes = new byte[4];
-            s.Read(bytes, 0, 4);
+            ReadFully(s, bytes, 4);
             return BitConverter.ToUInt32(bytes, 0);
         }
 
@@ -204,7 +204,7 @@ namespace Eldelin
         public static int ReadInteger(Stream s)
         {
             byte[] bytes = new byte[4];
-            s.Read(bytes, 0, 4);
+            ReadFully(s, bytes, 4);
             return BitConverter.ToInt32(bytes, 0);
         }
 
@@ -219,7 +219,7 @@ namespace Eldelin
         public static ulong ReadULong(Stream s)
         {
             byte[] bytes = new byte[8];
-            s.Read(bytes, 0, 8);
+            ReadFully(s, bytes, 8);
             return BitConverter.ToUInt64(bytes, 0);
         }
 
@@ -241,7 +241,7 @@ namespace Eldelin
         public static long ReadLong(Stream s)
         {
             byte[] bytes = new byte[8];
-            s.Read(bytes, 0, 8);
+            ReadFully(s, bytes, 8);
             return BitConverter.ToInt64(bytes, 0);
         }
 
@@ -279,7 +279,7 @@ namespace Eldelin
         public static double ReadDouble(Stream s)
         {
             byte[] bytes = new byte[8];
-            s.Read(bytes, 0, 8);
+            ReadFully(s, bytes, 8);
             return BitConverter.ToDouble(bytes, 0);
         }
 
@@ -331,7 +331,7 @@ namespace Eldelin
         public static float ReadFloat(Stream s)
         {
             byte[] bytes = new byte[4];
-            s.Read(bytes, 0, 4);
+            ReadFully(s, bytes, 4);
             return BitConverter.ToSingle(bytes, 0);
         }
 
@@ -457,7 +457,7 @@ namespace Eldelin
             if (l < 0)
                 return null;
             byte[] sooid = new byte[l];
-            s.Read(sooid, 0, l);
+            ReadFully(s, sooid, l);
             return new Sooid(sooid);
         }
 
@@ -957,7 +957,7 @@ namespace Eldelin
             if (l < 0)
                 return null;
             var bb = ByteBuffer.Get(l, false);
-            s.Read(bb.Data, 0, l);
+            ReadFully(s, bb.Data, l);
             return bb;
         }
 
@@ -967,7 +967,7 @@ namespace Eldelin
             if (l < 0)
                 return null;
             byte[] d = new byte[l];
-            s.Read(d, 0, l);
+            ReadFully(s, d, l);
             return d;
         }
 
@@ -1006,17 +1006,31 @@ namespace Eldelin
 
         private static byte[] __guidbuf = new byte[16];
 
+        private static void ReadFully(Stream s, byte[] buf, int count)
+        {
+            int off = 0;
+            while (off < count)
+            {
+                int n = s.Read(buf, off, count - off);
+                if (n <= 0)
+                    throw new EndOfStreamException();
+                off += n;
+            }
+        }
+
         public static Guid ReadGuid(byte[] r, ref int pos)
         {
-            Array.Copy(r, pos, __guidbuf, 0, 16);
+            byte[] buf = new byte[16];
+            Array.Copy(r, pos, buf, 0, 16);
             pos += 16;
-            return new Guid(__guidbuf);
+            return new Guid(buf);
         }
 
         public static Guid ReadGuid(Stream s)
         {
-            s.Read(__guidbuf, 0, 16);
-            return new Guid(__guidbuf);
+            byte[] buf = new byte[16];
+            ReadFully(s, buf, 16);
+            return new Guid(buf);
         }
 
         public static void WriteGuidList(IList<Guid> list, Stream ms)
