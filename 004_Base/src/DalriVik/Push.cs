@@ -101,8 +101,13 @@ namespace Eldelin {
 
         public void SetNeighborhood(IEnumerable<Device> neighborhood) {
             lock(_r) {
-                if(neighborhood == null) _neighborhoodinfo = null;
+                if(neighborhood == null) _neighborhoodinfo = new List<Device>();
                 else _neighborhoodinfo = neighborhood.ToList();
+
+                if(_neighborhoodinfo.Count == 0)
+                    _cache_neighbors = null;
+                else
+                    _cache_neighbors = Utils.UrlEncode(new JList(_neighborhoodinfo.Select(n => new JDictionary { { "id", n.FullId }, { "info", n.Information ?? new JDictionary() } })).ToOneLine());
             }
         }
 
