@@ -499,7 +499,7 @@ namespace Eldelin
                             try
                             {
                                 var n = _client.Client.EndSend(ar);
-                                if (n > 0) n = _writecount;
+                                if (n > _writecount) n = _writecount;
                                 _writeoff += n;
                                 _writecount -= n;
                                 if (_writecount != 0)
