@@ -115,6 +115,7 @@ namespace Eldelin
                     Stop();
                 }
                 _state = _State.Disposed;
+                _sock.Dispose();
             }
         }
 
