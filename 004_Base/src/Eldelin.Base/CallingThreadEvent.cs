@@ -104,7 +104,7 @@ namespace Eldelin
             public override bool Equals(object o)
             {
                 var other = (CallingThreadHandler)o;
-                return (object)_h == (object)other._h && (object)_cx == (object)other._cx;
+                return EqualityComparer<HANDLER>.Default.Equals(_h, other._h) && (object)_cx == (object)other._cx;
             }
 
             public override int GetHashCode()
