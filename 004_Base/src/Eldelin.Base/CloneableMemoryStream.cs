@@ -73,7 +73,7 @@ namespace Eldelin
             default:
                 throw new ArgumentException();
             }
-            if (newpos < 0 || newpos >= Length) {
+            if (newpos < 0 || newpos > Length) {
                 throw new ArgumentException();
             }
             _position = newpos;
