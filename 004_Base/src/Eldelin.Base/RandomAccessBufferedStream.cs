@@ -148,7 +148,11 @@ namespace Eldelin
                 Offset = blk_offset,
                 Buffer = ByteBuffer.Get(_blocksize, false)
             };
-            int count = _backing.Read(blk.Buffer.Data, 0, _blocksize);
+            int count = 0;
+            int n;
+            while (count < _blocksize && (n = _backing.Read(blk.Buffer.Data, count, _blocksize - count)) > 0) {
+                count += n;
+            }
             if (count == 0) {
                 return null;
             }
