@@ -211,6 +211,7 @@ namespace Eldelin {
 							else {
 								HandleException(cx, we, url, cb_result);
 							}
+							if (we.Response != null) { we.Response.Close(); }
 						}
 						catch (Exception e) {
 							HandleException(cx, e, url, cb_result);
@@ -342,7 +343,15 @@ namespace Eldelin {
 											return;
 										}
 
-										string boundary = response.ContentType.Substring(boundaryindex + 9);
+										string boundary = response.ContentType.Substring(boundaryindex + 9).Trim();
+										if (boundary.StartsWith("\"")) {
+											int closequote = boundary.IndexOf('"', 1);
+											boundary = closequote == -1 ? boundary.Substring(1) : boundary.Substring(1, closequote - 1);
+										}
+										else {
+											int semicolon = boundary.IndexOf(';');
+											if (semicolon != -1) { boundary = boundary.Substring(0, semicolon).Trim(); }
+										}
 
 										HandleMultipartResponses(cx, to, boundary, cb_result);
 									}
