@@ -32,14 +32,15 @@ namespace Eldelin
             if (innerstring.Length == 0) return true;
             for (int i = 0; i < outerstring.Length; i++) {
                 bool haseverything=true;
+                int outerpos = i;
                 for (int innerindex = 0; innerindex < innerstring.Length; innerindex++) {
-                    if (innerindex + i >= outerstring.Length) {
+                    if (outerpos >= outerstring.Length) {
                         haseverything = false;
                         break;
                     }
                     char innerchar = innerstring[innerindex];
                     char nextchar = innerindex == innerstring.Length - 1 ? '\0' : innerstring[innerindex+1];
-                    int innerindex2 = innerindex + i;
+                    int innerindex2 = outerpos++;
                     char outerchari = _char_ToLower(outerstring[innerindex2]);
                   //search elsewhere: http://unicode.org/Public/UNIDATA/UnicodeData.txt
                     if (outerchari < 128) {
@@ -140,6 +141,7 @@ namespace Eldelin
                                     innerindex++; continue;
                                 } else { haseverything = false; break; }
                             }
+                            haseverything = false;
                             break;
                         case 'n':
                             switch (outerchari) {
@@ -227,6 +229,8 @@ namespace Eldelin
                         case 'q':
                         case 'v':
                         case 'x':
+                        default:
+                            haseverything = false;
                             break;
                     } 
                     // since we already made the == tests above, only break the inner loop if we know we need to
