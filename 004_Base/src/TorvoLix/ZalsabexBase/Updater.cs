@@ -22,7 +22,7 @@ namespace Eldelin
         public event UpdateNotNeededDelegate UpdateNotNeeded;
         public event ScanFailedDelegate ScanFailed;
 
-        private static readonly string _updater_url = EldelinCommandLine.Get("updaterurl") ?? "http://updates.example/update/";
+        private static readonly string _updater_url = EldelinCommandLine.Get("updaterurl") ?? "https://updates.example/update/";
         private static string __urlvars = "";
 
         Updater()
