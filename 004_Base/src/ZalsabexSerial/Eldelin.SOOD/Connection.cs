@@ -210,6 +210,8 @@ namespace Eldelin.SOOD
 
             if (EldelinCommandLine.Get("disablesoodscan")==null) {
                 SendToIps(false, /* fast */ buf, trickleips, fininc);
+            } else {
+                fininc();
             }
             if (Bits.Get("zalsabex.sood.scan_subnet").GetBool(true) && EldelinCommandLine.Get("disablesoodsearch")==null) {
                 if (!Base.Utils.IsDevEnvironment ||
@@ -251,6 +253,9 @@ namespace Eldelin.SOOD
                     if (SoodTrace) {
                         Log.WriteDebug("[SOOD] Multicast _IterateIP({0}) failed: {1}", _multicast_out_ipep.Address, e);
                     }
+                    if (done_scanning_callback != null) {
+                        done_scanning_callback();
+                    }
                 }
             });
         }
@@ -288,6 +293,9 @@ namespace Eldelin.SOOD
         {
             if (EldelinCommandLine.Get("disablesoodmulticast") != null)
             {
+                if (done_scanning_callback != null) {
+                    done_scanning_callback();
+                }
                 return;
             }
 
