@@ -325,6 +325,8 @@ namespace Eldelin
                 else
                 {
                     t = _inprogress_update_task = _Update();
+                    if (t.IsCompleted)
+                        _inprogress_update_task = null;
                 }
             }
             await t;
@@ -407,7 +409,6 @@ namespace Eldelin
                             if (!jd.ContainsKey(ks))
                             {
                                 _bits[ks].Unset();
-                                _bits.Remove(ks);
                             }
                         }
                         _InjectCommandLineOverrides();
