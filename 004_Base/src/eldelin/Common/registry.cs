@@ -111,7 +111,7 @@ namespace Eldelin
 			if( product[0] == Path.DirectorySeparatorChar )
 				product = product.Substring( 1 );
 
-			string target = root + product;
+			string target = Path.Combine( root, product );
 			if( !Directory.Exists( target ) )
 				return "";
 
