@@ -354,7 +354,7 @@ namespace Eldelin
 		public static Content ContentFromBytes(byte[] buf, int offset = 0, int count = -1, string contenttype = null)
 		{
 			if (count == -1) // e.g., copy whole buffer
-				count = buf.Length;
+				count = buf.Length - offset;
 			return new BytesContent(buf, offset, count, contenttype);
 		}
 
