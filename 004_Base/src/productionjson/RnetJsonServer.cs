@@ -136,6 +136,7 @@ namespace Eldelin
 
 		internal void OnConnectionDestroyed(RnetJsonConnection conn)
 		{
+			lock (L) { if (!_isdisposed) _connections.Remove(conn); }
 			_cx.Post(() => {
 				if (null != ConnectionDestroyed) ConnectionDestroyed(conn);
 			});
@@ -422,7 +423,7 @@ namespace Eldelin
 								if (_isdisposed) return;
 								try {
 									int written = _sock.EndSend(ar);
-									if (written > 0) written = _writecount;
+									if (written > _writecount) written = _writecount;
 
 									_writeoff += written;
 									_writecount -= written;
@@ -565,6 +566,11 @@ namespace Eldelin
 					if (_headerfill == HEADER_LENGTH) {
 						_header_length = (uint)_headerbuf[0] << 24 | (uint)_headerbuf[1] << 16 | (uint)_headerbuf[2] << 8 | (uint)_headerbuf[3];
 						_header_message_type = (uint)_headerbuf[4] << 24 | (uint)_headerbuf[5] << 16 | (uint)_headerbuf[6] << 8 | (uint)_headerbuf[7];
+						if (_header_length < HEADER_LENGTH || _header_length > MAX_MESSAGE_LEN) {
+							_server.WriteWarning("[client {0}] got invalid message length {1}", _desc, _header_length);
+							OnDisconnected();
+							return;
+						}
 						_bodybuf = new byte[_header_length - HEADER_LENGTH];
 						_bodyfill = 0;
 						_readstate = ParseState.ReadingBody;
