@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Base;
 
 namespace System.Collections.Generic
@@ -189,7 +190,8 @@ namespace System.Collections.Generic
 		}
 		public T Dequeue() {
 			T item = _queue.Dequeue();
-			_hash.Remove(item);
+			if(!_queue.Contains(item, _hash.Comparer))
+				_hash.Remove(item);
 			return item;
 		}
 		
