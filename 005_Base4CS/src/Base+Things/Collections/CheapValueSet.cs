@@ -58,11 +58,15 @@ namespace Base
          return DeepCopy();
       }
       public CheapValueSet<T> DeepCopy() {
-         return new CheapValueSet<T>(ToArray());
+         return new CheapValueSet<T>(ToArray(), _eq);
       }
 
 
       public void Add (T item) {
+         if (_eq == null)
+            _eq = EqualityComparer<T>.Default;
+         if (Contains(item))
+            return;
          if (!_value.HasValue && _arr == null)
             _value = item;
          else {
