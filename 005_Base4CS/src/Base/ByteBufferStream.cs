@@ -10,6 +10,7 @@ namespace Base
     public sealed class ByteBufferStream : Stream
     {
         readonly ByteBuffer _buffer = ByteBuffer.Get(4096, false);
+        bool _disposed;
 
         public ByteBufferStream()
         {
@@ -57,8 +58,11 @@ namespace Base
 
         protected override void Dispose(bool disposing)
         {
-            if (disposing)
+            if (disposing && !_disposed)
+            {
+                _disposed = true;
                 _buffer.Release();
+            }
             base.Dispose(disposing);
         }
     }
