@@ -61,7 +61,7 @@ namespace Base
 		                lock (_lock)
 		                {
 		                    --_inprogress;
-		                        _Locked_Spin(true);
+		                        _Locked_Spin(false);
 		                }
 		            }
 		        });
