@@ -368,17 +368,16 @@ namespace Base
 
 		protected override void TerminateImp()
 		{
-			if (_pid != -1)
+			if (_pid != -1 && !_didexit)
 			{
 				Mono.Unix.Native.Syscall.kill(_pid, Mono.Unix.Native.Signum.SIGTERM);
-				_pid = -1;
 			}
 			_KillReaper();
 		}
 
 		protected override void KillImp()
 		{
-			if (_pid != -1)
+			if (_pid != -1 && !_didexit)
 			{
 				Mono.Unix.Native.Syscall.kill(_pid, Mono.Unix.Native.Signum.SIGKILL);
 				_pid = -1;
