@@ -57,7 +57,7 @@ namespace Base.IO
 			if (ls >= 0) {
 				return fn.Substring(0, ls);
 			}
-			return fn;
+			return String.Empty;
 		}
 
 		public static string GetFileNameWithoutExtension(string fn)
@@ -74,6 +74,7 @@ namespace Base.IO
 		{
 			if (fn == null)
 				return null;
+			fn = GetFileName(fn);
 			var ld = fn.LastIndexOf('.');
 			if (ld >= 0 && ld < (fn.Length - 1)) {
 				return fn.Substring(ld);
