@@ -172,7 +172,6 @@ namespace LevelDb {
 
                     foreach (var kv in _pending_writes) {
                         batch.Put(kv.Key, kv.Value);
-                        kv.Value.Release();
                     }
                     _db.Write(batch);
                 }
