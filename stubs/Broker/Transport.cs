@@ -16,6 +16,7 @@ namespace Eldelin.Broker.Api
 		public double Frequency { get; set; }
 		public IList<GenreLite> Genres { get; set; }
 		public Image Image { get; set; }
+		public DateTime? ImportDate { get; set; }
 		public bool InLibrary { get; set; }
 		public bool IsDeletable { get; set; }
 		public bool IsEditable { get; set; }

@@ -2214,7 +2214,7 @@ namespace Eldelin.Client.Models
 			a1(StandIn.Cannot("brooexposure_Channel.method_delete"));
 		}
 
-		public static object property_get_import_date(Eldelin.Broker.Api.AlbumLite a0)
+		public static object property_get_import_date(Eldelin.Broker.Api.Channel a0)
 		{
 			return a0.ImportDate;
 		}

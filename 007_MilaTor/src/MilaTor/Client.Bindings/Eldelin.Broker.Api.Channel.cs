@@ -2,8 +2,8 @@ public static class TypeAdapter_Eldelin_Broker_Api_Channel
 {
 	public static Zendazo.Runtime.Value property_get_import_date(Zendazo.Runtime.Binding @as, object by)
 	{
-		Eldelin.Broker.Api.AlbumLite album = (Eldelin.Broker.Api.AlbumLite) by;
-		return @as.MakeDynamic(Eldelin.Client.Models.brooexposure_Channel.property_get_import_date(album));
+		Eldelin.Broker.Api.Channel channel = (Eldelin.Broker.Api.Channel) by;
+		return @as.MakeDynamic(Eldelin.Client.Models.brooexposure_Channel.property_get_import_date(channel));
 	}
 
 	public static Zendazo.Runtime.Value property_get_website(Zendazo.Runtime.Binding @as, object by)
