@@ -175,6 +175,7 @@ namespace Eldelin.Broker.Api
 		public bool ParallelAnalysisSupported { get; set; }
 		public string UpdateMode { get; set; }
 		public string UpdateModeDefault { get; set; }
+		public bool UpdatesSupported { get; set; }
 		public void SetAnalysisSpeed(AnalysisSpeed value) { AnalysisSpeed = value; Changed?.Invoke(this); }
 		public void SetEnableMeridianStreaming(bool value) { EnableMeridianStreaming = value; Changed?.Invoke(this); }
 		public void SetEnableServer(bool value) { EnableServer = value; Changed?.Invoke(this); }

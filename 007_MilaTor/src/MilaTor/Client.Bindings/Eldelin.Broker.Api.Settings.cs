@@ -3,7 +3,7 @@ public static class TypeAdapter_Eldelin_Broker_Api_Settings
 	public static Zendazo.Runtime.Value property_get_updates_supported(Zendazo.Runtime.Binding @as, object by)
 	{
 		Eldelin.Broker.Api.Settings settings = (Eldelin.Broker.Api.Settings) by;
-		return @as.MakeDynamic(settings.EnableServerSupported);
+		return @as.MakeDynamic(settings.UpdatesSupported);
 	}
 
 	public static Zendazo.Runtime.Value property_get_update_mode_default(Zendazo.Runtime.Binding @as, object by)
