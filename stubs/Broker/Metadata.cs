@@ -214,6 +214,7 @@ namespace Eldelin.Broker.Api
 		public string AlbumTitle { get; set; }
 		public Eldelin.NullDate Date { get; set; }
 		public int? MediaNumber { get; set; }
+		public int? MediaNumberFromFilename { get; set; }
 		public string Title { get; set; }
 		public int? TrackNumber { get; set; }
 		public int? TrackNumberFromFilename { get; set; }

@@ -16,7 +16,7 @@ public static class TypeAdapter_Eldelin_Broker_Api_FileMetadata {
     }
     
     public static global::Zendazo.Runtime.Value property_get_file_media_number (global::Zendazo.Runtime.Binding @as, object by) {
-        return @as.MakeDynamic((object)((global::Eldelin.Broker.Api.FileMetadata)by).@MediaNumber);
+        return @as.MakeDynamic((object)((global::Eldelin.Broker.Api.FileMetadata)by).@MediaNumberFromFilename);
     }
     
     public static global::Zendazo.Runtime.Value property_get_date (global::Zendazo.Runtime.Binding @as, object by) {
@@ -48,7 +48,7 @@ public static class TypeAdapter_Eldelin_Broker_Api_FileMetadata {
     }
     
     public static void property_set_file_media_number (global::Zendazo.Runtime.Binding @as, object by, global::Zendazo.Runtime.Value @do) {
-        ((global::Eldelin.Broker.Api.FileMetadata)by).@MediaNumber = (global::System.Nullable<int>)(object)@as.CoerceValue(@do, typeof(global::System.Nullable<int>));
+        ((global::Eldelin.Broker.Api.FileMetadata)by).@MediaNumberFromFilename = (global::System.Nullable<int>)(object)@as.CoerceValue(@do, typeof(global::System.Nullable<int>));
     }
     
     public static void property_set_date (global::Zendazo.Runtime.Binding @as, object by, global::Zendazo.Runtime.Value @do) {
