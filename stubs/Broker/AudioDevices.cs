@@ -24,6 +24,7 @@ namespace Eldelin.Broker.Api
 	public class AudioDevice
 	{
 		public string BridgedDeviceName { get; set; }
+		public string BridgedProductState { get; set; }
 		public string Name { get; set; }
 		public Product Product { get; set; }
 		public string ProductState { get; set; }

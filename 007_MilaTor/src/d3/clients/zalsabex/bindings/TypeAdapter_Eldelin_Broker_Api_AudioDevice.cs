@@ -21,7 +21,7 @@ public static class TypeAdapter_Eldelin_Broker_Api_AudioDevice
 
     public static Value property_get_bridged_product_state(Binding @as, object by) 
     {
-        return @as.MakeDynamic(((Eldelin.Broker.Api.AudioDevice)by).ProductState);
+        return @as.MakeDynamic(((Eldelin.Broker.Api.AudioDevice)by).BridgedProductState);
     }
 
     public static Value property_get_bridged_device_name(Binding @as, object by) 
