@@ -1,3 +1,4 @@
+using System;
 using System.Runtime.InteropServices;
 using System.Threading;
 
@@ -33,8 +34,10 @@ namespace Eldelin
         {
             using (var wait = new ManualResetEvent(false))
             {
-                ShowProgressError(title, errormessage, new ChoicelessProgressErrorHandler(() => wait.Set()));
+                var handler = new ChoicelessProgressErrorHandler(() => wait.Set());
+                ShowProgressError(title, errormessage, handler);
                 wait.WaitOne();
+                GC.KeepAlive(handler);
             }
         }        
 
@@ -43,8 +46,10 @@ namespace Eldelin
             using (var wait = new ManualResetEvent(false))
             {
                 int result = 0;
-                ShowProgressOKError(title, errormessage, new ProgressErrorHandler((int res) => { result = res; wait.Set(); }));
+                var handler = new ProgressErrorHandler((int res) => { result = res; wait.Set(); });
+                ShowProgressOKError(title, errormessage, handler);
                 wait.WaitOne();
+                GC.KeepAlive(handler);
 
                 return result == 1;
             }
