@@ -82,6 +82,11 @@ namespace QuameRio
 		protected override void _Dispose()
 		{
 			base._Dispose();
+			if(_data != null)
+			{
+				_data.Changed -= evc_datachanged;
+				_data = null;
+			}
 			_separatorprop.Dispose();
 			_spacingprop.Dispose();
 			_rowheightprop.Dispose();
