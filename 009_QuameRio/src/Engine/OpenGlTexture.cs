@@ -197,7 +197,12 @@ namespace QuameRio {
 							throw new Exception ("image callback returned null stream");
 						}
 						// determine img type
-						if (stream.Read (databuf.Data, 0, RequiredHeader) != RequiredHeader) {
+						int headerlen = 0, headerread;
+						while (headerlen < RequiredHeader && (headerread = stream.Read (databuf.Data, headerlen, RequiredHeader - headerlen)) > 0) {
+							headerlen += headerread;
+						}
+						Array.Clear (databuf.Data, headerlen, RequiredHeader - headerlen);
+						if (headerlen == 0) {
 							throw new Exception ("texture streams too small, cant even read header");
 
 						} else if (databuf.Data [0] == 'D' && databuf.Data [1] == 'D' && databuf.Data [2] == 'S' && databuf.Data [3] == ' ' &&
@@ -266,7 +271,7 @@ namespace QuameRio {
 										}
 									} else if (compressed == '3') {
 										// DXT3
-										if (!_dxtfits (w, h, 16, bytebuf.Length)) {
+										if (!_dxtfits (w, h, 16, bytebuf.Length - 16)) {
 											bytebuf.Release ();
 											throw new Exception ("DDS image data too small for its size");
 										}
@@ -279,7 +284,7 @@ namespace QuameRio {
 														texture = _bindtexture (isthread2, target, newtexturecb, group, smooth, wrap, premultiplied);
 														Gl.glCompressedTexImage2DARB (Gl.GL_TEXTURE_2D, 0,
 		                                                   Gl.GL_COMPRESSED_RGBA_S3TC_DXT3_EXT,
-		                                                   w, h, 0, bytebuf.Length,
+		                                                   w, h, 0, bytebuf.Length - 16,
 		                                                   new IntPtr (bytes));
 													}
 													if (hasloadingthread) {
@@ -314,7 +319,7 @@ namespace QuameRio {
 										}
 									} else if (compressed == '5') {
 										// DXT5
-										if (!_dxtfits (w, h, 16, bytebuf.Length)) {
+										if (!_dxtfits (w, h, 16, bytebuf.Length - 16)) {
 											bytebuf.Release ();
 											throw new Exception ("DDS image data too small for its size");
 										}
@@ -327,7 +332,7 @@ namespace QuameRio {
 														texture = _bindtexture (isthread2, target, newtexturecb, group, smooth, wrap, premultiplied);
 														Gl.glCompressedTexImage2DARB (Gl.GL_TEXTURE_2D, 0,
 		                                                   Gl.GL_COMPRESSED_RGBA_S3TC_DXT5_EXT,
-		                                                   w, h, 0, bytebuf.Length,
+		                                                   w, h, 0, bytebuf.Length - 16,
 		                                                   new IntPtr (bytes));
 													}
 													if (hasloadingthread) {
@@ -373,7 +378,7 @@ namespace QuameRio {
 						} else {
 							// treat everything else as an opaque blob
 							var pushbackstream = new PushBackStream (stream);
-							pushbackstream.PushBack (databuf.Data, 0, RequiredHeader);
+							pushbackstream.PushBack (databuf.Data, 0, headerlen);
 							int channels;
 							int origw, origh;
 							int bestw = txwidth ?? (txheight ?? int.MaxValue);
