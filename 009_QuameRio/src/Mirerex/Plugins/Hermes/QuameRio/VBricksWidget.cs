@@ -193,7 +193,7 @@ namespace QuameRio
 				return;
 			}
 			
-			int[] columnh = new int[Math.Max(1, (int)Math.Floor((double)(w.Span + _cellspacing.Width) / (double)(_cellwidth + _cellspacing.Width)))];
+			int[] columnh = new int[Math.Max(1, (int)Math.Floor((double)(w.Span - padding.Left - padding.Right + _cellspacing.Width) / (double)(_cellwidth + _cellspacing.Width)))];
 			
 			int column = 0;
 			int row = 0;
@@ -249,7 +249,7 @@ namespace QuameRio
 			if(_cellwidth != 0)
 			{
 				
-				int[] columnh = new int[Math.Max(1, (int)Math.Floor((double)(w + _cellspacing.Width) / (double)(_cellwidth + _cellspacing.Width)))];
+				int[] columnh = new int[Math.Max(1, (int)Math.Floor((double)(w - padding.Left - padding.Right + _cellspacing.Width) / (double)(_cellwidth + _cellspacing.Width)))];
 				
 				int column = 0;
 				int row = 0;
@@ -365,7 +365,7 @@ namespace QuameRio
 			bool going = true;
 			int i = 0;
 			
-			bool gointo = selection.Contains(o);
+			bool gointo = selection.Contains(newo);
 			
 			while(i < _data.Count)
 			{
