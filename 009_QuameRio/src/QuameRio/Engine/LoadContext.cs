@@ -80,7 +80,7 @@ namespace QuameRio {
           var ih = Convert.ToInt32(parts[4]);
           var alpha = parts[5] == "a";
           var smooth = parts[6] == "s";
-          var scale = Convert.ToDouble(parts[7]);
+          var scale = Convert.ToDouble(parts[7], System.Globalization.CultureInfo.InvariantCulture);
           var name = parts[8];
 
           DeviceTexture tex;
