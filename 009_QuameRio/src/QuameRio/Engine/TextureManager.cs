@@ -169,14 +169,7 @@ namespace QuameRio
 				}
 			}
 			var nt = new FontDeviceTexture(e);
-			// the solid pixel at (1,1) that underlines use
-			var solid = nt.NewLine(3);
-			solid.Width = 3;
-			var white = new byte[3 * 3 * 4];
-			for (int i = 0; i < white.Length; i++)
-				white[i] = 255;
-			fixed (byte* p = white)
-				((DeviceTexture)nt.Texture).Update(0, 0, 3, 3, p);
+			AddSolidPixel(nt);
 			_all.Add(nt);
 			l.Add(nt);
 			var nl = nt.NewLine(h);
@@ -188,7 +181,22 @@ namespace QuameRio
 		{
 			_allbyheight.Clear();
 			foreach (var t in _all)
+			{
 				t.Clear();
+				AddSolidPixel(t);
+			}
+		}
+
+		private static unsafe void AddSolidPixel(FontTexture t)
+		{
+			// the solid pixel at (1,1) that underlines use
+			var solid = t.NewLine(3);
+			solid.Width = 3;
+			var white = new byte[3 * 3 * 4];
+			for (int i = 0; i < white.Length; i++)
+				white[i] = 255;
+			fixed (byte* p = white)
+				((DeviceTexture)t.Texture).Update(0, 0, 3, 3, p);
 		}
 	}
 }
