@@ -303,7 +303,8 @@ namespace QuameRio {
             return time * time * (1.5 * time - 0.5) / 2;
           } else {
             time = time - 1;
-            return time * time * time + 1;
+            time = time * 2;
+            return time * time * time / 2 + 1;
           }
 
         case TweenType.Out:
