@@ -33,9 +33,7 @@ namespace QuameRio {
           return this._cache;
         }
         this._iscached = 1;
-        if (this._eq == null) {
-          this._static = null;
-        } else {
+        if (this._eq != null) {
           this._static = this._eq.Equation.GetStringValue();
         }
         return this._cache = Style.GetStyles(this._w, this._widgettype, this._static, null, true);
