@@ -207,7 +207,7 @@ namespace QuameRio
 			 */
 			public UIColor constmethod_multiply_alpha(double value)
 			{
-				return new UIColor(Color.FromArgb((int)(_c.A * value), _c.R, _c.G, _c.B));
+				return new UIColor(Color.FromArgb((int)Math.Min(255, _c.A * value), _c.R, _c.G, _c.B));
 			}
 
 			/*
@@ -296,7 +296,8 @@ namespace QuameRio
 				var hueindex = Convert.ToInt32(Math.Floor(hue / 60)) % 6;
 				var f = (hue / 60) - Math.Floor(hue / 60);
 
-				value = value * 255;
+				saturation = Math.Max(0, Math.Min(1, saturation));
+				value = Math.Max(0, Math.Min(1, value)) * 255;
 				int v = Convert.ToInt32(value);
 				int p = Convert.ToInt32(value * (1 - saturation));
 				int q = Convert.ToInt32(value * (1 - f * saturation));
@@ -328,7 +329,7 @@ namespace QuameRio
 				double b = lightness;
 				double v = ((lightness <= 0.5) ? (lightness * (1.0 + saturation)) : (lightness + saturation - (lightness * saturation)));
 
-				hue /= 360d;
+				hue = (hue % 360) / 360d;
 
 				if (v > 0) {
 					var m = lightness + lightness - v;
@@ -374,9 +375,9 @@ namespace QuameRio
 				}
 
 				return Color.FromArgb(alpha, 
-						Convert.ToByte(r * 255d), 
-						Convert.ToByte(g * 255d), 
-						Convert.ToByte(b * 255d));
+						Convert.ToByte(Math.Max(0, Math.Min(255, r * 255d))), 
+						Convert.ToByte(Math.Max(0, Math.Min(255, g * 255d))), 
+						Convert.ToByte(Math.Max(0, Math.Min(255, b * 255d))));
 			}
 
 			public static void ToHSL(Color rgb, out double hue, out double saturation, out double lightness)
