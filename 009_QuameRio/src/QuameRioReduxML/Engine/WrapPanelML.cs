@@ -37,6 +37,7 @@ namespace QuameRio
         public WrapPanelChildProps()
         {
             SizeProp = new LayoutSizeZendazoProperty(LayoutSize.Auto, LayoutSize.Auto);
+            MarginProp = new PaddingZendazoProperty(Padding.ZeroPadding);
         }
         public bool IfDirtyDoClean()
         {
@@ -90,6 +91,8 @@ namespace QuameRio
         protected override void _Dispose()
         {
             base._Dispose();
+            if (_data != null)
+                _data.Changed -= evc_datachanged;
             _selectionobjectprop.Dispose();
             _dataprop.Dispose();
             _spacingprop.Dispose();
@@ -614,10 +617,10 @@ namespace QuameRio
                 SelectionClick(selection, o, type);
                 return;
             }
-            selection.LastObject = o;
+            selection.LastObject = firsto;
             bool counting = true;
             int i = 0;
-            bool wasselected = selection.Contains(o);
+            bool wasselected = selection.Contains(firsto);
             while (i < _data.Count)
             {
                 var d = ConvertSelectionObject(_data[i++]);
