@@ -555,7 +555,7 @@ namespace QuameRio
                     }
                     else {
                         ax += SecondLineIndent;
-                        w -= SecondLineIndent;
+                        if (lineno == 1) w -= SecondLineIndent;
                         if ((MaxLines > 0) && (lineno >= MaxLines)) {
                             layoutinfo.ClippedBottom = true;
                             break;
