@@ -76,7 +76,12 @@ namespace QuameRio
 
             _t = new TextLayout(loadcontext);
 
-            r.ScaleFactorChanged += () => { Dirty(); };
+            r.ScaleFactorChanged += OnScaleFactorChanged;
+        }
+
+        private void OnScaleFactorChanged()
+        {
+            Dirty();
         }
 
         [ZendazoProperty("font", Type = typeof(string))]
@@ -211,6 +216,7 @@ namespace QuameRio
         protected override void _Dispose()
         {
             base._Dispose();
+            _engine.ScaleFactorChanged -= OnScaleFactorChanged;
             _fontprop.Dispose();
             _textprop.Dispose();
             _textcolorprop.Dispose();
