@@ -134,7 +134,7 @@ namespace QuameRio {
 			}
 			if (_layers != null)
 			{
-                foreach (var l in _layers)
+                foreach (var l in _layers.ToArray())
 				{
 					l.Discard();
 				}
@@ -225,7 +225,7 @@ namespace QuameRio {
 					} else if (Hue != 0) {
 						_passmode |= PASS_HUESATVALALPHA;
 					} else if (Saturation != 1) {
-						_passmode |= PASS_SATVALALPHA;
+						_passmode |= PASS_HUESATVALALPHA;
 					} else if ((_passmode & (PASS_NOISE | PASS_VALALPHA)) != 0) {
 						_passmode &= (~(PASS_NOISE | PASS_VALALPHA));
 						_passmode |= PASS_NOISEVALALPHA;
