@@ -173,6 +173,13 @@ namespace QuameRio {
 			if (Premultiplied != n.Premultiplied) return false;
 			if (WrapTexture != n.WrapTexture) return false;
 			if (Blur != n.Blur) return false;
+			if (ForceLayer != n.ForceLayer) return false;
+			if (GradientMap == Tri.Yes) {
+				if (GradientMapColor1 != n.GradientMapColor1) return false;
+				if (GradientMapColor2 != n.GradientMapColor2) return false;
+				if (GradientMapColor3 != n.GradientMapColor3) return false;
+				if (GradientMapColor2Pos != n.GradientMapColor2Pos) return false;
+			}
 			return true;
         }
 
