@@ -215,6 +215,11 @@ namespace QuameRio
 		{
 			base._Dispose();
 
+			if (_data != null)
+			{
+				_data.Changed -= evc_datachanged;
+			}
+
 			_disabledragprop.Dispose();
 			_rowsprop.Dispose();
 			_colsprop.Dispose();
@@ -959,7 +964,7 @@ namespace QuameRio
 
 			selection.LastObject = curselobj;
 
-			bool wasselected = selection.Contains(o);
+			bool wasselected = selection.Contains(curselobj);
 			while (idx < _data.Count)
 			{
 				var curobj = ConvertSelectionObject((object)_data[idx++]);
