@@ -165,7 +165,7 @@ namespace QuameRio
 					if (node.Hue != 0)
 					{
 						if (newstate == null) newstate = new RenNode(parentstate, z);
-						newstate.Hue *= node.Hue;
+						newstate.Hue += node.Hue;
 					}
 					
 					// GRADIENT MAP
@@ -428,6 +428,8 @@ namespace QuameRio
 			if (x > node.Bounds.X + node.Bounds.Width) return;
 			if (y > node.Bounds.Y + node.Bounds.Height) return;
 
+			transform = node.Transform * transform;
+
 			int found = 0;
 
 			if (node.VertexesFilled != 0)
@@ -511,7 +513,7 @@ namespace QuameRio
 			{
 				foreach (var child in node.Children.ToList())
 				{
-					HitTest(child, node.Transform * transform, x, y, scissor, hits);
+					HitTest(child, transform, x, y, scissor, hits);
 				}
 			}
 		}
