@@ -474,6 +474,7 @@ namespace QuameRio
 			child.HideOverride = true;
 			_children.Remove(child);
 			_internal_children.Remove(child);
+			child.Parent = null;
 			_engine.ForceUpdate = true;
 			//clear the hide override
 			child._flags &= ~Flags.HideOverride;
