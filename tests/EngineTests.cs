@@ -371,12 +371,14 @@ namespace MilaTor.Tests
 		{
 			await Task.Yield();
 			var m = _f.On(() => new[] { _f.Ui.constmethod_measure_text("Hello", "14-regular", false, -1, 0, 0), _f.Ui.constmethod_measure_text("Hello", "big", false, -1, 0, 0),
-				_f.Ui.constmethod_measure_text("Hello Hello Hello", "14-regular", false, 60, 0, 0), _f.Ui.constmethod_measure_text("", "14-regular", false, -1, 0, 0) });
+				_f.Ui.constmethod_measure_text("Hello Hello Hello", "14-regular", false, 60, 0, 0), _f.Ui.constmethod_measure_text("", "14-regular", false, -1, 0, 0),
+				_f.Ui.constmethod_measure_text("[u]Hello[/]", "14-regular", true, -1, 0, 0) });
 			var sz = m.Select(t => (Width: Convert.ToInt32(t[0]), Height: Convert.ToInt32(t[1]))).ToArray();
 			Assert.True(sz[0].Width > 0 && sz[0].Height > 0);
 			Assert.True(sz[1].Width > sz[0].Width * 3 / 2 && sz[1].Height > sz[0].Height);
 			Assert.True(sz[2].Width <= 60 && sz[2].Height > sz[0].Height);
 			Assert.Equal((0, 0), sz[3]);
+			Assert.Equal(sz[0], sz[4]); // a bare underline tag takes no value
 			Assert.Equal("#FF7F7F7F", _f.Ui.constmethod_tween_color("#000000", "#ffffff", 0.5));
 			Assert.Equal("#00FF0000", _f.Ui.constmethod_tween_color("#ffff0000", "#00ff0000", 1));
 		}

@@ -364,6 +364,7 @@ namespace QuameRio
 						switch (ch)
 						{
 							case 'n':
+							case 'u':
 							case '/':
 								break;
 							default:
