@@ -831,7 +831,7 @@ namespace QuameRio
             List<Tuple<Widget, int, int, int>> pegchildren = new List<Tuple<Widget, int, int, int>>();
             foreach (var c in toplaceafterpeg)
             {
-                if (c.Item2 == 0)
+                if (c.Item2 == 0 || !_vertical)
                 {
                     var cw = c.Item1;
                     var props = cw.ChildProperties as ChildProps;
@@ -1020,9 +1020,9 @@ namespace QuameRio
                 return;
             }
 
-            selection.LastObject = o;
+            selection.LastObject = so;
             bool first = true;
-            bool remove = selection.Contains(o);
+            bool remove = selection.Contains(so);
             for (int i = 0; i < this._data.Count; )
             {
                 object cc = ConvertSelectionObject(this._data[i++]);
