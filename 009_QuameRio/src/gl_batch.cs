@@ -20,7 +20,7 @@ namespace QuameRio
         public bool                         WrapTexture   ;
         public Rectangle                    Scissor       ;
         public GlShader                     Shader        ;
-        FastSet<RenNode>                    _n            ;
+        FastSet<RenNode>                    _n            = new FastSet<RenNode>();
         RefCountList<RenBuffer>             _r            ;
         bool                                _dirtygeo     ;
         bool                                _dirty        ;
@@ -419,7 +419,7 @@ namespace QuameRio
                 Gl.glTexParameterf(Gl.GL_TEXTURE_2D,Gl.GL_TEXTURE_WRAP_T,Gl.GL_CLAMP_TO_EDGE);
                 Gl.glTexImage2D(Gl.GL_TEXTURE_2D,0,(int)Gl.GL_RGBA,tsize.Width,tsize.Height,0,Gl.GL_RGBA,Gl.GL_UNSIGNED_BYTE,IntPtr.Zero);
                 Gl.glBindTexture(Gl.GL_TEXTURE_2D,0);
-                dev.State.Texture = this._fbo_txid ;
+                dev.State.Texture = 0 ;
 
                 Gl.glFramebufferTexture2D(
                     Gl.GL_FRAMEBUFFER,
