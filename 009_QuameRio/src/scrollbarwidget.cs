@@ -227,17 +227,18 @@ namespace QuameRio
                GetRealLocation(out selfx, out selfy);
 
                int newof;
+               Padding barpad = _bar != null ? _bar.Drawable.Padding : Padding.ZeroPadding;
                if (_vertical)
                {
-                    int vrange = (Size.Height - _handle_h - _bar.Drawable.Padding.TotalHeight);
-                    y -= selfy + _bar.Drawable.Padding.Top + _handle_h / 2;
+                    int vrange = (Size.Height - _handle_h - barpad.TotalHeight);
+                    y -= selfy + barpad.Top + _handle_h / 2;
                     y = Math.Min(Math.Max(0, y), vrange);
                     newof = (int)((double)y / vrange * (_scrollrange - _scrollviewsize));
                }
                else
                {
-                    var hrange = (Size.Width - _handle_w - _bar.Drawable.Padding.TotalWidth);
-                    x -= selfx + _bar.Drawable.Padding.Left + _handle_w / 2;
+                    var hrange = (Size.Width - _handle_w - barpad.TotalWidth);
+                    x -= selfx + barpad.Left + _handle_w / 2;
                     x = Math.Min(Math.Max(0, x), hrange);
                     newof = (int)((double)x / hrange * (_scrollrange - _scrollviewsize));
                }
@@ -385,7 +386,7 @@ namespace QuameRio
 
                if (_scrollrange == 0)
                {
-                    _handle.Hide();
+                    if (_handle != null) _handle.Hide();
                     return;
                }
                var handlesz = (double)_scrollviewsize / _scrollrange;
@@ -395,7 +396,7 @@ namespace QuameRio
                }
                if (handlesz == 0)
                {
-                    _handle.Hide();
+                    if (_handle != null) _handle.Hide();
                     return;
                }
                double handlerelpos;
@@ -411,7 +412,7 @@ namespace QuameRio
 
                if (_vertical)
                {
-                    var handleh = (int)(handlesz * (Size.Height - (_handle.Drawable.IntrinsicSize.Height + barpad.TotalHeight + handlepad.TotalHeight))) + handlepad.TotalHeight + _handle.Drawable.IntrinsicSize.Height;
+                    var handleh = (int)(handlesz * (Size.Height - ((_handle == null ? 0 : _handle.Drawable.IntrinsicSize.Height) + barpad.TotalHeight + handlepad.TotalHeight))) + handlepad.TotalHeight + (_handle == null ? 0 : _handle.Drawable.IntrinsicSize.Height);
                     var vrange = Size.Height - barpad.TotalHeight - handleh;
                     var top = barpad.Top;
                     var newval = top + (int)(handlerelpos * vrange) + (handleh / 2);
@@ -429,7 +430,7 @@ namespace QuameRio
                }
                else
                {
-                    var handlew = (int)(handlesz * (Size.Width - (_handle.Drawable.IntrinsicSize.Width + barpad.TotalWidth + handlepad.TotalWidth))) + handlepad.TotalWidth + _handle.Drawable.IntrinsicSize.Width;
+                    var handlew = (int)(handlesz * (Size.Width - ((_handle == null ? 0 : _handle.Drawable.IntrinsicSize.Width) + barpad.TotalWidth + handlepad.TotalWidth))) + handlepad.TotalWidth + (_handle == null ? 0 : _handle.Drawable.IntrinsicSize.Width);
                     var hrange = Size.Width - barpad.TotalWidth - handlew;
                     var left = barpad.Left;
                     var newval = left + (int)(handlerelpos * hrange) + (handlew / 2);
