@@ -141,6 +141,10 @@ namespace QuameRio
 		protected override void _Dispose()
 		{
 			base._Dispose();
+			if (_data != null)
+			{
+				_data.Changed -= evc_datachanged;
+			}
 			_cellspacingprop.Dispose();
 			_cellsizeprop.Dispose();
 			_selectionobjectprop.Dispose();
@@ -355,7 +359,7 @@ namespace QuameRio
 			// scan over items until last, toggling
 			var scan = true;
 			var i = 0;
-			var curr_is_selected = selection.Contains(o);
+			var curr_is_selected = selection.Contains(po);
 
 			while (i < _data.Count)
 			{
