@@ -112,6 +112,10 @@ namespace QuameRio
 		protected override void _Dispose()
 		{
 			base._Dispose();
+			if (_data != null)
+			{
+				_data.Changed -= evc_datachanged;
+			}
 			_separatorprop.Dispose();
 			_spacingprop.Dispose();
 			_rowheightprop.Dispose();
@@ -476,7 +480,7 @@ namespace QuameRio
 			// scan over items until last, toggling
 			var scan = true;
 			var i = 0;
-			var curr_is_selected = selection.Contains(o);
+			var curr_is_selected = selection.Contains(po);
 
 			while (i < _data.Count)
 			{
