@@ -230,6 +230,19 @@ namespace QuameRio
 
 		protected override void _Dispose()
 		{
+			_loadseq++;
+			if (_pending_load != null)
+			{
+				_engine.DynamicImageLoader.CancelLoadImmediate(_pending_load);
+				_pending_load = null;
+			}
+			if (_dynimageprop.Value != null)
+			{
+				_engine.DynamicImageLoader.ReleaseImmediate(_dynimageprop.Value);
+				_liveimagecount--;
+				_PrintStats();
+			}
+
 			base._Dispose();
 
 			_stateprop.Dispose();
@@ -719,19 +732,19 @@ namespace QuameRio
 								}
 								else if (originaltextureheight > originaltexturewidth)
 								{
-									var aspect = 6.0f / h * dynimage.V1 - dynimage.V1;
-									u1 += aspect;
-									u2 -= aspect;
+									var aspect = 6.0f / h * dynimage.V2 - dynimage.V1;
+									v1 += aspect;
+									v2 -= aspect;
 									originaltextureheight -= 12;
 								}
 								else
 								{
 									var aspect1 = 6.0f / w * dynimage.U2 - dynimage.U1;
-									var aspect2 = 6.0f / h * dynimage.V1 - dynimage.V1;
+									var aspect2 = 6.0f / h * dynimage.V2 - dynimage.V1;
 									u1 += aspect1;
 									u2 -= aspect1;
-									u1 += aspect2;
-									u2 -= aspect2;
+									v1 += aspect2;
+									v2 -= aspect2;
 									originaltexturewidth -= 12;
 									originaltextureheight -= 12;
 								}
