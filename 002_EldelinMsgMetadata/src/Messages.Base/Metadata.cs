@@ -418,6 +418,8 @@ namespace Eldelin.Msg.Metadata {
 			_TidalData = null;
 			_IsLive = null;
 			_TrackFormat = null;
+			_setFlag0 = 0;
+			_dynamicmessage = null;
 		}
 	}
 
@@ -541,6 +543,8 @@ namespace Eldelin.Msg.Metadata {
 			_RelationshipType = AlbumRelationshipType.SeeAlso;
 			_AlbumId = default( Sooid );
 			_Strength = 0;
+			_setFlag0 = 0;
+			_dynamicmessage = null;
 		}
 		public override bool Equals(object o)
 		{
@@ -676,6 +680,8 @@ namespace Eldelin.Msg.Metadata {
 			_RelationshipType = PerformerRelationshipType.ArtistSimilarTo;
 			_PerformerId = default( Sooid );
 			_Strength = 0;
+			_setFlag0 = 0;
+			_dynamicmessage = null;
 		}
 		public override bool Equals(object o)
 		{

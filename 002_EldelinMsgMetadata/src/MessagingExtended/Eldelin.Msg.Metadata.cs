@@ -229,6 +229,8 @@ namespace Eldelin.Msg.Metadata
 			_FirstLine = default(string);
 			_Role = default(string);
 			_PartImportance = default(System.Nullable<int>);
+			_setFlag0 = 0;
+			_dynamicmessage = null;
 		}
 		//////////////////////////////////////////
 		// Part ID
@@ -579,6 +581,8 @@ namespace Eldelin.Msg.Metadata
 			_ContentHash = default(System.Nullable<long>);
 			_Timestamp = default(System.Nullable<long>);
 			_UserData = default(Messaging.IMessage);
+			_setFlag0 = 0;
+			_dynamicmessage = null;
 		}
 		//////////////////////////////////////////
 		// Performance ID
@@ -858,6 +862,8 @@ namespace Eldelin.Msg.Metadata
 			_IsPick = default(System.Nullable<bool>);
 			_Credits.Clear();
 			_TrackCount = default(System.Nullable<int>);
+			_setFlag0 = 0;
+			_dynamicmessage = null;
 		}
 		//////////////////////////////////////////
 		// PerformanceLite ID

@@ -217,6 +217,8 @@ namespace Eldelin.Msg.Metadata
       _PerformerId = default(Sooid);
       _Role = default(string);
       _Type = default(Eldelin.Msg.Metadata.CreditType?);
+      _setFlag0 = 0;
+      _dynamicmessage = null;
     }
 
     override public bool Equals(object o)

@@ -114,6 +114,7 @@ namespace Eldelin.Msg.Metadata {
         public void Clear()
         {
             _Performers.Clear();
+            _dynamicmessage = null;
         }
 
     }

@@ -424,6 +424,7 @@ namespace Eldelin.Msg.Metadata {
             _Source = null;
             _BrokerImageId = null;
             _BrokerImageDoesNotExist = null;
+            _dynamicmessage = null;
         }
     }
 }

@@ -152,6 +152,7 @@ namespace Eldelin.Msg.Metadata {
         {
             _Albums.Clear();
             _Performers.Clear();
+            _dynamicmessage = null;
         }
 
         public string ToStringForLog() {

@@ -253,6 +253,7 @@ namespace Eldelin.Msg.Metadata
             _BitsPerSample = 0;
             _Channels = 0;
             _MQAOriginalSampleRate = default(int?);
+            _dynamicmessage = null;
         }
 
         internal class Singleton

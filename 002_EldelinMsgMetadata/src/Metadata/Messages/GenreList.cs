@@ -128,6 +128,7 @@ namespace Eldelin.Msg.Metadata
         public void Clear()
         {
             _Genres.Clear();
+            _dynamicmessage = null;
         }
 
         internal class Singleton

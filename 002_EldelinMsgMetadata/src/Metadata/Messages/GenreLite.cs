@@ -254,6 +254,7 @@ namespace Eldelin.Msg.Metadata
             _ChildCount = 0;
             _ArtistHightlights.Clear();
             _AlbumHightlights.Clear();
+            _dynamicmessage = null;
         }
 
         internal class Singleton

@@ -171,6 +171,7 @@ namespace Eldelin.Msg.Metadata {
         public void Clear() {
           _Tocs.Clear();
           _Files.Clear();
+          _dynamicmessage = null;
         }
 
         // <summary>

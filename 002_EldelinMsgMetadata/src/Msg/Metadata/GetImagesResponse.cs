@@ -217,6 +217,8 @@ namespace Eldelin.Msg.Metadata {
           _ContentHash = 0;
           _ObjectType = null;
           _Images.Clear();
+          _setFlag0 = 0;
+          _dynamicmessage = null;
         }
 
         // <summary>

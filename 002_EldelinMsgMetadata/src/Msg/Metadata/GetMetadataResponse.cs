@@ -125,6 +125,7 @@ namespace Eldelin.Msg.Metadata {
 
         public void Clear() {
           _Objects.Clear();
+          _dynamicmessage = null;
         }
 
         // <summary>

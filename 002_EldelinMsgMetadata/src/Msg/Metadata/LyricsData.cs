@@ -134,6 +134,7 @@ namespace Eldelin.Msg.Metadata {
 
         public void Clear() {
           _Lyrics.Clear();
+          _dynamicmessage = null;
         }
 
         // <summary>
@@ -303,6 +304,7 @@ namespace Eldelin.Msg.Metadata {
         public void Clear() {
           _Genres.Clear();
           _ContentHash = null;
+          _dynamicmessage = null;
         }
 
         // <summary>
@@ -562,6 +564,8 @@ namespace Eldelin.Msg.Metadata {
           _Description = null;
           _Level = 0;
           _Children.Clear();
+          _setFlag0 = 0;
+          _dynamicmessage = null;
         }
 
         // <summary>

@@ -134,6 +134,7 @@ namespace Eldelin.Msg.Metadata {
 
         public void Clear() {
           _MetadataContentHash.Clear();
+          _dynamicmessage = null;
         }
 
         // <summary>
@@ -320,6 +321,8 @@ namespace Eldelin.Msg.Metadata {
           _MetadataId = new Sooid();
           _ContentHash = 0;
           _ObjectType = null;
+          _setFlag0 = 0;
+          _dynamicmessage = null;
         }
 
         // <summary>

@@ -189,6 +189,7 @@ namespace Eldelin.Msg.Metadata {
 			_Performers.Clear();
 			_Performances.Clear();
 			_Works.Clear();
+			_dynamicmessage = null;
 		}
 
 		internal class Singleton {
@@ -345,6 +346,7 @@ namespace Eldelin.Msg.Metadata {
 			_Tracks.Clear();
 			_Performances.Clear();
 			_Dependencies = null;
+			_dynamicmessage = null;
 		}
 
 		internal class Singleton {
@@ -482,6 +484,7 @@ namespace Eldelin.Msg.Metadata {
 			_Dependencies = null;
 			_Offset = null;
 			_TotalCount = null;
+			_dynamicmessage = null;
 		}
 
 		public string ToStringForLog() {
@@ -587,6 +590,7 @@ namespace Eldelin.Msg.Metadata {
 		public void Clear() {
 			_Track = null;
 			_Dependencies = null;
+			_dynamicmessage = null;
 		}
 
 		internal class Singleton {
@@ -726,6 +730,7 @@ namespace Eldelin.Msg.Metadata {
 			_Dependencies = null;
 			_Offset = null;
 			_TotalCount = null;
+			_dynamicmessage = null;
 		}
 
 		public string ToStringForLog() {
@@ -830,6 +835,7 @@ namespace Eldelin.Msg.Metadata {
 		public void Clear() {
 			_Performer = null;
 			_Dependencies = null;
+			_dynamicmessage = null;
 		}
 
 		internal class Singleton {

@@ -121,6 +121,7 @@ namespace Eldelin.Msg.Metadata
       _SystemName = null;
       _Number = null;
       _IsPartial = null;
+      _dynamicmessage = null;
     }
 
     internal class Singleton
@@ -584,6 +585,8 @@ namespace Eldelin.Msg.Metadata
       _IsGloballyInteresting = null;
       _CatalogNumbers.Clear();
       _SampleAlbumCoverIds.Clear();
+      _setFlag0 = 0;
+      _dynamicmessage = null;
     }
 
     internal class Singleton
@@ -766,6 +769,8 @@ namespace Eldelin.Msg.Metadata
       _FirstLine = null;
       _Role = null;
       _SectionImportance = null;
+      _setFlag0 = 0;
+      _dynamicmessage = null;
     }
 
     internal class Singleton

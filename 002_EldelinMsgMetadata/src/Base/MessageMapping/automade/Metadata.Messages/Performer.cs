@@ -1222,6 +1222,8 @@ namespace Eldelin.Msg.Metadata
       {
         _UserData = null;
       }
+      _setFlag0 = 0;
+      _dynamicmessage = null;
     }
 
     internal class Singleton

@@ -257,6 +257,7 @@ namespace Eldelin.Msg.Metadata
                         _Dates.Clear();
                         _StartDate = null;
                         _EndDate = null;
+                        _setFlag0 = 0;
                 }
 
                 private DateType _Type;
@@ -590,6 +591,7 @@ namespace Eldelin.Msg.Metadata
                 {
                         _StartYear = 0;
                         _EndYear = 0;
+                        _setFlag0 = 0;
                 }
 
                 private int _StartYear;
@@ -1074,6 +1076,7 @@ namespace Eldelin.Msg.Metadata
                         _Copyrights.Clear();
                         _ContentHash = null;
                         _Timestamp = null;
+                        _setFlag0 = 0;
                 }
 
                 private System.Sooid _LyricsId;
