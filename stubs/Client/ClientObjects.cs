@@ -1,4 +1,4 @@
-// Stand-in for the client library (Eldelin.Client), which is not part of this program: the app objects of Eldelin.Client (accounts, social info, settings, script utilities).
+// Stand-in for the client library (Eldelin.Client), which is not part of this program: the app objects of Eldelin.Client (accounts, social info, settings).
 // Members are those the bindings (007) use; state is kept in plain properties, and what needs the real core
 // or a device answers through its error callback (or NotSupportedException where there is none).
 using System;
