@@ -46,10 +46,10 @@ public static class PT
 
 	static void _End()
 	{
-		var sw = __timers.Pop();
+		var timer = __timers.Pop();
 
-		sw.Stopwatch.Stop ();
-		__sb.AppendLine(__threadid + new String(' ', 4*__timers.Count) + "PT END   " + sw.Name + new String(' ', 80 - sw.Name.Length - 4*__timers.Count) + " " + sw.Stopwatch.ElapsedMilliseconds + "ms");
+		timer.Stopwatch.Stop ();
+		__sb.AppendLine(__threadid + new String(' ', 4*__timers.Count) + "PT END   " + timer.Name + new String(' ', 80 - timer.Name.Length - 4*__timers.Count) + " " + timer.Stopwatch.ElapsedMilliseconds + "ms");
 
 		if(__timers.Count == 0)
 		{

@@ -50,11 +50,11 @@ namespace Eldelin
                     return;
                 }
 
-                var xx = new CallingThreadHandler(cx, h);
+                var target = new CallingThreadHandler(cx, h);
                 int idx = -1;
                 int i = 0;
                 foreach (var item in oldval) {
-                    if (item.Equals(xx)) {
+                    if (item.Equals(target)) {
                         idx = i;
                         break;
                     }
@@ -109,8 +109,7 @@ namespace Eldelin
 
             public override int GetHashCode()
             {
-                var h1 = _h;
-                return h1.GetHashCode() ^ _cx.GetHashCode();
+                return _h.GetHashCode() ^ _cx.GetHashCode();
             }
         }
     }

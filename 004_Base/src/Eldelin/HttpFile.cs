@@ -108,7 +108,7 @@ namespace Eldelin
 		{
 			var wr=_CreateWebRequest(url+(touch?"?touch=true":""),timeoutmilliseconds);
 			if(ifnewerthanurl!=null)
-				((HttpWebRequest) wr).Headers["If-Newer-Than"]=ifnewerthanurl;	
+				wr.Headers["If-Newer-Than"]=ifnewerthanurl;	
 			return ((HttpWebResponse)wr.GetResponse()).GetResponseStream();
 		}
 
@@ -433,17 +433,17 @@ namespace Eldelin
 			try
 			{
 				var uri=new Uri(p);
-				var wr=(HttpWebResponse)_CreateWebRequest(uri.GetLeftPart(UriPartial.Authority)+"?fscmd=getdirsize&path="+Utils.UrlEncode(uri.PathAndQuery)).GetResponse();
+				var resp=(HttpWebResponse)_CreateWebRequest(uri.GetLeftPart(UriPartial.Authority)+"?fscmd=getdirsize&path="+Utils.UrlEncode(uri.PathAndQuery)).GetResponse();
 				try
 				{
 					long l;
-					using(var sr=new StreamReader(wr.GetResponseStream()))
+					using(var sr=new StreamReader(resp.GetResponseStream()))
 						l=long.Parse(sr.ReadToEnd());
 					return l;
 				}
 	                        finally
 	                        {
-					wr.Close();
+					resp.Close();
 	                        }
 			}
 			catch(Exception exc)
@@ -458,17 +458,17 @@ namespace Eldelin
 			try
 			{
 				var uri=new Uri(p);
-				var wr=(HttpWebResponse)_CreateWebRequest(uri.GetLeftPart(UriPartial.Authority)+"?fscmd=getfilesize&path="+Utils.UrlEncode(uri.PathAndQuery)).GetResponse();
+				var resp=(HttpWebResponse)_CreateWebRequest(uri.GetLeftPart(UriPartial.Authority)+"?fscmd=getfilesize&path="+Utils.UrlEncode(uri.PathAndQuery)).GetResponse();
 				try
 				{
 					long l;
-					using(var sr=new StreamReader(wr.GetResponseStream()))
+					using(var sr=new StreamReader(resp.GetResponseStream()))
 						l=long.Parse(sr.ReadToEnd());
 					return l;
 				}
 	                        finally
 	                        {
-					wr.Close();
+					resp.Close();
 	                        }
 			}
 			catch(Exception exc)
@@ -483,17 +483,17 @@ namespace Eldelin
 			try
 			{
 				var uri=new Uri(p);
-				var wr=(HttpWebResponse)_CreateWebRequest(uri.GetLeftPart(UriPartial.Authority)+"?fscmd=getmtime&path="+Utils.UrlEncode(uri.PathAndQuery)).GetResponse();
+				var resp=(HttpWebResponse)_CreateWebRequest(uri.GetLeftPart(UriPartial.Authority)+"?fscmd=getmtime&path="+Utils.UrlEncode(uri.PathAndQuery)).GetResponse();
 				try
 				{
 					DateTime l;
-					using(var sr=new StreamReader(wr.GetResponseStream()))
+					using(var sr=new StreamReader(resp.GetResponseStream()))
 						l=DateTime.Parse(sr.ReadToEnd());
 					return l;
 				}
 	                        finally
 	                        {
-					wr.Close();
+					resp.Close();
 	                        }
 			}
 			catch(Exception exc)

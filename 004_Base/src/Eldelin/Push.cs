@@ -157,9 +157,9 @@ namespace Eldelin {
         void ReGo() {
             lock(_r) {
                 _inprogress = false;
-                var sec = _r.Next(_pushtimeout * _retries++);
-                Log.WriteTrace("[push] retrying connection in {0}ms",  sec);
-                CallingThread.Current.AddOneShotTimer(sec, Go);
+                var delay = _r.Next(_pushtimeout * _retries++);
+                Log.WriteTrace("[push] retrying connection in {0}ms",  delay);
+                CallingThread.Current.AddOneShotTimer(delay, Go);
             }
         }
 
@@ -212,16 +212,16 @@ namespace Eldelin {
 
                                 i |= s;
                                 if(i < 0) throw new Exception(string.Format("invalid message length: {0}", i));
-                                var i2 = new byte[Math.Min(i, 65536)];
+                                var body = new byte[Math.Min(i, 65536)];
                                 int p = 0;
                                 do {
-                                    if(p == i2.Length && p < i) Array.Resize(ref i2, (int)Math.Min((long)i, (long)i2.Length * 2));
-                                    s = _stream.Read(i2, p, i2.Length - p);
+                                    if(p == body.Length && p < i) Array.Resize(ref body, (int)Math.Min((long)i, (long)body.Length * 2));
+                                    s = _stream.Read(body, p, body.Length - p);
                                     if(s == 0) throw new Exception("connection closed");
                                     if(s < 0) throw new Exception(string.Format("connection error: {0}", s));
                                     p += s;
                                 } while(p != i);
-                                var cmd = (JDictionary)JSON.JsonDecode(Encoding.UTF8.GetString(i2));
+                                var cmd = (JDictionary)JSON.JsonDecode(Encoding.UTF8.GetString(body));
                                 PushedEvent.Invoke(handler => handler(cmd));
                                 _stream.Write(new byte[] { 65 }, 0, 1);
                             }
@@ -238,13 +238,13 @@ namespace Eldelin {
         }
 
         void GetEndPoint(Action<IPEndPoint> cb) {
-            string _myurl, req;
+            string url, req;
             lock(_r) {
-                _myurl = _pushconnurl;
+                url = _pushconnurl;
                 req = "me=" + _cache_myinfo + (_cache_neighbors == null ? "" : "&neighborhood=" + _cache_neighbors);
             }
 
-            HttpClient.POST(_myurl, ByteBuffer.Get(Encoding.UTF8.GetBytes(req)), result =>
+            HttpClient.POST(url, ByteBuffer.Get(Encoding.UTF8.GetBytes(req)), result =>
             {
                 if(result.IsSuccess) {
                     string jmsg = "";

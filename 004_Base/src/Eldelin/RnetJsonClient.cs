@@ -663,9 +663,9 @@ namespace Eldelin
 
                 var requestId = (int)(body[0] << 24 | body[1] << 16 | body[2] << 8 | body[3]);
                 var len = body_length - 5;
-                var b2 = new byte[len];
-                Buffer.BlockCopy(body, 5, b2, 0, len);
-                OnResponseReceived(requestId, 1 == (body[4] & 1), b2, len);
+                var responseBody = new byte[len];
+                Buffer.BlockCopy(body, 5, responseBody, 0, len);
+                OnResponseReceived(requestId, 1 == (body[4] & 1), responseBody, len);
             }
             else if (message_type == KEEPALIVE)
             {

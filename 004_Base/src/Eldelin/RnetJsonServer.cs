@@ -281,7 +281,7 @@ namespace Eldelin
 
 		//	state machine variables for pulling messages off the wire
 		ParseState _readstate = ParseState.ReadingHeader;
-		byte[] _headerbuf = new byte[8];
+		byte[] _headerbuf = new byte[HEADER_LENGTH];
 		int _headerfill = 0;
 		uint _header_length;
 		uint _header_message_type;
@@ -545,7 +545,7 @@ namespace Eldelin
 			msg[6] = (byte)(message_type >> 8);
 			msg[7] = (byte)(message_type);
 
-			Buffer.BlockCopy(body, off, msg, 8, count);
+			Buffer.BlockCopy(body, off, msg, HEADER_LENGTH, count);
 
 			_Write(msg, l);
 		}
@@ -580,7 +580,7 @@ namespace Eldelin
 				if (_readstate == ParseState.ReadingBody) {
 					//	need to read rest of message into header and body depending on bytes avail
 					int remain = (int)_header_length - HEADER_LENGTH - _bodyfill;
-					int amt = (int)Math.Min(_readcount, remain);
+					int amt = Math.Min(_readcount, remain);
 					if (amt > 0) {
 						Buffer.BlockCopy(_readbuf, _readoff, _bodybuf, _bodyfill, amt);
 						_bodyfill += amt;

@@ -40,8 +40,8 @@ namespace Eldelin
                     }
                     char innerchar = innerstring[innerindex];
                     char nextchar = innerindex == innerstring.Length - 1 ? '\0' : innerstring[innerindex+1];
-                    int innerindex2 = outerpos++;
-                    char outerchari = _char_ToLower(outerstring[innerindex2]);
+                    int outerindex = outerpos++;
+                    char outerchari = _char_ToLower(outerstring[outerindex]);
                   //search elsewhere: http://unicode.org/Public/UNIDATA/UnicodeData.txt
                     if (outerchari < 128) {
                         if (outerchari == innerchar) continue;

@@ -322,8 +322,8 @@ namespace Eldelin
 
         public static bool Check(WebException we)
         {
-            var statusstatus = we.Response as HttpWebResponse;
-            return statusstatus != null && Check(statusstatus.StatusCode);
+            var response = we.Response as HttpWebResponse;
+            return response != null && Check(response.StatusCode);
         }
 
         public static bool Check(HttpStatusCode statuscode)

@@ -35,8 +35,8 @@ namespace Eldelin
 
 		public static string GetRelativePath(string url)
 		{
-			var urii=new Uri(url);
-			return urii.GetComponents(UriComponents.PathAndQuery,UriFormat.UriEscaped);
+			var uri=new Uri(url);
+			return uri.GetComponents(UriComponents.PathAndQuery,UriFormat.UriEscaped);
 		}
 
 		public static string GetDirectoryName (string url)

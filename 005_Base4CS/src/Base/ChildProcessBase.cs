@@ -265,8 +265,8 @@ namespace Base
 				int status = 0;
 				while (true)
 				{
-					var rock = Mono.Unix.Native.Syscall.waitpid(pid, out status, 0);
-					if (rock == pid)
+					var waitedpid = Mono.Unix.Native.Syscall.waitpid(pid, out status, 0);
+					if (waitedpid == pid)
 					{
 						if (Mono.Unix.Native.Syscall.WIFEXITED(status))
 						{

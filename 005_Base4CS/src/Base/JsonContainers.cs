@@ -43,19 +43,19 @@ namespace Base
         public JList Clone()
         {
             var d = new JList();
-            foreach (var kvp in this)
+            foreach (var item in this)
             {
-                if (kvp is JDictionary)
+                if (item is JDictionary)
                 {
-                    d.Add(((JDictionary)kvp).Clone());
+                    d.Add(((JDictionary)item).Clone());
                 }
-                else if (kvp is JList)
+                else if (item is JList)
                 {
-                    d.Add(((JList)kvp).Clone());
+                    d.Add(((JList)item).Clone());
                 }
                 else
                 {
-                    d.Add(kvp);
+                    d.Add(item);
                 }
             }
             return d;

@@ -159,9 +159,9 @@ namespace Base
 
       public IDictionary<K, V> ToDictionary() {
          var ret = new Dictionary<K, V>();
-         foreach (var zed in this) {
-            foreach (var v in zed) {
-               ret [zed.Key] = v;
+         foreach (var group in this) {
+            foreach (var v in group) {
+               ret [group.Key] = v;
                break;
             }
          }

@@ -166,8 +166,8 @@ namespace LevelDb {
                 }
 
                 using (var batch = new WriteBatch(null)) {
-                    foreach (var kv in _pending_deletes) {
-                        batch.Delete(kv);
+                    foreach (var key in _pending_deletes) {
+                        batch.Delete(key);
                     }
 
                     foreach (var kv in _pending_writes) {
