@@ -1,5 +1,5 @@
 /* Stand-in for the native library "base" that UnixChildProcess
-   (005_Base4CS/src/Base/ChildProcessBase.cs) calls: base_createchildprocess
+   (005_Base4CS/src/Base/ChildProcess.cs) calls: base_createchildprocess
    forks, wires the given pipe ends to the child's stdin/stdout/stderr, changes to dir
    (when given) and executes path with argv. Returns the child's pid, or -1 with errno set. */
 #include <errno.h>
