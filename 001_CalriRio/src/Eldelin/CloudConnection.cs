@@ -273,21 +273,21 @@ namespace Eldelin
 
                             backoff = 0;
 
-                            byte[] tmp = new byte[17];
-                            while (_Read(reader, tmp, 0, 17)) {
-                                byte type = tmp[4];
-                                long seqnum = ((Int64)tmp[5] << 56)
-                                            | ((Int64)tmp[6] << 48)
-                                            | ((Int64)tmp[7] << 40)
-                                            | ((Int64)tmp[8] << 32)
-                                            | ((Int64)tmp[9] << 24)
-                                            | ((Int64)tmp[10] << 16)
-                                            | ((Int64)tmp[11] <<  8)
-                                            | ((Int64)tmp[12] <<  0);
-                                int msgsize = (tmp[13] << 24)
-                                            | (tmp[14] << 16)
-                                            | (tmp[15] <<  8)
-                                            | (tmp[16] <<  0);
+                            byte[] header = new byte[17];
+                            while (_Read(reader, header, 0, 17)) {
+                                byte type = header[4];
+                                long seqnum = ((Int64)header[5] << 56)
+                                            | ((Int64)header[6] << 48)
+                                            | ((Int64)header[7] << 40)
+                                            | ((Int64)header[8] << 32)
+                                            | ((Int64)header[9] << 24)
+                                            | ((Int64)header[10] << 16)
+                                            | ((Int64)header[11] <<  8)
+                                            | ((Int64)header[12] <<  0);
+                                int msgsize = (header[13] << 24)
+                                            | (header[14] << 16)
+                                            | (header[15] <<  8)
+                                            | (header[16] <<  0);
 
                                 byte[] msg = new byte[msgsize];
                                 if (!_Read(reader, msg, 0, msgsize)) {

@@ -314,8 +314,8 @@ namespace Eldelin {
 						batch.Put(hit.DBKey, hit.DBValue);
 					}
 
-					foreach (var partition in _data) {
-						batch.Put(partition.DBKey, partition.DBValue);
+					foreach (var datalog in _data) {
+						batch.Put(datalog.DBKey, datalog.DBValue);
 					}
 
 					foreach (var state in _state.Values) {

@@ -918,8 +918,7 @@ namespace Eldelin
             tmpi = _TryParseInt(tags, "FRAMECOUNT");
             if (tmpi != null)
             {
-                var tl = (long?)tmpi;
-                FrameCount = tl;
+                FrameCount = tmpi;
             }
 
             int[] tmparrayi;
@@ -1513,27 +1512,27 @@ namespace Eldelin
                 PerformanceLocation = text;
             }
 
-            string text2;
-            if ((text2 = _TryGetValue(tags, "ITUNESIMPORTDATE")) != null)
+            string tagValue;
+            if ((tagValue = _TryGetValue(tags, "ITUNESIMPORTDATE")) != null)
             {
                 try
                 {
-                    ITunesImportDate = DateTime.Parse(text2);
+                    ITunesImportDate = DateTime.Parse(tagValue);
                 }
                 catch
                 {
-                    Log.WriteWarning("[musictags] invalid itunes import date: " + text2);
+                    Log.WriteWarning("[musictags] invalid itunes import date: " + tagValue);
                 }
             }
 
-            if ((text2 = _TryGetValue(tags, "TIDALIMPORTDATE")) != null)
+            if ((tagValue = _TryGetValue(tags, "TIDALIMPORTDATE")) != null)
             {
-                TidalImportDate = DateTime.FromBinary(Utils.ParseLong(text2));
+                TidalImportDate = DateTime.FromBinary(Utils.ParseLong(tagValue));
             }
 
-            if ((text2 = _TryGetValue(tags, "ITUNESPLAYCOUNT")) != null)
+            if ((tagValue = _TryGetValue(tags, "ITUNESPLAYCOUNT")) != null)
             {
-                ITunesPlayCount = _TryParseInt(text2);
+                ITunesPlayCount = _TryParseInt(tagValue);
             }
 
             if (tags.ContainsKey("PCST") || _TryGetValue(tags, "TCON") == "Podcast" || tags.ContainsKey("ISPODCAST"))

@@ -32,13 +32,13 @@ namespace Eldelin
                     else if(u.Scheme == "mootcp")
                     {
                         var tcpClient = new TcpClient(u.Host, u.Port);
-                        var strms = u.AbsolutePath.Substring(1).Split('/');
+                        var segments = u.AbsolutePath.Substring(1).Split('/');
 
-                        var sraatid = System.Text.Encoding.UTF8.GetBytes(strms[0]);
+                        var sraatid = System.Text.Encoding.UTF8.GetBytes(segments[0]);
                         await tcpClient.GetStream().WriteAsync(sraatid, 0, sraatid.Length);
 
                         Guid zoneId;
-                        if( !UID.TryDecodeGUID(strms[1], out zoneId) )
+                        if( !UID.TryDecodeGUID(segments[1], out zoneId) )
                         {
                             Dispose();
                             return;

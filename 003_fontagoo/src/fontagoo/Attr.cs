@@ -55,7 +55,7 @@ namespace Fontagoo
         {
             get
             {
-                return (_flags & ATTR_STRIKE) != (byte)0;
+                return (_flags & ATTR_STRIKE) != 0;
             }
         }
 
@@ -63,7 +63,7 @@ namespace Fontagoo
         {
             get
             {
-                return (_flags & ATTR_UNDERLINE) != (byte)0;
+                return (_flags & ATTR_UNDERLINE) != 0;
             }
         }
 

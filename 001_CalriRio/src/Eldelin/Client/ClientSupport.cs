@@ -120,9 +120,9 @@ namespace Eldelin.Client
                                 {
                                     foreach( var file in f() )
                                     {
-                                        var fn = ZalsabexPushCommonHelpers.CleanPath(file.Item1);
-                                        var fd = ZalsabexPushCommonHelpers.CleanPath(file.Item2);
-                                        e = new ZipEntry(fn + "/" + fd);
+                                        var folder = ZalsabexPushCommonHelpers.CleanPath(file.Item1);
+                                        var filename = ZalsabexPushCommonHelpers.CleanPath(file.Item2);
+                                        e = new ZipEntry(folder + "/" + filename);
                                         z.PutNextEntry(e);
                                         z.Write(file.Item3, 0, file.Item3.Length);
                                     }

@@ -45,21 +45,21 @@ namespace Eldelin.Support
 			}
 			contentlen += Encoding.UTF8.GetBytes("--\r\n").Length;
 
-			var x2 = (HttpWebRequest)HttpWebRequest.Create(url);
-			x2.Method = "POST";
-			x2.ServicePoint.Expect100Continue = false;
-			x2.ContentType = "multipart/form-data; boundary=" + boundary;
-			x2.ContentLength = contentlen;
-			x2.UserAgent = UserAgentStrings.ZalsabexInternal;
-			x2.AllowAutoRedirect = false;
-			x2.KeepAlive = false;
-			x2.AllowWriteStreamBuffering = false;
-			x2.ReadWriteTimeout = 1800000;
+			var request = (HttpWebRequest)HttpWebRequest.Create(url);
+			request.Method = "POST";
+			request.ServicePoint.Expect100Continue = false;
+			request.ContentType = "multipart/form-data; boundary=" + boundary;
+			request.ContentLength = contentlen;
+			request.UserAgent = UserAgentStrings.ZalsabexInternal;
+			request.AllowAutoRedirect = false;
+			request.KeepAlive = false;
+			request.AllowWriteStreamBuffering = false;
+			request.ReadWriteTimeout = 1800000;
 
 			try
 			{
 				byte[] bytes;
-				using (var sout = x2.GetRequestStream())
+				using (var sout = request.GetRequestStream())
 				{
 					// write request
 
@@ -91,7 +91,7 @@ namespace Eldelin.Support
 
 				// read response
 
-				using (var resp = x2.GetResponse())
+				using (var resp = request.GetResponse())
 				{
 					using (var sresp = new System.IO.StreamReader(resp.GetResponseStream()))
 					{
