@@ -36,7 +36,7 @@ namespace Eldelin
         /// </summary>
         public static string PickLanguageBrooX(EldelinSettings selectedlanguage, out string language)
         {
-            language = ((EldelinRegistry)selectedlanguage).String;
+            language = selectedlanguage.String;
             if (String.IsNullOrEmpty(language))
                 language = DefaultLanguage;
             return "ui_" + language + ".broox";

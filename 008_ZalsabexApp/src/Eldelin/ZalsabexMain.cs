@@ -53,7 +53,7 @@ namespace Eldelin
             var pickedlang = ApplicationCommon.PickLanguageBrooX(prop_selectedlang, out broolang);
 
             Engine.GetDefaultLanguage = () => { return broolang; };
-            Engine.SaveDefaultLanguage = name => { ((EldelinRegistry)prop_selectedlang).String = name; Kart.LogState(196u, name, false); };
+            Engine.SaveDefaultLanguage = name => { prop_selectedlang.String = name; Kart.LogState(196u, name, false); };
 
             //-- Start the broker as a background task
             AwaitableBackgroundWork.Start(() =>

@@ -187,79 +187,79 @@ namespace QuameRio
 						switch (j.ToLower())
 						{
 							case "-selected":
-								this.MinusState = this.MinusState | 0x01;
+								this.MinusState = this.MinusState | Selected;
 								break;
 							case "-selected2":
-								this.MinusState = this.MinusState | 0x02;
+								this.MinusState = this.MinusState | Selected2;
 								break;
 							case "-marked":
-								this.MinusState = this.MinusState | 0x04;
+								this.MinusState = this.MinusState | Marked;
 								break;
 							case "-checked":
-								this.MinusState = this.MinusState | 0x08;
+								this.MinusState = this.MinusState | Checked;
 								break;
 							case "-hover":
-								this.MinusState = this.MinusState | 0x10;
+								this.MinusState = this.MinusState | Hover;
 								break;
 							case "-pressed":
-								this.MinusState = this.MinusState | 0x20;
+								this.MinusState = this.MinusState | Pressed;
 								break;
 							case "-longpressed":
-								this.MinusState = this.MinusState | 0x80;
+								this.MinusState = this.MinusState | LongPressed;
 								break;
 							case "-insensitive":
-								this.MinusState = this.MinusState |  0x40;
+								this.MinusState = this.MinusState | Insensitive;
 								break;
 							case "+selected":
-								this.PlusState = this.PlusState | 0x01;
+								this.PlusState = this.PlusState | Selected;
 								break;
 							case "+selected2":
-								this.PlusState = this.PlusState | 0x02;
+								this.PlusState = this.PlusState | Selected2;
 								break;
 							case "+marked":
-								this.PlusState = this.PlusState | 0x04;
+								this.PlusState = this.PlusState | Marked;
 								break;
 							case "+checked":
-								this.PlusState = this.PlusState | 0x08;
+								this.PlusState = this.PlusState | Checked;
 								break;
 							case "+hover":
-								this.PlusState = this.PlusState | 0x10;
+								this.PlusState = this.PlusState | Hover;
 								break;
 							case "+pressed":
-								this.PlusState = this.PlusState | 0x20;
+								this.PlusState = this.PlusState | Pressed;
 								break;
 							case "+longpressed":
-								this.PlusState = this.PlusState | 0x80;
+								this.PlusState = this.PlusState | LongPressed;
 								break;
 							case "+insensitive":
-								this.PlusState = this.PlusState | 0x40;
+								this.PlusState = this.PlusState | Insensitive;
 								break;
 							default:
 								switch (j.ToLower())
 								{
 									case "selected":
-										this.PlusState = this.PlusState | 0x01;
+										this.PlusState = this.PlusState | Selected;
 										break;
 									case "selected2":
-										this.PlusState = this.PlusState | 0x02;
+										this.PlusState = this.PlusState | Selected2;
 										break;
 									case "marked":
-										this.PlusState = this.PlusState | 0x04;
+										this.PlusState = this.PlusState | Marked;
 										break;
 									case "checked":
-										this.PlusState = this.PlusState | 0x08;
+										this.PlusState = this.PlusState | Checked;
 										break;
 									case "hover":
-										this.PlusState = this.PlusState | 0x10;
+										this.PlusState = this.PlusState | Hover;
 										break;
 									case "pressed":
-										this.PlusState = this.PlusState | 0x20;
+										this.PlusState = this.PlusState | Pressed;
 										break;
 									case "longpressed":
-										this.PlusState = this.PlusState | 0x80;
+										this.PlusState = this.PlusState | LongPressed;
 										break;
 									case "insensitive":
-										this.PlusState = this.PlusState | 0x40;
+										this.PlusState = this.PlusState | Insensitive;
 										break;
 									default:
 										throw new Exception("invalid widget state specified: " + j);
@@ -271,28 +271,28 @@ namespace QuameRio
 					switch (j.ToLower())
 					{
 						case "selected":
-							this.PlusState = this.PlusState | 0x01;
+							this.PlusState = this.PlusState | Selected;
 							break;
 						case "selected2":
-							this.PlusState = this.PlusState | 0x02;
+							this.PlusState = this.PlusState | Selected2;
 							break;
 						case "marked":
-							this.PlusState = this.PlusState | 0x04;
+							this.PlusState = this.PlusState | Marked;
 							break;
 						case "checked":
-							this.PlusState = this.PlusState | 0x08;
+							this.PlusState = this.PlusState | Checked;
 							break;
 						case "hover":
-							this.PlusState = this.PlusState | 0x10;
+							this.PlusState = this.PlusState | Hover;
 							break;
 						case "pressed":
-							this.PlusState = this.PlusState | 0x20;
+							this.PlusState = this.PlusState | Pressed;
 							break;
 						case "longpressed":
-							this.PlusState = this.PlusState | 0x80;
+							this.PlusState = this.PlusState | LongPressed;
 							break;
 						case "insensitive":
-							this.PlusState = this.PlusState | 0x40;
+							this.PlusState = this.PlusState | Insensitive;
 							break;
 						default:
 							throw new Exception("invalid widget state specified: " + j);
@@ -895,8 +895,7 @@ namespace QuameRio
 		{
 			_datascope.Set("ctx", o);
 			_valueprop.ClearCache();
-			var v = Value;
-			return v;
+			return Value;
 		}
 	}
 

@@ -1611,7 +1611,7 @@ namespace QuameRio
 
 			bool searching = true;
 			int i = 0;
-			var changeframetrigger = selection.Contains(o2);
+			var wasselected = selection.Contains(o2);
 
 			while(i < _data.Count)
 			{
@@ -1621,7 +1621,7 @@ namespace QuameRio
 					if(currento == o1)
 					{
 						searching = false;
-						if(changeframetrigger)
+						if(wasselected)
 						{
 							selection.Remove(currento);
 						}
@@ -1637,7 +1637,7 @@ namespace QuameRio
 					else if(currento == o2)
 					{
 						searching = false;
-						if(changeframetrigger)
+						if(wasselected)
 						{
 							selection.Remove(currento);
 						}
@@ -1649,7 +1649,7 @@ namespace QuameRio
 				}
 				else
 				{
-					if(changeframetrigger)
+					if(wasselected)
 					{
 						selection.Remove(currento);
 					}

@@ -26,7 +26,7 @@ namespace QuameRio {
             buf.Quads = 0;
             buf._maxfillvertexes = Math.Min (maxfill, __maxvertexcount);
             Gl.glBindBufferARB (Gl.GL_ARRAY_BUFFER_ARB, buf.Buffer);
-            Gl.glBufferDataARB (Gl.GL_ARRAY_BUFFER_ARB, 20 * buf._maxfillvertexes, IntPtr.Zero, 
+            Gl.glBufferDataARB (Gl.GL_ARRAY_BUFFER_ARB, Vertex.SizeInBytes * buf._maxfillvertexes, IntPtr.Zero, 
                 Gl.GL_STATIC_DRAW_ARB);
             return buf;
         }

@@ -38,7 +38,7 @@ namespace QuameRio
 			_start = _var.DisplayValue;
 			_end = _var.Value;
 			_length = kBounceTime;
-			_tween = _page_tween;
+			_tween = _bounce_tween;
 			_animating = true;
 			_engine.DeviceTarget.RegisterFrameCall(_go);
 		} 
@@ -48,7 +48,7 @@ namespace QuameRio
 			_start = _var.DisplayValue;
 			_end = _var.Value;
 			_length = kPageTime;
-			_tween = _bounce_tween;
+			_tween = _page_tween;
 			_animating = true;
 			_engine.DeviceTarget.RegisterFrameCall(_go);
 		} 

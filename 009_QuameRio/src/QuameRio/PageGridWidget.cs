@@ -967,7 +967,7 @@ namespace QuameRio
 			bool wasselected = selection.Contains(curselobj);
 			while (idx < _data.Count)
 			{
-				var curobj = ConvertSelectionObject((object)_data[idx++]);
+				var curobj = ConvertSelectionObject(_data[idx++]);
 
 				if (innext) 
 				{

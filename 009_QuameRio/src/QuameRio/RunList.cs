@@ -224,7 +224,7 @@ namespace QuameRio
 					// so we go back to the first one that isn't followed by more Hebrew text
 					int? backtopoint = null;
 
-                    int hebewstarted = x;
+                    int hebrewstart = x;
 					++x;
 					while (x < text.Length)
 					{
@@ -256,7 +256,7 @@ namespace QuameRio
 						x = backtopoint.Value;
 					}
 
-					var sect = text.Substring(hebewstarted, x - hebewstarted);
+					var sect = text.Substring(hebrewstart, x - hebrewstart);
 					foreach (var d in sect.Reverse())
 					{
 						yield return new RunParseUnit {Value = d.ToString()};

@@ -240,7 +240,7 @@ namespace QuameRio
 		{
 			base.OnLayout (x, y, w, h, scrolledx, scrolledy, clipx, clipy, clipw, cliph);
 			
-			_flags |= 2048;
+			_flags |= Flags.ForceLayout;
 			
 			Padding padding = GetPadding();
 			
@@ -326,7 +326,7 @@ namespace QuameRio
 				_cells[chindex++].widget.HideOverride = true;
 			}
 			
-			_flags &= ~2048;
+			_flags &= ~Flags.ForceLayout;
 		}
 		
 		object ConvertSelectionObject(object o)

@@ -2066,7 +2066,7 @@ namespace QuameRio
 			
 			if(_tooltipwidgetprop.IfDirtyDoClean())
 			{
-				OnToolTipWidetChanged(_tooltipwidgetprop.Value);
+				OnToolTipWidgetChanged(_tooltipwidgetprop.Value);
 			}
 			if(_tooltipprop.IfDirtyDoClean())
 			{
@@ -2192,7 +2192,7 @@ namespace QuameRio
 			}
 		}
 		
-		private void OnToolTipWidetChanged(ToolTipWidget widget)
+		private void OnToolTipWidgetChanged(ToolTipWidget widget)
 		{
 			if(this == __lasttooltipwidget)
 			{

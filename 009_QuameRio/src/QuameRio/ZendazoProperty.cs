@@ -49,7 +49,7 @@ namespace QuameRio
         {
             if (_isdirty != 0)
                 _iscached = 0;
-            if (EquationDirtyHelperBase<IZendazoPropertyHost>.IfDirtyDoClean<IZendazoPropertyHost>((EquationDirtyHelperBase<IZendazoPropertyHost>)_eq, ref _isdirty) == false)
+            if (EquationDirtyHelperBase<IZendazoPropertyHost>.IfDirtyDoClean<IZendazoPropertyHost>(_eq, ref _isdirty) == false)
                 return false;
             if (_eq == null)
                 return true;
@@ -137,7 +137,7 @@ namespace QuameRio
         {
             if (_isdirty != 0)
                 _iscached = 0;
-            if (EquationDirtyHelperBase<IZendazoPropertyHost>.IfDirtyDoClean<IZendazoPropertyHost>((EquationDirtyHelperBase<IZendazoPropertyHost>)_eq, ref _isdirty) == false)
+            if (EquationDirtyHelperBase<IZendazoPropertyHost>.IfDirtyDoClean<IZendazoPropertyHost>(_eq, ref _isdirty) == false)
                 return false;
             if (_eq == null)
                 return true;
@@ -222,7 +222,7 @@ namespace QuameRio
         {
             if (_isdirty != 0)
                 _iscached = 0;
-            if (EquationDirtyHelperBase<IZendazoPropertyHost>.IfDirtyDoClean<IZendazoPropertyHost>((EquationDirtyHelperBase<IZendazoPropertyHost>)_eq, ref _isdirty) == false)
+            if (EquationDirtyHelperBase<IZendazoPropertyHost>.IfDirtyDoClean<IZendazoPropertyHost>(_eq, ref _isdirty) == false)
                 return false;
             if (_eq == null)
                 return true;
@@ -302,7 +302,7 @@ namespace QuameRio
         {
             if (_isdirty != 0)
                 _iscached = 0;
-            if (EquationDirtyHelperBase<IZendazoPropertyHost>.IfDirtyDoClean<IZendazoPropertyHost>((EquationDirtyHelperBase<IZendazoPropertyHost>)_eq, ref _isdirty) == false)
+            if (EquationDirtyHelperBase<IZendazoPropertyHost>.IfDirtyDoClean<IZendazoPropertyHost>(_eq, ref _isdirty) == false)
                 return false;
             if (_eq == null)
                 return true;
@@ -386,7 +386,7 @@ namespace QuameRio
         {
             if (_isdirty != 0)
                 _iscached = 0;
-            if (EquationDirtyHelperBase<IZendazoPropertyHost>.IfDirtyDoClean<IZendazoPropertyHost>((EquationDirtyHelperBase<IZendazoPropertyHost>)_eq, ref _isdirty) == false)
+            if (EquationDirtyHelperBase<IZendazoPropertyHost>.IfDirtyDoClean<IZendazoPropertyHost>(_eq, ref _isdirty) == false)
                 return false;
             if (_eq == null)
                 return true;
@@ -459,7 +459,7 @@ namespace QuameRio
         {
             if (_isdirty != 0)
                 _iscached = 0;
-            if (EquationDirtyHelperBase<IZendazoPropertyHost>.IfDirtyDoClean<IZendazoPropertyHost>((EquationDirtyHelperBase<IZendazoPropertyHost>)_eq, ref _isdirty) == false)
+            if (EquationDirtyHelperBase<IZendazoPropertyHost>.IfDirtyDoClean<IZendazoPropertyHost>(_eq, ref _isdirty) == false)
                 return false;
             if (_eq == null)
                 return true;
@@ -530,7 +530,7 @@ namespace QuameRio
         {
             if (_isdirty != 0)
                 _iscached = 0;
-            if (EquationDirtyHelperBase<IZendazoPropertyHost>.IfDirtyDoClean<IZendazoPropertyHost>((EquationDirtyHelperBase<IZendazoPropertyHost>)_eq, ref _isdirty) == false)
+            if (EquationDirtyHelperBase<IZendazoPropertyHost>.IfDirtyDoClean<IZendazoPropertyHost>(_eq, ref _isdirty) == false)
                 return false;
             if (_eq == null)
                 return true;
@@ -607,7 +607,7 @@ namespace QuameRio
         {
             if (_isdirty != 0)
                 _iscached = 0;
-            if (EquationDirtyHelperBase<IZendazoPropertyHost>.IfDirtyDoClean<IZendazoPropertyHost>((EquationDirtyHelperBase<IZendazoPropertyHost>)_eq, ref _isdirty) == false)
+            if (EquationDirtyHelperBase<IZendazoPropertyHost>.IfDirtyDoClean<IZendazoPropertyHost>(_eq, ref _isdirty) == false)
                 return false;
             if (_eq == null)
                 return true;
@@ -690,7 +690,7 @@ namespace QuameRio
         {
             if (_isdirty != 0)
                 _iscached = 0;
-            if (EquationDirtyHelperBase<IZendazoPropertyHost>.IfDirtyDoClean<IZendazoPropertyHost>((EquationDirtyHelperBase<IZendazoPropertyHost>)_eq, ref _isdirty) == false)
+            if (EquationDirtyHelperBase<IZendazoPropertyHost>.IfDirtyDoClean<IZendazoPropertyHost>(_eq, ref _isdirty) == false)
                 return false;
             if (_eq == null)
                 return true;
@@ -771,7 +771,7 @@ namespace QuameRio
         {
             if (_isdirty != 0)
                 _iscached = 0;
-            if (EquationDirtyHelperBase<IZendazoPropertyHost>.IfDirtyDoClean<IZendazoPropertyHost>((EquationDirtyHelperBase<IZendazoPropertyHost>)_eq, ref _isdirty) == false)
+            if (EquationDirtyHelperBase<IZendazoPropertyHost>.IfDirtyDoClean<IZendazoPropertyHost>(_eq, ref _isdirty) == false)
                 return false;
             if (_eq == null)
                 return true;
@@ -871,7 +871,7 @@ namespace QuameRio
         {
             if (_isdirty != 0)
                 _iscached = 0;
-            if (EquationDirtyHelperBase<IZendazoPropertyHost>.IfDirtyDoClean<IZendazoPropertyHost>((EquationDirtyHelperBase<IZendazoPropertyHost>)_eq, ref _isdirty) == false)
+            if (EquationDirtyHelperBase<IZendazoPropertyHost>.IfDirtyDoClean<IZendazoPropertyHost>(_eq, ref _isdirty) == false)
                 return false;
             if (_eq == null)
                 return true;
@@ -991,7 +991,7 @@ namespace QuameRio
         {
             if (_isdirty != 0)
                 _iscached = 0;
-            if (EquationDirtyHelperBase<IZendazoPropertyHost>.IfDirtyDoClean<IZendazoPropertyHost>((EquationDirtyHelperBase<IZendazoPropertyHost>)_eq, ref _isdirty) == false)
+            if (EquationDirtyHelperBase<IZendazoPropertyHost>.IfDirtyDoClean<IZendazoPropertyHost>(_eq, ref _isdirty) == false)
                 return false;
             if (_eq == null)
                 return true;
@@ -1071,7 +1071,7 @@ namespace QuameRio
         {
             if (_isdirty != 0)
                 _iscached = 0;
-            if (EquationDirtyHelperBase<IZendazoPropertyHost>.IfDirtyDoClean<IZendazoPropertyHost>((EquationDirtyHelperBase<IZendazoPropertyHost>)_eq, ref _isdirty) == false)
+            if (EquationDirtyHelperBase<IZendazoPropertyHost>.IfDirtyDoClean<IZendazoPropertyHost>(_eq, ref _isdirty) == false)
                 return false;
             if (_eq == null)
                 return true;

@@ -291,10 +291,10 @@ namespace QuameRio
                     if (_vertical)
                     {
                          _xtouchoff = 0;
-                         var x = ev.Y - selfy + Location.Y;
-                         if (x >= _handle_y && x < _handle_y + _handle_h)
+                         var y = ev.Y - selfy + Location.Y;
+                         if (y >= _handle_y && y < _handle_y + _handle_h)
                          {
-                              _ytouchoff = _handle_y + _handle_h / 2 - x + 1;
+                              _ytouchoff = _handle_y + _handle_h / 2 - y + 1;
                          }
                          else
                          {

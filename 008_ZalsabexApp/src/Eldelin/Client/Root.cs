@@ -77,7 +77,7 @@ namespace Eldelin.Client
             Window.Show();
             Window.BringToFront();
 
-            if (((EldelinRegistry)prop_is_fullscreen).Bool)
+            if (prop_is_fullscreen.Bool)
                 Window.FullScreen();
         }
         #endregion
@@ -85,18 +85,18 @@ namespace Eldelin.Client
 
         public bool property_is_fullscreen
         {
-            get{ return(((EldelinRegistry)prop_is_fullscreen).Bool); }
+            get{ return(prop_is_fullscreen.Bool); }
             set
             {
-                if(value && !((EldelinRegistry)prop_is_fullscreen).Bool)
+                if(value && !prop_is_fullscreen.Bool)
                 {    
-                    ((EldelinRegistry)prop_is_fullscreen).Bool = value;
+                    prop_is_fullscreen.Bool = value;
                     Window.FullScreen();
                     NotifyChanged(this);
                 }
-                else if(!value && ((EldelinRegistry)prop_is_fullscreen).Bool)
+                else if(!value && prop_is_fullscreen.Bool)
                 {
-                    ((EldelinRegistry)prop_is_fullscreen).Bool = value;
+                    prop_is_fullscreen.Bool = value;
                     Window.Restore();
                     NotifyChanged(this);
                 }
@@ -107,13 +107,13 @@ namespace Eldelin.Client
         {
             get
             {
-                return (((EldelinRegistry)prop_orientation).String ?? "Device");
+                return (prop_orientation.String ?? "Device");
             }
             set
             {
-                if (value != ((EldelinRegistry)prop_orientation).String)
+                if (value != prop_orientation.String)
                 {
-                    ((EldelinRegistry)prop_orientation).String = value;
+                    prop_orientation.String = value;
                     Eldelin.Client.Root.SetOrientation(value);
                     NotifyChanged(this);
                 }
