@@ -32,7 +32,7 @@ namespace Eldelin
         {
             int l = ReadInteger(s);
             byte[] sooid = new byte[l];
-            ReadFully(s, sooid, l);
+            s.ReadExactly(sooid, 0, l);
             return new Sooid(sooid);
         }
 
@@ -92,7 +92,7 @@ namespace Eldelin
 
             byte[] b = new byte[l];
 
-            ReadFully(s, b, l);
+            s.ReadExactly(b, 0, l);
 
             return __utf8.GetString(b);
         }
@@ -190,7 +190,7 @@ namespace Eldelin
         public static uint ReadUInteger(Stream s)
         {
             byte[] bytes = new byte[4];
-            ReadFully(s, bytes, 4);
+            s.ReadExactly(bytes, 0, 4);
             return BitConverter.ToUInt32(bytes, 0);
         }
 
@@ -204,7 +204,7 @@ namespace Eldelin
         public static int ReadInteger(Stream s)
         {
             byte[] bytes = new byte[4];
-            ReadFully(s, bytes, 4);
+            s.ReadExactly(bytes, 0, 4);
             return BitConverter.ToInt32(bytes, 0);
         }
 
@@ -219,7 +219,7 @@ namespace Eldelin
         public static ulong ReadULong(Stream s)
         {
             byte[] bytes = new byte[8];
-            ReadFully(s, bytes, 8);
+            s.ReadExactly(bytes, 0, 8);
             return BitConverter.ToUInt64(bytes, 0);
         }
 
@@ -241,7 +241,7 @@ namespace Eldelin
         public static long ReadLong(Stream s)
         {
             byte[] bytes = new byte[8];
-            ReadFully(s, bytes, 8);
+            s.ReadExactly(bytes, 0, 8);
             return BitConverter.ToInt64(bytes, 0);
         }
 
@@ -279,7 +279,7 @@ namespace Eldelin
         public static double ReadDouble(Stream s)
         {
             byte[] bytes = new byte[8];
-            ReadFully(s, bytes, 8);
+            s.ReadExactly(bytes, 0, 8);
             return BitConverter.ToDouble(bytes, 0);
         }
 
@@ -331,7 +331,7 @@ namespace Eldelin
         public static float ReadFloat(Stream s)
         {
             byte[] bytes = new byte[4];
-            ReadFully(s, bytes, 4);
+            s.ReadExactly(bytes, 0, 4);
             return BitConverter.ToSingle(bytes, 0);
         }
 
@@ -457,7 +457,7 @@ namespace Eldelin
             if (l < 0)
                 return null;
             byte[] sooid = new byte[l];
-            ReadFully(s, sooid, l);
+            s.ReadExactly(sooid, 0, l);
             return new Sooid(sooid);
         }
 
@@ -957,7 +957,7 @@ namespace Eldelin
             if (l < 0)
                 return null;
             var bb = ByteBuffer.Get(l, false);
-            ReadFully(s, bb.Data, l);
+            s.ReadExactly(bb.Data, 0, l);
             return bb;
         }
 
@@ -967,7 +967,7 @@ namespace Eldelin
             if (l < 0)
                 return null;
             byte[] d = new byte[l];
-            ReadFully(s, d, l);
+            s.ReadExactly(d, 0, l);
             return d;
         }
 
@@ -1004,20 +1004,6 @@ namespace Eldelin
             ms.Write(data, 0, 16);
         }
 
-        private static byte[] __guidbuf = new byte[16];
-
-        private static void ReadFully(Stream s, byte[] buf, int count)
-        {
-            int off = 0;
-            while (off < count)
-            {
-                int n = s.Read(buf, off, count - off);
-                if (n <= 0)
-                    throw new EndOfStreamException();
-                off += n;
-            }
-        }
-
         public static Guid ReadGuid(byte[] r, ref int pos)
         {
             byte[] buf = new byte[16];
@@ -1029,7 +1015,7 @@ namespace Eldelin
         public static Guid ReadGuid(Stream s)
         {
             byte[] buf = new byte[16];
-            ReadFully(s, buf, 16);
+            s.ReadExactly(buf, 0, 16);
             return new Guid(buf);
         }
 

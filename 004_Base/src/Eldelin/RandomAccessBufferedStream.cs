@@ -148,11 +148,7 @@ namespace Eldelin
                 Offset = blk_offset,
                 Buffer = ByteBuffer.Get(_blocksize, false)
             };
-            int count = 0;
-            int n;
-            while (count < _blocksize && (n = _backing.Read(blk.Buffer.Data, count, _blocksize - count)) > 0) {
-                count += n;
-            }
+            int count = _backing.ReadAtLeast(blk.Buffer.Data.AsSpan(0, _blocksize), _blocksize, false);
             if (count == 0) {
                 return null;
             }

@@ -197,10 +197,7 @@ namespace QuameRio {
 							throw new Exception ("image callback returned null stream");
 						}
 						// determine img type
-						int headerlen = 0, headerread;
-						while (headerlen < RequiredHeader && (headerread = stream.Read (databuf.Data, headerlen, RequiredHeader - headerlen)) > 0) {
-							headerlen += headerread;
-						}
+						int headerlen = stream.ReadAtLeast (databuf.Data.AsSpan (0, RequiredHeader), RequiredHeader, false);
 						Array.Clear (databuf.Data, headerlen, RequiredHeader - headerlen);
 						if (headerlen == 0) {
 							throw new Exception ("texture streams too small, cant even read header");
