@@ -29,7 +29,7 @@ namespace MilaTor.Tests
 		{
 			File.WriteAllText(Path.Combine(dir, "ui_atlas.list"), "2\n1\n0.5\n");
 			File.WriteAllText(Path.Combine(dir, "ui_atlas@1x.spec"),
-				"atlas0.raw,2,2,1,1,-,-,1,___1x1\natlas0.raw,8,0,8,8,-,-,1,green\natlas0.raw,16,0,8,8,a,-,1,blue\n");
+				"atlas0.raw,2,2,1,1,-,-,1,___1x1\natlas0.raw,0,0,8,8,-,-,1,white\natlas0.raw,8,0,8,8,-,-,1,green\natlas0.raw,16,0,8,8,a,-,1,blue\n");
 			int w = 32, h = 8;
 			var b = new byte[16 + w * h * 4];
 			Encoding.ASCII.GetBytes("BROORAW\0").CopyTo(b, 0);
@@ -49,6 +49,7 @@ namespace MilaTor.Tests
         <image name='green' image='green'/>
         <image name='blue' image='blue'/>
       </hpanel>
+      <label name='grad' text='' size='40,40' background='grad73'/>
     </vpanel>
   </window>
   <font name='bare' fontname='NotoSans-Regular' size='21'/>
@@ -212,6 +213,10 @@ namespace MilaTor.Tests
 				// white text on the panel colour inside the label
 				Assert.InRange(f.In(title).Count(c => (c & 0xff) > 0xc0), 20, title.Size.Width * title.Size.Height / 2);
 				Assert.Equal(Drawn.AtlasColors[1], f.At(green.Location.X + 4, green.Location.Y + 4));
+				// a 7-3 gradient: red (color1) at the bottom left, blue (color2) at the top right
+				var g = Drawn.Find("grad");
+				uint bl = f.At(g.Location.X + 2, g.Location.Y + g.Size.Height - 3), tr = f.At(g.Location.X + g.Size.Width - 3, g.Location.Y + 2);
+				Assert.True((bl & 0xff) > 0xe0 && (bl >> 16 & 0xff) < 0x20 && (tr & 0xff) < 0x20 && (tr >> 16 & 0xff) > 0xe0, bl.ToString("x") + " " + tr.ToString("x"));
 			});
 			// a label with no background anywhere, drawn first in its frame from a font texture no frame has used yet
 			var nobg = (LabelBase)EngineFixture.Find(Drawn.Bare, "nobg");

@@ -19,6 +19,7 @@ namespace MilaTor.Tests
  <font name='big' fontname='NotoSans-Regular' size='28'/>
  <style name='btn' background='#202020' font='14-regular' color='#ffffff' padding='0,0,0,0'><when state='pressed' padding='4,4,4,4'/></style>
  <defaultstyle forwidget='button' style='btn'/>
+ <gradientimagedrawable name='grad73' image='white' gravity='fill' color1='#ff0000' color2='#0000ff' direction='7-3'/>
  <component name='main'>
   <vpanel name='mainpanel' spacing='5'>
    <label name='l1' text='One'/>

@@ -154,7 +154,7 @@ public class NetworkHttpTests {
 				Assert.Equal ("application/x-www-form-urlencoded|A=1", posted.Value);
 
 				var parts = Call<IList<ByteBuffer>> (cb => Eldelin.HttpClient.GETMULTIPART (srv.Url + "multi", cb));
-				Assert.Equal (new[] { "part one", "part two" }, parts.Value.Select (b => Str (b).TrimEnd ()).ToArray ());
+				Assert.Equal (new[] { "part one", "part two" }, parts.Value.Select (Str).ToArray ());
 			}
 		});
 	}
@@ -377,6 +377,19 @@ public class NetworkRpcTests {
 				client.SendRequest (new byte[] { 1, 2, 3 });
 				Assert.Equal (new byte[] { 1, 2, 3 }, NetT.Wait (got.Task));
 				client.Dispose ();
+			}
+			// A header claiming a body past the 4MB cap drops the connection at once.
+			using (var listener = new MsgSocketListener (new IPEndPoint (IPAddress.Loopback, 0))) {
+				listener.NewClient += s => { };
+				listener.Start ();
+				using (var raw = new TcpClient ("127.0.0.1", listener.BoundPort)) {
+					var s = raw.GetStream ();
+					var header = NetT.Frame (REQUEST, new byte[0]);
+					NetT.PutBE (header, 0, 64 << 20);
+					s.Write (header, 0, header.Length);
+					s.ReadTimeout = NetT.T;
+					Assert.Equal (-1, s.ReadByte ());
+				}
 			}
 		});
 	}

@@ -223,7 +223,8 @@ public static class RealTime
 				data[i] = 0;
 			socket.Send(data);
 			
-			// Wait for response.
+			// Wait for response; a lost reply times out as a SocketException.
+			socket.ReceiveTimeout = 5000;
 			socket.Receive(data);
 			
 			// Extract the NTP time.

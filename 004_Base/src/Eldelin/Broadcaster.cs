@@ -39,6 +39,7 @@ namespace Eldelin
 
         private _State _state;
         private MulticastSocketHelper _sock;
+        private System.Collections.Generic.HashSet<Socket> _reading = new System.Collections.Generic.HashSet<Socket>();
 
         public LogMessageReceiver()
         {
@@ -46,6 +47,8 @@ namespace Eldelin
             // if we ever get another logger... (no subnetting!)
             _sock = new MulticastSocketHelper(new IPEndPoint(IPAddress.Parse(EldelinCommandLine.Get("logbroadcastaddr") ?? "239.255.255.248"), 9002));
             _sock.Bind();
+            // subscribed after _sock's own handler, so its rebind has run when ours does
+            NetworkReachability.Instance.ReachabilityChanged += ev_reachability_changed;
         }
 
         public void Start()
@@ -55,10 +58,26 @@ namespace Eldelin
                     throw new InvalidOperationException();
                 }
                 _state = _State.Running;
+                _reading.Clear();
             }
 
-            foreach(var sock in _sock.Sockets) {
-                _ReadLoop(sock, new byte[32768]);
+            ev_reachability_changed(null);
+        }
+
+        // reads each socket not read yet: all of them at Start, the new ones after a rebind
+        private void ev_reachability_changed(NetworkReachability r)
+        {
+            lock (_lock) {
+                if (_state != _State.Running) {
+                    return;
+                }
+                var sockets = new System.Collections.Generic.HashSet<Socket>(_sock.Sockets);
+                foreach(var sock in sockets) {
+                    if (!_reading.Contains(sock)) {
+                        _ReadLoop(sock, new byte[32768]);
+                    }
+                }
+                _reading = sockets;
             }
         }
 
@@ -115,6 +134,7 @@ namespace Eldelin
                     Stop();
                 }
                 _state = _State.Disposed;
+                NetworkReachability.Instance.ReachabilityChanged -= ev_reachability_changed;
                 _sock.Dispose();
             }
         }

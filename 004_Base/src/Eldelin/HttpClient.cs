@@ -300,6 +300,7 @@ namespace Eldelin {
 				if (foundpos == needlelength) {
 					if (partstart != end) {
 						int length = end - partstart;
+						if (length >= 2 && data.Data[end - 2] == '\r' && data.Data[end - 1] == '\n') length -= 2; // the CRLF before a delimiter belongs to it
 
 						var part = ByteBuffer.Get(length);
 						System.Buffer.BlockCopy(data.Data, partstart, part.Data, 0, length);

@@ -18,6 +18,7 @@ namespace Eldelin {
 
 		private const int DEFAULT_KEEPALIVE = 2000;
 		private const int DEFAULT_KEEPALIVE_TIMEOUT = 10000;
+		private const int MAX_MESSAGE_LEN = 4194304; // 4MB
 		
 		protected abstract REQCTX _NewRequestContext(int rid);
 		protected abstract REQ _ConvertRequestMessage(byte[] msg);
@@ -546,6 +547,10 @@ namespace Eldelin {
 							((uint) _headerbuf[5] << 16) |
 							((uint) _headerbuf[6] <<  8) |
 							((uint) _headerbuf[7] <<  0);
+						if (_header_length < 8 || _header_length > MAX_MESSAGE_LEN) {
+							OnProtocolViolation(new System.IO.InvalidDataException(string.Format("message length {0} out of range", _header_length)));
+							return;
+						}
 						_bodybuf = new byte[_header_length - 8];
 						_bodyfill = 0;
 						_readstate = ParseState.ReadingBody;

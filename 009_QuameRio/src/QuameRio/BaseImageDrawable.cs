@@ -235,23 +235,23 @@ namespace QuameRio
 
               case 3:
                 _op.Vertexes[0].c = c3;
+                _op.Vertexes[1].c = c1;
+                _op.Vertexes[2].c = c3;
+                _op.Vertexes[3].c = c2;
+                break;
+
+              case 7:
+                _op.Vertexes[0].c = c3;
                 _op.Vertexes[1].c = c2;
                 _op.Vertexes[2].c = c3;
                 _op.Vertexes[3].c = c1;
                 break;
 
-              case 7:
+              case 9:
                 _op.Vertexes[0].c = c2;
                 _op.Vertexes[1].c = c3;
                 _op.Vertexes[2].c = c1;
                 _op.Vertexes[3].c = c3;
-                break;
-
-              case 9:
-                _op.Vertexes[0].c = c3;
-                _op.Vertexes[1].c = c1;
-                _op.Vertexes[2].c = c3;
-                _op.Vertexes[3].c = c2;
                 break;
             }
             break;
