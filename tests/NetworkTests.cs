@@ -380,7 +380,7 @@ public class NetworkRpcTests {
 			}
 			// A header claiming a body past the 4MB cap drops the connection at once.
 			using (var listener = new MsgSocketListener (new IPEndPoint (IPAddress.Loopback, 0))) {
-				listener.NewClient += s => { };
+				listener.NewClient += s => { }; // the listener makes its MsgSocket, and reads, only for a subscriber
 				listener.Start ();
 				using (var raw = new TcpClient ("127.0.0.1", listener.BoundPort)) {
 					var s = raw.GetStream ();
